@@ -1,0 +1,79 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using ElviTec.DataProviders.ActiveInspectionTables.ActiveInspectionRecommendationTable;
+using ElviTec.Core.Controls;
+using ElviTec.Core.DataProvider;
+using ElviTec.Core.Standard.BrowseControl;
+using ElviTec.Core.Standard.EditControl;
+using ElviTec.Core.Shared;
+using ElviTec.Core.ResourceFiles;
+
+namespace ElviTec.InspectionModule.ActiveInspectionForm
+{
+	/// <summary>
+	/// Sub-panel for an active inspection's recommendations. It pairs the recommendation data
+	/// provider with its edit and browse views.
+	/// </summary>
+	public class ActiveInspectionRecommendationControl: Core.Standard.FormSubControl
+	{
+		private System.ComponentModel.IContainer components = null;
+		
+		public ActiveInspectionRecommendationControl() : base()
+		{
+			InitializeComponent();
+
+			InitializeFormControls += CustomerForm_InitializeFormControls;
+			CreateDataClassEvent += CustomerForm_CreateDataClassEvent;
+		}
+
+
+		private void CustomerForm_CreateDataClassEvent(object sender, EventArgs e)
+		{
+			FormData = new ActiveInspectionRecommendationFormDataProvider();
+			FormData.InitializeFormDataProvider(PririRixConnection, Constants.FormNumbers.KActiveInspectionRecommendationsForm);
+		}
+
+		private void CustomerForm_InitializeFormControls(object sender, EventArgs e)
+		{
+			editControl = new ActiveInspectionRecommendationEditControl();
+			browseControl = new ActiveInspectionRecommendationBrowseControl();
+
+			// Both views are assigned before this call, which takes no arguments.
+			SetFormControls();
+		}
+		
+		/// <summary>
+		/// Uses the FormData created in the CreateDataClassEvent handler. FillTable takes no
+		/// argument, so the parent key is set first.
+		/// </summary>
+		public void FillTable(int _foreignKey)
+		{
+			FormData.ForeignKey = _foreignKey;
+			FormData.FillTable();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			//
+			//ActiveInspectionRecommendationControl
+			//
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 13.0f);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Name = "ActiveInspectionRecommendationControl";
+			this.Size = new System.Drawing.Size(899, 528);
+			this.ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,81 @@
+#region Using Directives
+using System;
+using System.ComponentModel;
+
+using ElviTec.Core.ResourceFiles;
+using ElviTec.Core.Standard;
+using ElviTec.Core.Standard.BrowseControl;
+using ElviTec.Core.Shared.Constants;
+using ElviTec.MasterReports.LocationReport;
+#endregion
+
+namespace ElviTec.MasterTables.LocationForm
+{
+	/// <summary>
+	/// Browse list for location codes, with a summary report preview and its own delete dialog.
+	/// </summary>
+	internal sealed class LocationBrowseControl : StandardBrowseControl
+	{
+		private IContainer components;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+
+			base.Dispose(disposing);
+		}
+
+        // ReSharper disable UseIndexedProperty
+        private void InitializeComponent()
+		{
+            this.components = new System.ComponentModel.Container();
+        }
+        // ReSharper restore UseIndexedProperty
+
+        public LocationBrowseControl()
+		{
+			// This call is required by the Windows.Forms Designer.    
+			this.components = null;
+			// InitializeComponent replaces the null above with a new Container, which Dispose
+			// later releases.
+			InitializeComponent();
+
+			// Set default values for 3 standard variables
+			this.FormNumber = FormNumbers.LocationCodeForm;
+			this.reportNumber = FormNumbers.LocationSpecificationReport;
+			this.HelpTopic = "Location Code Form";
+
+			this.PreviewReportEvent += LocationBrowseControl_PreviewReportEvent;
+			// Keeps the unknown code from being edited or deleted from this list.
+			this.AllowEditDeleteUnknownCode = false;
+			this.SpecialDeleteCommand += LocationBrowseControl_SpecialDeleteCommand;
+		}
+
+		private void LocationBrowseControl_PreviewReportEvent(Object sender, EventArgs e)
+		{
+			// A new report object is built for each preview, using the same report number as
+			// reportNumber, at summary level.
+			var instanceNew = new LocationCodeRptClass {ReportNumber = FormNumbers.LocationSpecificationReport};
+			instanceNew.ReportLevel = FormLabels.Summary.ToUpper();
+
+			// The report uses the same connection as this list's data provider.
+			instanceNew.PririRixConnection = this.FormData.PririRixConnection;
+			instanceNew.PreviewReport();
+		}
+
+		private void LocationBrowseControl_SpecialDeleteCommand(Object sender, EventArgs e)
+		{
+			// Instantiate code delete form.
+			DeleteCodeForm instanceForm = new DeleteCodeForm(this.FormNumber);
+			instanceForm.DataProvider = this.FormData;
+			instanceForm.PrimaryKey = this.FormData.PrimaryKey;
+			// If LocationCode holds DBNull, this cast throws InvalidCastException.
+			instanceForm.CurrentCode = (string)this.FormData.CurrentRow["LocationCode"];
+			// The dialog is modal and owned by the parent form.
+			instanceForm.ShowDialog(this.ParentForm);
+		}
+	}
+}

@@ -1,0 +1,192 @@
+using ElviTec.Core.ResourceFiles;
+using ElviTec.Core.Standard.StandardReports;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using ElviTec.Core.Shared.Constants;
+using ElviTec.Core.Controls;
+
+namespace ElviTec.TrainingReports.TrainingHistoryReport
+{
+    /// <summary>
+    /// Summary description for TrainingHistoryRpt.
+    /// </summary>
+    public class TrainingHistoryRpt : ReportForm
+    {
+        private Label labelFirstCode;
+        private Label labelLastCode;
+
+        private ListBoxStandard listBoxFirst;
+        private ListBoxStandard listBoxLast;
+
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Dialog where the user picks the first and last training class code for the history list.
+        /// </summary>
+        public TrainingHistoryRpt()
+        {
+            InitializeComponent();
+
+            MinimumSize = new Size(550, 300);
+
+            HelpTopic = "Training History List";
+
+            InitializeFormControls += new EventHandler(TrainingHistoryRpt_InitializeFormControls);
+            GetReportCriteria += new EventHandler(TrainingHistoryRpt_GetReportCriteria);
+        }
+
+        /// <summary>
+        /// Takes whatever text each box shows at the moment the criteria are gathered.
+        /// </summary>
+        private void TrainingHistoryRpt_GetReportCriteria(object sender, EventArgs e)
+        {
+            ReportClass.FirstCriteriaFirstCode = this.listBoxFirst.Text;
+            ReportClass.FirstCriteriaLastCode = this.listBoxLast.Text;
+        }
+
+        /// <summary>
+        /// ReportClass is created here, so this must run before criteria are gathered. Otherwise
+        /// the criteria handler has no report class to write to.
+        /// </summary>
+        private void TrainingHistoryRpt_InitializeFormControls(object sender, EventArgs e)
+        {
+            Text = ReportNames.TrainingHistoryList;
+
+            this.listBoxFirst.InitializeControl(this.PririRixConnection, FormNumbers.TrainingClassCodeForm);
+
+            // The starting positions make the default range cover every class code, first to last.
+            this.listBoxFirst.MoveFirstRecord();
+
+            this.listBoxLast.InitializeControl(this.PririRixConnection, FormNumbers.TrainingClassCodeForm);
+
+            this.listBoxLast.MoveLastRecord();
+
+            // Overrides the designer setting of true for both boxes.
+            this.listBoxFirst.HasShortCutKey = false;
+            this.listBoxLast.HasShortCutKey = false;
+
+            ReportClass = new TrainingHistoryRptClass();
+
+            ReportClass.PririRixConnection = this.PririRixConnection;
+            ReportClass.ReportNumber = FormNumbers.TrainingHistoryReport;
+
+            this.labelFirstCode.Text = FormLabels.FirstCode;
+            this.labelLastCode.Text = FormLabels.LastCode;
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TrainingHistoryRpt));
+            this.labelFirstCode = new System.Windows.Forms.Label();
+            this.labelLastCode = new System.Windows.Forms.Label();
+            this.listBoxLast = new ElviTec.Core.Controls.ListBoxStandard();
+            this.listBoxFirst = new ElviTec.Core.Controls.ListBoxStandard();
+            this.SuspendLayout();
+            // 
+            // labelFirstCode
+            // 
+            this.labelFirstCode.AutoSize = true;
+            this.labelFirstCode.Location = new System.Drawing.Point(41, 114);
+            this.labelFirstCode.Name = "labelFirstCode";
+            this.labelFirstCode.Size = new System.Drawing.Size(86, 15);
+            this.labelFirstCode.TabIndex = 1;
+            this.labelFirstCode.Text = "labelFirstCode";
+            // 
+            // labelLastCode
+            // 
+            this.labelLastCode.AutoSize = true;
+            this.labelLastCode.Location = new System.Drawing.Point(41, 143);
+            this.labelLastCode.Name = "labelLastCode";
+            this.labelLastCode.Size = new System.Drawing.Size(86, 15);
+            this.labelLastCode.TabIndex = 3;
+            this.labelLastCode.Text = "labelLastCode";
+            // 
+            // listBoxLast
+            // 
+            this.listBoxLast.AllowNullValue = false;
+            this.listBoxLast.AutoValidate = System.Windows.Forms.AutoValidate.Disable;
+            this.listBoxLast.BackColor = System.Drawing.Color.Transparent;
+            this.listBoxLast.CanAddRecord = true;
+            this.listBoxLast.DefaultFilter = "NO FILTER";
+            this.listBoxLast.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.listBoxLast.HasShortCutKey = true;
+            this.listBoxLast.HasUnknownCode = true;
+            this.listBoxLast.IsNumericField = false;
+            this.listBoxLast.Location = new System.Drawing.Point(147, 139);
+            this.listBoxLast.Margin = new System.Windows.Forms.Padding(12);
+            this.listBoxLast.MaximumLength = 32767;
+            this.listBoxLast.MaximumSize = new System.Drawing.Size(180, 22);
+            this.listBoxLast.MinimumSize = new System.Drawing.Size(180, 22);
+            this.listBoxLast.Name = "listBoxLast";
+            this.listBoxLast.PrimaryKey = 0;
+            this.listBoxLast.RequireKey = true;
+            this.listBoxLast.SetControlWidth = ElviTec.Core.Shared.Constants.ListBoxWidth.Medium;
+            this.listBoxLast.Size = new System.Drawing.Size(180, 22);
+            this.listBoxLast.TabIndex = 4;
+            // 
+            // listBoxFirst
+            // 
+            this.listBoxFirst.AllowNullValue = false;
+            this.listBoxFirst.AutoValidate = System.Windows.Forms.AutoValidate.Disable;
+            this.listBoxFirst.BackColor = System.Drawing.Color.Transparent;
+            this.listBoxFirst.CanAddRecord = true;
+            this.listBoxFirst.DefaultFilter = "NO FILTER";
+            this.listBoxFirst.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.listBoxFirst.HasShortCutKey = true;
+            this.listBoxFirst.HasUnknownCode = true;
+            this.listBoxFirst.IsNumericField = false;
+            this.listBoxFirst.Location = new System.Drawing.Point(147, 110);
+            this.listBoxFirst.Margin = new System.Windows.Forms.Padding(12);
+            this.listBoxFirst.MaximumLength = 32767;
+            this.listBoxFirst.MaximumSize = new System.Drawing.Size(180, 22);
+            this.listBoxFirst.MinimumSize = new System.Drawing.Size(180, 22);
+            this.listBoxFirst.Name = "listBoxFirst";
+            this.listBoxFirst.PrimaryKey = 0;
+            this.listBoxFirst.RequireKey = true;
+            this.listBoxFirst.SetControlWidth = ElviTec.Core.Shared.Constants.ListBoxWidth.Medium;
+            this.listBoxFirst.Size = new System.Drawing.Size(180, 22);
+            this.listBoxFirst.TabIndex = 2;
+            // 
+            // TrainingHistoryRpt
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(534, 262);
+            this.Controls.Add(this.listBoxFirst);
+            this.Controls.Add(this.labelFirstCode);
+            this.Controls.Add(this.labelLastCode);
+            this.Controls.Add(this.listBoxLast);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MinimumSize = new System.Drawing.Size(550, 300);
+            this.Name = "TrainingHistoryRpt";
+            this.Text = "TrainingHistoryRpt";
+            this.Controls.SetChildIndex(this.listBoxLast, 0);
+            this.Controls.SetChildIndex(this.labelLastCode, 0);
+            this.Controls.SetChildIndex(this.labelFirstCode, 0);
+            this.Controls.SetChildIndex(this.listBoxFirst, 0);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,131 @@
+using ElviTec.Core.ResourceFiles;
+using ElviTec.Core.Shared.Constants;
+using ElviTec.Core.Standard.StandardReports;
+using System;
+using ElviTec.DataProviders.TrainingTables.TrainingScheduleTable;
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace ElviTec.TrainingReports.TrainingScheduleReport
+{
+    /// <summary>
+    /// Builds the training schedule list. It loads the report layout and data provider, passes the
+    /// chosen class code range to the query, and fills in the column headings.
+    /// </summary>
+    public class TrainingScheduleRptClass : BaseReportClass
+    {
+        /// <summary>
+        /// The base class raises these events, and each handler fills in its own part of the
+        /// report.
+        /// </summary>
+        public TrainingScheduleRptClass()
+        {
+            GetReportDocument += new EventHandler(TrainingTypeCodeReportClassGetReportDocument);
+            GetCriteria += new EventHandler(TrainingTypeCodeReportClassGetCriteria);
+            FormatReport += new EventHandler(TrainingTypeCodeReportClassFormatReport);
+        }
+
+        /// <summary>
+        /// Every name looked up below must match a text object in TrainingScheduleRpt01. A missing
+        /// object, or one that is not a TextObject, makes the lookup or the cast fail.
+        /// </summary>
+        private void TrainingTypeCodeReportClassFormatReport(object sender, EventArgs e)
+        {
+            SetFirstFromToCriteria("criteria1");
+
+            // In TrainingScheduleRpt01, indexes 4 and 5 are GroupHeaderSection5 and
+            // GroupHeaderSection2. Reordering sections in the layout changes which ones summary
+            // mode hides.
+            if (ReportLevel == ReportLabels.Summary)
+            {
+                this.reportDefinition.Sections[4].SectionFormat.EnableSuppress = true;
+                this.reportDefinition.Sections[5].SectionFormat.EnableSuppress = true;
+            }
+
+            // Headings come from the localized labels and are upper-cased with the current
+            // culture.
+            this.textObject = (TextObject)reportSection.ReportObjects["ClassInformation"];
+            this.textObject.Text = FormLabels.ClassInformation.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["TrainingID"];
+            this.textObject.Text = FormLabels.TrainingScheduleID.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["StartDateTime"];
+            this.textObject.Text = FormLabels.StartDate.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["EndDateTime"];
+            this.textObject.Text = FormLabels.EndDate.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["ClassStatus"];
+            this.textObject.Text = FormLabels.ClassStatus.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["TrainingClassCode"];
+            this.textObject.Text = FormLabels.TrainingClassCode.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["LocationCode"];
+            this.textObject.Text = FormLabels.LocationCode.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["TrainerInformation"];
+            this.textObject.Text = FormLabels.TrainerInformation.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["TrainerIsEmployee"];
+            this.textObject.Text = FormLabels.TrainerIsEmployee.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["TrainerName"];
+            this.textObject.Text = FormLabels.TrainerName.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["LeaderTitle"];
+            this.textObject.Text = FormLabels.JobTitle.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["LeaderPhone"];
+            this.textObject.Text = FormLabels.WorkPhone.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["LeaderCell"];
+            this.textObject.Text = FormLabels.CellPhone.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["StudentInformation"];
+            this.textObject.Text = FormLabels.StudentInformation.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["FirstName"];
+            this.textObject.Text = DataColumns.FirstName.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["LastName"];
+            this.textObject.Text = DataColumns.LastName.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["WorkPhone"];
+            this.textObject.Text = DataColumns.WorkPhone.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["CellPhone"];
+            this.textObject.Text = DataColumns.CellPhone.ToUpper();
+
+            this.textObject = (TextObject)reportSection.ReportObjects["Email"];
+            this.textObject.Text = DataColumns.Email.ToUpper();
+
+            SetCountLabel("count1");
+        }
+
+        /// <summary>
+        /// The parameter names must match those the data provider's command declares.
+        /// </summary>
+        private void TrainingTypeCodeReportClassGetCriteria(object sender, EventArgs e)
+        {
+            rptDataProvider.ReportCommand.Parameters["@FirstCode"].Value = FirstCriteriaFirstCode;
+            rptDataProvider.ReportCommand.Parameters["@LastCode"].Value = FirstCriteriaLastCode;
+        }
+
+        /// <summary>
+        /// Creates the layout and the data provider, which the later events rely on, and sets the
+        /// report title.
+        /// </summary>
+        private void TrainingTypeCodeReportClassGetReportDocument(object sender, EventArgs e)
+        {
+            crystalReportDocument = new TrainingScheduleRpt01();
+
+            /// Find Report Specific Set of Data
+            rptDataProvider = new TrainingScheduleReportDataProvider();
+
+            rptDataProvider.InitializeReportCommands(PririRixConnection, FormNumbers.TrainingScheduleReport);
+
+            ReportTitle = ReportNames.TrainingScheduleList;
+        }
+    }
+}
