@@ -1,6 +1,5 @@
 using System;
 using ElviTec.Core.Shared;
-using ElviTec.Core.Utilities;
 using System.Data.SqlClient;
 
 namespace ElviTec.Startup

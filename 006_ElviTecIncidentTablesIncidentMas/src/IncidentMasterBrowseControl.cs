@@ -6,6 +6,7 @@ using ElviTec.Core.Shared.EventArguments;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Standard.BrowseControl;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.IncidentTables.IncidentMasterForm
 {

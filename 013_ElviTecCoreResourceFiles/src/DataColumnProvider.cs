@@ -440,7 +440,7 @@ namespace ElviTec.Core.ResourceFiles
             return textColumn;
         }
 
-        public DataGridViewTextBoxColumn DepartmentCode(bool frozen)
+        public DataGridViewTextBoxColumn DepartmentCode(bool frozen = false)
         {
             CreateTextColumn(frozen);
             this.textColumn.HeaderText = DataColumns.DepartmentCode;
@@ -551,7 +551,7 @@ namespace ElviTec.Core.ResourceFiles
             return textColumn;
         }
 
-        public DataGridViewTextBoxColumn FirstName(bool frozen)
+        public DataGridViewTextBoxColumn FirstName(bool frozen = false)
         {
             CreateTextColumn(frozen);
             this.textColumn.HeaderText = DataColumns.FirstName;
@@ -756,7 +756,7 @@ namespace ElviTec.Core.ResourceFiles
             return textColumn;
         }
 
-        public DataGridViewTextBoxColumn JobTitleCode(bool frozen)
+        public DataGridViewTextBoxColumn JobTitleCode(bool frozen = false)
         {
             CreateTextColumn(frozen);
             this.textColumn.HeaderText = DataColumns.JobTitle;
@@ -765,7 +765,7 @@ namespace ElviTec.Core.ResourceFiles
             return textColumn;
         }
 
-        public DataGridViewTextBoxColumn LastName(bool frozen)
+        public DataGridViewTextBoxColumn LastName(bool frozen = false)
         {
             CreateTextColumn(frozen);
             this.textColumn.HeaderText = DataColumns.LastName;
@@ -804,7 +804,7 @@ namespace ElviTec.Core.ResourceFiles
             return textColumn;
         }
 
-        public DataGridViewTextBoxColumn LocationCode(bool frozen)
+        public DataGridViewTextBoxColumn LocationCode(bool frozen = false)
         {
             CreateTextColumn(frozen);
             this.textColumn.HeaderText = DataColumns.LocationCode;

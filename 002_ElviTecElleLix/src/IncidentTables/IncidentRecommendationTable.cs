@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using ElviTec.SWDBStorage;
 using ElviTec.ElleLix.Standard;
 
 namespace ElviTec.ElleLix.IncidentTables

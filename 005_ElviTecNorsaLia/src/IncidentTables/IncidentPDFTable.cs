@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using ElviTec.NorsaLia.Utilities;
-using ElviTec.NorsaLia.Formatting;
-using ElviTec.NorsaLia.TableFunctions;
 using ElviTec.NorsaLia.StoredProcedureStandard;
 namespace ElviTec.NorsaLia.IncidentTables
 {  

@@ -18,6 +18,7 @@ using ElviTec.Core.Controls.EventArguments;
 using ElviTec.Core.Controls;
 using ElviTec.Core.Controls.DataControls;
 using ElviTec.Core.Controls.DataControls.DataControlEvents;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.IncidentTables.IncidentMasterForm.IncidentPDF
 {

@@ -7,6 +7,7 @@ using ElviTec.DataProviders.ActiveInspectionTables.ActiveInspectionCheckListTabl
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Standard;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.InspectionModule.ActiveInspectionForm
 {

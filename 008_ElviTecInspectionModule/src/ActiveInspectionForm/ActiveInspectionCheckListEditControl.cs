@@ -15,7 +15,7 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm
    /// Edit panel for one checklist row of a live inspection. It has the Passed check box that the
    /// schedule version lacks, so its tab indexes and Notes height offset differ from that version.
    /// </summary>
-   public class ActiveInspectionCheckListEditControl : EditControl.StandardEditControl
+   public class ActiveInspectionCheckListEditControl : Core.Standard.EditControl.StandardEditControl
    {
       private Core.Controls.TextBoxCtrl textNotes;
       private System.Windows.Forms.Label labelItemNumber;

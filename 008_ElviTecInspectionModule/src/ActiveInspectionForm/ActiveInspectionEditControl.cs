@@ -7,6 +7,7 @@ using ElviTec.Core.Shared;
 using Filters = ElviTec.Core.ResourceFiles.Filters;
 using FormLabels = ElviTec.Core.ResourceFiles.FormLabels;
 using TabLabels = ElviTec.Core.ResourceFiles.TabLabels;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.InspectionModule.ActiveInspectionForm {
     internal sealed partial class ActiveInspectionEditControl : ElviTec.Core.Standard.EditControl.StandardEditControl {

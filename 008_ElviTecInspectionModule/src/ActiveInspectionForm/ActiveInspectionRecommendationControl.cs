@@ -9,6 +9,7 @@ using ElviTec.Core.Standard.BrowseControl;
 using ElviTec.Core.Standard.EditControl;
 using ElviTec.Core.Shared;
 using ElviTec.Core.ResourceFiles;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.InspectionModule.ActiveInspectionForm
 {

@@ -15,7 +15,7 @@ namespace ElviTec.InspectionModule.InspectionScheduleForm
    /// Edit panel for one checklist row of an inspection schedule: item number, description and
    /// notes, with no Passed flag.
    /// </summary>
-   public class InspectionCheckListEditControl : EditControl.StandardEditControl
+   public class InspectionCheckListEditControl : Core.Standard.EditControl.StandardEditControl
    {
       private Core.Controls.TextBoxCtrl textNotes;
       private System.Windows.Forms.Label labelItemNumber;

@@ -8,6 +8,7 @@ using ElviTec.InspectionReports.PostedInspectionReport;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Shared.EventArguments;
 using ElviTec.Core.ResourceFiles;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.InspectionModule.PostedInspectionForm
 {

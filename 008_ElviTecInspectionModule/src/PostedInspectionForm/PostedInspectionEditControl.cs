@@ -8,6 +8,7 @@ using ElviTec.Core.Shared;
 using ElviTec.Core.Standard.EditControl;
 using ElviTec.Core.Controls;
 using ElviTec.InspectionModule.PostedInspectionForm;
+using Constants = ElviTec.Core.Shared.Constants;
 
 
 namespace ElviTec.InspectionModule.PostedInspectionForm

@@ -8,6 +8,7 @@ using ElviTec.Core.Shared;
 using ElviTec.Core.Controls;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Standard.StandardReports;
+using Constants = ElviTec.Core.Shared.Constants;
 
 
 namespace ElviTec.InspectionReports.IncspectionScheduleReport

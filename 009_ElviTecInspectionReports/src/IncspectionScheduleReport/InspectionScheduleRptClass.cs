@@ -7,6 +7,7 @@ using ElviTec.DataProviders.InspectionTables.InspectionScheduleTable;
 using ElviTec.Core.Standard.StandardReports;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
+using Constants = ElviTec.Core.Shared.Constants;
 
 
 namespace ElviTec.InspectionReports.IncspectionScheduleReport

@@ -6,6 +6,7 @@ using ElviTec.Core.ResourceFiles;
 using ElviTec.DataProviders.InspectionTables.PostedInspectionTable;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Standard.StandardReports;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.InspectionReports.PostedInspectionReport
 {

@@ -7,6 +7,7 @@ using ElviTec.Core.Standard;
 using ElviTec.Core.Standard.BrowseControl;
 using ElviTec.Core.Standard.StandardReports;
 using masterreports = ElviTec.MasterReports.EmployeeMasterReports;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.MasterTables.EmployeeMasterForm
 {

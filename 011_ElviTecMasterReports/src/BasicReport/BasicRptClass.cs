@@ -6,6 +6,7 @@ using ElviTec.Core.Shared;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Standard.StandardReports;
 using ElviTec.DataProviders.MasterTables.BasicTable;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.MasterReports.BasicReport
 {	

@@ -5,6 +5,7 @@ using ElviTec.Core;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Standard.StandardReports;
 using ElviTec.Core.ResourceFiles;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.MasterReports.EmployeeMasterReports
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Standard.StandardReports;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.MasterReports.InsuranceCompanyReport
 {

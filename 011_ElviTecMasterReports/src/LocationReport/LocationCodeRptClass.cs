@@ -8,6 +8,7 @@ using ElviTec.DataProviders.MasterTables.LocationCodeTable;
 
 
 using ElviTec.Core.ResourceFiles;
+using Constants = ElviTec.Core.Shared.Constants;
 
 
 

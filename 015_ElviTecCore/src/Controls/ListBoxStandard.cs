@@ -24,6 +24,7 @@ namespace ElviTec.Core.Controls
     using ElviTec.DataProviders.MasterTables.BasicTable;
     using ElviTec.DataProviders.Utilities.SecurityGroup;
     using ElviTec.DataProviders.Utilities.SecurityUser;
+    using Constants = ElviTec.Core.Shared.Constants;
         
 
     [Designer(typeof(ListBoxStandardDesigner))]

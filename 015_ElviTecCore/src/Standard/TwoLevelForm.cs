@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Shared.EventArguments;
+using Constants = ElviTec.Core.Shared.Constants;
 
 #endregion
 

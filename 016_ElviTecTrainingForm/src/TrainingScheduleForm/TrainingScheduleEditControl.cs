@@ -414,7 +414,7 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm
          this.listLocationCode.MaximumSize = new System.Drawing.Size(285, 22);
          this.listLocationCode.MinimumSize = new System.Drawing.Size(285, 22);
          this.listLocationCode.Name = "listLocationCode";
-         this.listLocationCode.PrimaryKey = ((long)(0));
+         this.listLocationCode.PrimaryKey = ((int)(0));
          this.listLocationCode.RequireKey = true;
          this.listLocationCode.Size = new System.Drawing.Size(285, 22);
          this.listLocationCode.TabIndex = 9;
@@ -623,7 +623,7 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm
          this.listEmployeeCode.MaximumSize = new System.Drawing.Size(285, 22);
          this.listEmployeeCode.MinimumSize = new System.Drawing.Size(285, 22);
          this.listEmployeeCode.Name = "listEmployeeCode";
-         this.listEmployeeCode.PrimaryKey = ((long)(0));
+         this.listEmployeeCode.PrimaryKey = ((int)(0));
          this.listEmployeeCode.RequireKey = true;
          this.listEmployeeCode.Size = new System.Drawing.Size(285, 22);
          this.listEmployeeCode.TabIndex = 3;
@@ -748,7 +748,7 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm
          this.listTrainingClassCode.MaximumSize = new System.Drawing.Size(285, 22);
          this.listTrainingClassCode.MinimumSize = new System.Drawing.Size(285, 22);
          this.listTrainingClassCode.Name = "listTrainingClassCode";
-         this.listTrainingClassCode.PrimaryKey = ((long)(0));
+         this.listTrainingClassCode.PrimaryKey = ((int)(0));
          this.listTrainingClassCode.RequireKey = true;
          this.listTrainingClassCode.Size = new System.Drawing.Size(285, 22);
          this.listTrainingClassCode.TabIndex = 1;

@@ -6,6 +6,7 @@ using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Controls;
 using ElviTec.Core.Standard;
+using Constants = ElviTec.Core.Shared.Constants;
 
 
 

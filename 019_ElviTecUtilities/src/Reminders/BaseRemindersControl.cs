@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.Utilities.Reminders
 {

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.DataProviders.IncidentTables.IncidentMasterTable
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.DataProviders.InspectionTables.InspectionScheduleTable
 {

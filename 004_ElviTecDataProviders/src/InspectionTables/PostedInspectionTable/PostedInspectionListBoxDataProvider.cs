@@ -5,6 +5,7 @@ using System.Data;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.Shared;
 using ElviTec.Core.ResourceFiles;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.DataProviders.InspectionTables.PostedInspectionTable
 {

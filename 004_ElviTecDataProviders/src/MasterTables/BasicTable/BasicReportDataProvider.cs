@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.Shared;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.DataProviders.MasterTables.BasicTable
 {
@@ -29,10 +30,10 @@ namespace ElviTec.DataProviders.MasterTables.BasicTable
             // and the concatenations below then produce names such as "CodeTable" with no root.
             switch (FormNumber)
             {
-                case Constants.FormNumbers.Department:
+                case Constants.FormNumbers.DepartmentCodeReport:
                     _rootName = "Department";
                     break;
-                case Constants.FormNumbers.JobTitle:
+                case Constants.FormNumbers.JobTitleCodeReport:
                     _rootName = "JobTitle";
                     break;
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.DataProvider;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.DataProviders.MasterTables.BasicTable
 {

@@ -8,6 +8,7 @@ using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Configuration;
 using ElviTec.Core.DataProvider;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.DataProviders.TrainingTables.TrainingHistoryTable
 {

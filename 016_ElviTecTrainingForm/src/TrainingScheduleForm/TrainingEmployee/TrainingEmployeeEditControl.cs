@@ -10,6 +10,7 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm.TrainingEmployee
     using Core.Shared.SQLCommands.MasterTables;
     using Core.Standard.EditControl;
     using Core.DataProvider;
+    using Constants = ElviTec.Core.Shared.Constants;
 
     /// <summary>
     /// Edit screen for one training attendance row. Picking an employee copies that employee's

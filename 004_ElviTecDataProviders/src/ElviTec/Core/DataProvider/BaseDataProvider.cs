@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using ElviTec.Core.Shared;
 using ElviTec.Core.ResourceFiles;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.Core.DataProvider
 {

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using ElviTec.Core.Shared;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.Core.DataProvider
 {

@@ -9,6 +9,7 @@ namespace ElviTec.Core.DataProvider
         editMode,
         addMode,
         deleteMode,
-        viewMode
+        viewMode,
+        Browse = browseMode
     }
 }

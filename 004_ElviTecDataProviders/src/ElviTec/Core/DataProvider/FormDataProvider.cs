@@ -7,6 +7,7 @@ using ElviTec.Core.Shared;
 using ElviTec.Core.NumericFormatting;
 using ElviTec.Core.Shared.CustomAttributes;
 using ElviTec.Core.Shared.EventArguments;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.Core.DataProvider
 {

@@ -8,6 +8,7 @@ using ElviTec.Core.Shared.EventArguments;
 using BindingSource = System.Windows.Forms.BindingSource;
 using ConnectionObject = ElviTec.Core.Shared.ConnectionObject;
 using FormNumbers = ElviTec.Core.Shared.Constants.FormNumbers;
+using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.Core.DataProvider
 {

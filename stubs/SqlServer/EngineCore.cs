@@ -1,0 +1,267 @@
+// Stand-in for SQL Server (none can be had on this machine): engine core. Each catalog is one SQLite
+// file in the data folder; the declared T-SQL column types and the stored procedures live in catalog
+// tables of the stand-in's own (__ss_objects, __ss_columns) inside that file.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServerStandIn
+{
+    sealed class TableInfo
+    {
+        public string Name; public List<Column> Cols = new(); public string Identity;
+        public Column Find(string n) => Cols.FirstOrDefault(c => string.Equals(c.Name, n, StringComparison.OrdinalIgnoreCase));
+    }
+
+    sealed class Db
+    {
+        public string Name, Path;
+        public Dictionary<string, TableInfo> Tables = new(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, (string, CreateProcedureStatement)> Procs = new(StringComparer.OrdinalIgnoreCase);
+    }
+
+    sealed class St
+    {
+        public Db Db; public SqliteConnection Con; public bool NoCount; public object Identity; public long RowCount;
+    }
+
+    public sealed partial class Engine
+    {
+        string folder;
+        readonly Dictionary<string, Db> dbs = new(StringComparer.OrdinalIgnoreCase);
+        internal const string DtFormat = "yyyy-MM-dd HH:mm:ss.fff";
+        internal const string NowSql = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
+
+        void Init(string dataFolder) { folder = dataFolder; Directory.CreateDirectory(folder); }
+
+        Session OpenCore(string database)
+        {
+            if (string.IsNullOrEmpty(database)) database = "master";
+            if (database.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) throw new SqlErrorException(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.");
+            Db db;
+            lock (dbs)
+                if (!dbs.TryGetValue(database, out db)) dbs[database] = db = new Db { Name = database, Path = Path.Combine(folder, database + ".sqlite") };
+            var st = new St { Db = db, Con = Connect(db.Path) };
+            lock (db)
+            {
+                Run(st.Con, @"CREATE TABLE IF NOT EXISTS __ss_objects(id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT NOT NULL COLLATE SSCI UNIQUE, type TEXT NOT NULL, parent TEXT COLLATE SSCI, body TEXT);
+                    CREATE TABLE IF NOT EXISTS __ss_columns(tbl TEXT NOT NULL COLLATE SSCI, ord INTEGER, name TEXT NOT NULL COLLATE SSCI, type TEXT, len INTEGER, prec INTEGER, scale INTEGER, nullable INTEGER, ident INTEGER);");
+                LoadCatalog(st);
+            }
+            return new Session { Database = database, EngineState = st };
+        }
+
+        internal static SqliteConnection Connect(string path)
+        {
+            var con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false, DefaultTimeout = 30 }.ToString());
+            con.Open();
+            // SQL Server's default collation: case-insensitive, trailing blanks ignored.
+            con.CreateCollation("SSCI", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
+            con.CreateFunction("ss_dt", (object v) => v == null ? null : Canon(ToDate(v)), true);
+            con.CreateFunction("ss_dateadd", (string part, object n, object d) => d == null || n == null ? null : Canon(DateAdd(part, Convert.ToDouble(n, CultureInfo.InvariantCulture), ToDate(d))), true);
+            con.CreateFunction("ss_datediff", (string part, object a, object b) => a == null || b == null ? (object)null : DateDiff(part, ToDate(a), ToDate(b)), true);
+            con.CreateFunction("ss_datename", (string part, object d) => d == null ? null : DateName(part, ToDate(d)), true);
+            con.CreateFunction("ss_datepart", (string part, object d) => d == null ? (object)null : (long)DatePart(part, ToDate(d)), true);
+            con.CreateFunction("ss_space", (object n) => n == null ? null : new string(' ', Math.Max(0, Convert.ToInt32(n, CultureInfo.InvariantCulture))), true);
+            con.CreateFunction("ss_right", (string s, object n) => s == null || n == null ? null : s.Substring(Math.Max(0, s.Length - Convert.ToInt32(n, CultureInfo.InvariantCulture))), true);
+            con.CreateFunction("ss_replace", (string s, string a, string b) => s == null || a == null || b == null ? null : a.Length == 0 ? s : s.Replace(a, b, StringComparison.OrdinalIgnoreCase), true);
+            con.CreateFunction("ss_add", (object a, object b) => a == null || b == null ? null : a is string || b is string ? (object)(Str(a) + Str(b)) : a is long x && b is long y ? x + y : (object)(Convert.ToDouble(a, CultureInfo.InvariantCulture) + Convert.ToDouble(b, CultureInfo.InvariantCulture)), true);
+            con.CreateFunction("ss_newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
+            Run(con, "PRAGMA foreign_keys=ON;");
+            return con;
+        }
+
+        static string Str(object o) => o is double d ? d.ToString(CultureInfo.InvariantCulture) : Convert.ToString(o, CultureInfo.InvariantCulture);
+
+        internal static void Run(SqliteConnection con, string sql, Dictionary<string, object> ps = null)
+        {
+            using var cmd = con.CreateCommand(); cmd.CommandText = sql; Bind(cmd, ps); cmd.ExecuteNonQuery();
+        }
+
+        internal static void Bind(SqliteCommand cmd, Dictionary<string, object> ps)
+        {
+            if (ps == null) return;
+            foreach (var kv in ps) cmd.Parameters.AddWithValue(kv.Key, ToSqlite(kv.Value));
+        }
+
+        internal static object ToSqlite(object v) => v switch
+        {
+            null => DBNull.Value, DBNull => DBNull.Value, DateTime d => Canon(d), bool b => b ? 1L : 0L, Guid g => g.ToString().ToUpperInvariant(),
+            decimal m => (double)m, int i => (long)i, short s => (long)s, byte b => (long)b, float f => (double)f, _ => v
+        };
+
+        void LoadCatalog(St st)
+        {
+            var db = st.Db; db.Tables.Clear(); db.Procs.Clear();
+            using var cmd = st.Con.CreateCommand();
+            cmd.CommandText = "SELECT o.name, c.name, c.type, c.len, c.prec, c.scale, c.nullable, c.ident FROM __ss_objects o JOIN __ss_columns c ON c.tbl = o.name WHERE o.type = 'U' ORDER BY o.name, c.ord";
+            using var r = cmd.ExecuteReader();
+            while (r.Read())
+            {
+                if (!db.Tables.TryGetValue(r.GetString(0), out var t)) db.Tables[r.GetString(0)] = t = new TableInfo { Name = r.GetString(0) };
+                var c = new Column { Name = r.GetString(1), Type = Enum.Parse<SqlType>(r.GetString(2)), Length = r.GetInt32(3), Precision = (byte)r.GetInt32(4), Scale = (byte)r.GetInt32(5), Nullable = r.GetInt32(6) != 0 };
+                t.Cols.Add(c); if (r.GetInt32(7) != 0) t.Identity = c.Name;
+            }
+        }
+
+        static St S(Session s) => (St)s.EngineState ?? throw new SqlErrorException(40000, "The session is closed.");
+
+        List<StatementResult> BatchCore(Session s, string sql, IReadOnlyList<Param> ps)
+        {
+            var st = S(s);
+            lock (st.Db) try { return new Exec(this, st, s).Batch(sql, ps); } finally { s.InTransaction = !st.Con.AutoCommit(); }
+        }
+
+        List<StatementResult> ProcedureCore(Session s, string name, IReadOnlyList<Param> ps, out int rs)
+        {
+            var st = S(s);
+            lock (st.Db) try { return new Exec(this, st, s).Rpc(name, ps, out rs); } finally { s.InTransaction = !st.Con.AutoCommit(); }
+        }
+
+        void BeginCore(Session s) { var st = S(s); lock (st.Db) { if (st.Con.AutoCommit()) Run(st.Con, "BEGIN"); s.InTransaction = true; } }
+        void CommitCore(Session s) { var st = S(s); lock (st.Db) { if (!st.Con.AutoCommit()) Run(st.Con, "COMMIT"); s.InTransaction = false; } }
+        void RollbackCore(Session s) { var st = S(s); lock (st.Db) { if (!st.Con.AutoCommit()) Run(st.Con, "ROLLBACK"); s.InTransaction = false; } }
+        void CloseCore(Session s)
+        {
+            if (s.EngineState is not St st) return;
+            lock (st.Db) { if (!st.Con.AutoCommit()) try { Run(st.Con, "ROLLBACK"); } catch (SqliteException) { } st.Con.Dispose(); }
+            s.EngineState = null;
+        }
+
+        // ---- dates: stored as sortable text "yyyy-MM-dd HH:mm:ss.fff"
+        internal static string Canon(DateTime d) => d.ToString(DtFormat, CultureInfo.InvariantCulture);
+        static readonly string[] DateFormats = { DtFormat, "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyyMMdd", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.fff", "yyyy-MM-dd HH:mm:ss.FFFFFFF" };
+        internal static DateTime ToDate(object v)
+        {
+            switch (v)
+            {
+                case DateTime d: return d;
+                case string s:
+                    s = s.Trim();
+                    if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out var d1)) return d1;
+                    if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d1)) return d1;
+                    if (DateTime.TryParse(s, CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.AllowWhiteSpaces, out d1)) return d1;
+                    break;
+                case long l: return new DateTime(1900, 1, 1).AddDays(l);
+                case double x: return new DateTime(1900, 1, 1).AddDays(x);
+            }
+            throw new SqlErrorException(241, "Conversion failed when converting date and/or time from character string.");
+        }
+        static string Part(string p) => p.ToLowerInvariant() switch
+        {
+            "yy" or "yyyy" or "year" => "year", "qq" or "q" or "quarter" => "quarter", "mm" or "m" or "month" => "month", "dy" or "y" or "dayofyear" => "dayofyear",
+            "dd" or "d" or "day" => "day", "wk" or "ww" or "week" => "week", "dw" or "w" or "weekday" => "weekday", "hh" or "hour" => "hour",
+            "mi" or "n" or "minute" => "minute", "ss" or "s" or "second" => "second", "ms" or "millisecond" => "millisecond",
+            _ => throw new SqlErrorException(155, $"'{p}' is not a recognized datepart option.")
+        };
+        static DateTime DateAdd(string p, double n, DateTime d)
+        {
+            int i = (int)Math.Truncate(n);
+            return Part(p) switch
+            {
+                "year" => d.AddYears(i), "quarter" => d.AddMonths(3 * i), "month" => d.AddMonths(i), "dayofyear" or "day" or "weekday" => d.AddDays(i),
+                "week" => d.AddDays(7 * i), "hour" => d.AddHours(i), "minute" => d.AddMinutes(i), "second" => d.AddSeconds(i), _ => d.AddMilliseconds(i)
+            };
+        }
+        static long DateDiff(string p, DateTime a, DateTime b) => Part(p) switch
+        {
+            "year" => b.Year - a.Year, "quarter" => (b.Year - a.Year) * 4 + (b.Month - 1) / 3 - (a.Month - 1) / 3, "month" => (b.Year - a.Year) * 12 + b.Month - a.Month,
+            "week" => (long)((b.Date.AddDays(-(int)b.DayOfWeek) - a.Date.AddDays(-(int)a.DayOfWeek)).TotalDays / 7),
+            "hour" => (long)((b.Date.AddHours(b.Hour) - a.Date.AddHours(a.Hour)).TotalHours),
+            "minute" => (long)((b.Date.AddHours(b.Hour).AddMinutes(b.Minute) - a.Date.AddHours(a.Hour).AddMinutes(a.Minute)).TotalMinutes),
+            "second" => (long)(b.AddMilliseconds(-b.Millisecond) - a.AddMilliseconds(-a.Millisecond)).TotalSeconds, "millisecond" => (long)(b - a).TotalMilliseconds,
+            _ => (long)(b.Date - a.Date).TotalDays
+        };
+        static int DatePart(string p, DateTime d) => Part(p) switch
+        {
+            "year" => d.Year, "quarter" => (d.Month - 1) / 3 + 1, "month" => d.Month, "dayofyear" => d.DayOfYear, "day" => d.Day,
+            "week" => CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday), "weekday" => (int)d.DayOfWeek + 1,
+            "hour" => d.Hour, "minute" => d.Minute, "second" => d.Second, _ => d.Millisecond
+        };
+        static string DateName(string p, DateTime d) => Part(p) switch
+        {
+            "month" => d.ToString("MMMM", CultureInfo.InvariantCulture), "weekday" => d.ToString("dddd", CultureInfo.InvariantCulture),
+            var x => DatePart(x, d).ToString(CultureInfo.InvariantCulture)
+        };
+
+        // ---- values read from SQLite, converted to the CLR type of the declared column type
+        internal static object ToClr(object v, Column c)
+        {
+            if (v == null || v is DBNull) return null;
+            var ci = CultureInfo.InvariantCulture;
+            try
+            {
+                switch (c.Type)
+                {
+                    case SqlType.Int: return Convert.ToInt32(v is string s0 ? decimal.Parse(s0, ci) : v, ci);
+                    case SqlType.BigInt: return Convert.ToInt64(v, ci);
+                    case SqlType.SmallInt: return Convert.ToInt16(v, ci);
+                    case SqlType.TinyInt: return Convert.ToByte(v, ci);
+                    case SqlType.Bit: return v is string sb ? (sb.Equals("true", StringComparison.OrdinalIgnoreCase) || sb != "0" && !sb.Equals("false", StringComparison.OrdinalIgnoreCase)) : Convert.ToDouble(v, ci) != 0;
+                    case SqlType.DateTime: return ToDate(v);
+                    case SqlType.Decimal: case SqlType.Money: return Math.Round(Convert.ToDecimal(v, ci), c.Scale);
+                    case SqlType.Float: return Convert.ToDouble(v, ci);
+                    case SqlType.VarBinary: case SqlType.Image: return v is byte[] ? v : System.Text.Encoding.UTF8.GetBytes(Str(v));
+                    case SqlType.UniqueIdentifier: return v is Guid ? v : Guid.Parse(Str(v));
+                    case SqlType.Char: case SqlType.NChar: var p = Str(v); return c.Length > 0 && p.Length < c.Length ? p.PadRight(c.Length) : p;
+                    default: return v is byte[] bs ? System.Text.Encoding.UTF8.GetString(bs) : Str(v);
+                }
+            }
+            catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)
+            {
+                throw new SqlErrorException(245, $"Conversion failed when converting the value '{Str(v)}' to data type {c.Type.ToString().ToLowerInvariant()}.");
+            }
+        }
+
+        // ---- SQLite errors as SQL Server errors
+        internal static SqlErrorException Map(SqliteException e, St st, string verb, string table)
+        {
+            string m = e.Message, db = st.Db.Name;
+            int i = m.IndexOf("SQLite Error", StringComparison.Ordinal); if (i >= 0) { int j = m.IndexOf(": '", i); if (j > 0) m = m.Substring(j + 3).TrimEnd('.', '\''); }
+            string Obj(string t) => "dbo." + t;
+            switch (e.SqliteExtendedErrorCode)
+            {
+                case 787: // foreign key
+                    if (verb == "DELETE") return new SqlErrorException(547, $"The DELETE statement conflicted with the REFERENCE constraint \"{FkName(st, null, table)}\". The conflict occurred in database \"{db}\", table \"{Obj(table)}\".");
+                    return new SqlErrorException(547, $"The {verb} statement conflicted with the FOREIGN KEY constraint \"{FkName(st, table, null)}\". The conflict occurred in database \"{db}\", table \"{Obj(table)}\".");
+                case 275:
+                    var ck = m.Contains(": ") ? m.Substring(m.LastIndexOf(": ", StringComparison.Ordinal) + 2) : "";
+                    return new SqlErrorException(547, $"The {verb} statement conflicted with the CHECK constraint \"{ck}\". The conflict occurred in database \"{db}\", table \"{Obj(table)}\".");
+                case 1555: case 2067:
+                    var pk = Scalar(st.Con, "SELECT name FROM __ss_objects WHERE parent = @t AND type IN ('PK','UQ') LIMIT 1", new() { ["@t"] = table }) as string;
+                    if (pk != null) return new SqlErrorException(2627, $"Violation of {(e.SqliteExtendedErrorCode == 1555 ? "PRIMARY KEY" : "UNIQUE KEY")} constraint '{pk}'. Cannot insert duplicate key in object '{Obj(table)}'.");
+                    return new SqlErrorException(2601, $"Cannot insert duplicate key row in object '{Obj(table)}' with unique index.");
+                case 1299:
+                    var col = m.Contains('.') ? m.Substring(m.LastIndexOf('.') + 1) : m;
+                    return new SqlErrorException(515, $"Cannot insert the value NULL into column '{col}', table '{db}.dbo.{table}'; column does not allow nulls. {verb} fails.");
+            }
+            if (m.StartsWith("no such table: ")) return new SqlErrorException(208, $"Invalid object name '{m.Substring(14)}'.");
+            if (m.StartsWith("no such column: ")) return new SqlErrorException(207, $"Invalid column name '{m.Substring(16).Split('.').Last()}'.");
+            if (e.SqliteErrorCode == 5 || e.SqliteErrorCode == 6) return new SqlErrorException(1222, "Lock request time out period exceeded.");
+            return new SqlErrorException(50000, "SQLite: " + m);
+        }
+
+        static string FkName(St st, string child, string parent)
+        {
+            var o = child != null ? Scalar(st.Con, "SELECT name FROM __ss_objects WHERE type = 'F' AND parent = @t ORDER BY id LIMIT 1", new() { ["@t"] = child })
+                                  : Scalar(st.Con, "SELECT name FROM __ss_objects WHERE type = 'F' AND body = @t ORDER BY id LIMIT 1", new() { ["@t"] = parent });
+            return o as string ?? "";
+        }
+
+        internal static object Scalar(SqliteConnection con, string sql, Dictionary<string, object> ps = null)
+        {
+            using var cmd = con.CreateCommand(); cmd.CommandText = sql; Bind(cmd, ps);
+            var r = cmd.ExecuteScalar(); return r is DBNull ? null : r;
+        }
+    }
+
+    static class SqliteExt
+    {
+        // SQLite's own autocommit flag says whether a transaction is open on the connection.
+        public static bool AutoCommit(this SqliteConnection c) => SQLitePCL.raw.sqlite3_get_autocommit(c.Handle) != 0;
+    }
+}
