@@ -2,6 +2,7 @@
 // file in the data folder; the declared T-SQL column types and the stored procedures live in catalog
 // tables of the stand-in's own (__ss_objects, __ss_columns) inside that file.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -20,8 +21,9 @@ namespace SqlServerStandIn
     sealed class Db
     {
         public string Name, Path;
-        public Dictionary<string, TableInfo> Tables = new(StringComparer.OrdinalIgnoreCase);
-        public Dictionary<string, (string, CreateProcedureStatement)> Procs = new(StringComparer.OrdinalIgnoreCase);
+        // shared by the sessions of one catalog, each running on its own connection (SQLite does the locking)
+        public ConcurrentDictionary<string, TableInfo> Tables = new(StringComparer.OrdinalIgnoreCase);
+        public ConcurrentDictionary<string, (string, CreateProcedureStatement)> Procs = new(StringComparer.OrdinalIgnoreCase);
     }
 
     sealed class St
@@ -34,7 +36,7 @@ namespace SqlServerStandIn
         string folder;
         readonly Dictionary<string, Db> dbs = new(StringComparer.OrdinalIgnoreCase);
         internal const string DtFormat = "yyyy-MM-dd HH:mm:ss.fff";
-        internal const string NowSql = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
+        internal const string NowSql = "ss_now()";
 
         void Init(string dataFolder) { folder = dataFolder; Directory.CreateDirectory(folder); }
 
@@ -44,10 +46,15 @@ namespace SqlServerStandIn
             if (database.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) throw new SqlErrorException(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.");
             Db db;
             lock (dbs)
-                if (!dbs.TryGetValue(database, out db)) dbs[database] = db = new Db { Name = database, Path = Path.Combine(folder, database + ".sqlite") };
+                if (!dbs.TryGetValue(database, out db))
+                {   // catalog names are not case-sensitive: an existing file of any case is that catalog
+                    var path = Directory.GetFiles(folder, "*.sqlite").FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), database, StringComparison.OrdinalIgnoreCase));
+                    dbs[database] = db = new Db { Name = database, Path = path ?? Path.Combine(folder, database + ".sqlite") };
+                }
             var st = new St { Db = db, Con = Connect(db.Path) };
             lock (db)
             {
+                Run(st.Con, "PRAGMA journal_mode=WAL;");
                 Run(st.Con, @"CREATE TABLE IF NOT EXISTS __ss_objects(id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT NOT NULL COLLATE SSCI UNIQUE, type TEXT NOT NULL, parent TEXT COLLATE SSCI, body TEXT);
                     CREATE TABLE IF NOT EXISTS __ss_columns(tbl TEXT NOT NULL COLLATE SSCI, ord INTEGER, name TEXT NOT NULL COLLATE SSCI, type TEXT, len INTEGER, prec INTEGER, scale INTEGER, nullable INTEGER, ident INTEGER);");
                 LoadCatalog(st);
@@ -55,12 +62,14 @@ namespace SqlServerStandIn
             return new Session { Database = database, EngineState = st };
         }
 
+        static readonly CompareInfo Ci = CultureInfo.InvariantCulture.CompareInfo;
+
         internal static SqliteConnection Connect(string path)
         {
             var con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false, DefaultTimeout = 30 }.ToString());
             con.Open();
             // SQL Server's default collation: case-insensitive, trailing blanks ignored.
-            con.CreateCollation("SSCI", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
+            con.CreateCollation("SSCI", (a, b) => Ci.Compare(a.TrimEnd(' '), b.TrimEnd(' '), CompareOptions.IgnoreCase));
             con.CreateFunction("ss_dt", (object v) => v == null ? null : Canon(ToDate(v)), true);
             con.CreateFunction("ss_dateadd", (string part, object n, object d) => d == null || n == null ? null : Canon(DateAdd(part, Convert.ToDouble(n, CultureInfo.InvariantCulture), ToDate(d))), true);
             con.CreateFunction("ss_datediff", (string part, object a, object b) => a == null || b == null ? (object)null : DateDiff(part, ToDate(a), ToDate(b)), true);
@@ -70,6 +79,7 @@ namespace SqlServerStandIn
             con.CreateFunction("ss_right", (string s, object n) => s == null || n == null ? null : s.Substring(Math.Max(0, s.Length - Convert.ToInt32(n, CultureInfo.InvariantCulture))), true);
             con.CreateFunction("ss_replace", (string s, string a, string b) => s == null || a == null || b == null ? null : a.Length == 0 ? s : s.Replace(a, b, StringComparison.OrdinalIgnoreCase), true);
             con.CreateFunction("ss_add", (object a, object b) => a == null || b == null ? null : a is string || b is string ? (object)(Str(a) + Str(b)) : a is long x && b is long y ? x + y : (object)(Convert.ToDouble(a, CultureInfo.InvariantCulture) + Convert.ToDouble(b, CultureInfo.InvariantCulture)), true);
+            con.CreateFunction("ss_now", () => Canon(DateTime.Now), false);
             con.CreateFunction("ss_newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
             Run(con, "PRAGMA foreign_keys=ON;");
             return con;
@@ -94,18 +104,21 @@ namespace SqlServerStandIn
             decimal m => (double)m, int i => (long)i, short s => (long)s, byte b => (long)b, float f => (double)f, _ => v
         };
 
-        void LoadCatalog(St st)
+        internal static void LoadCatalog(St st)
         {
-            var db = st.Db; db.Tables.Clear(); db.Procs.Clear();
+            var db = st.Db; db.Procs.Clear();
+            var tables = new Dictionary<string, TableInfo>(StringComparer.OrdinalIgnoreCase);
             using var cmd = st.Con.CreateCommand();
             cmd.CommandText = "SELECT o.name, c.name, c.type, c.len, c.prec, c.scale, c.nullable, c.ident FROM __ss_objects o JOIN __ss_columns c ON c.tbl = o.name WHERE o.type = 'U' ORDER BY o.name, c.ord";
             using var r = cmd.ExecuteReader();
             while (r.Read())
             {
-                if (!db.Tables.TryGetValue(r.GetString(0), out var t)) db.Tables[r.GetString(0)] = t = new TableInfo { Name = r.GetString(0) };
-                var c = new Column { Name = r.GetString(1), Type = Enum.Parse<SqlType>(r.GetString(2)), Length = r.GetInt32(3), Precision = (byte)r.GetInt32(4), Scale = (byte)r.GetInt32(5), Nullable = r.GetInt32(6) != 0 };
+                if (!tables.TryGetValue(r.GetString(0), out var t)) tables[r.GetString(0)] = t = new TableInfo { Name = r.GetString(0) };
+                var c = new Column { Name = r.GetString(1), Type = Enum.Parse<SqlType>(r.GetString(2)), Length = r.GetInt32(3), Precision = (byte)(r.GetString(2) is "VarChar" or "NVarChar" or "Char" or "NChar" or "Text" or "NText" or "VarBinary" or "Image" or "UniqueIdentifier" ? 0 : r.GetInt32(4)), Scale = (byte)r.GetInt32(5), Nullable = r.GetInt32(6) != 0 };
                 t.Cols.Add(c); if (r.GetInt32(7) != 0) t.Identity = c.Name;
             }
+            foreach (var k in db.Tables.Keys.Except(tables.Keys, StringComparer.OrdinalIgnoreCase).ToList()) db.Tables.TryRemove(k, out _);
+            foreach (var kv in tables) db.Tables[kv.Key] = kv.Value;
         }
 
         static St S(Session s) => (St)s.EngineState ?? throw new SqlErrorException(40000, "The session is closed.");
@@ -113,27 +126,34 @@ namespace SqlServerStandIn
         List<StatementResult> BatchCore(Session s, string sql, IReadOnlyList<Param> ps)
         {
             var st = S(s);
-            lock (st.Db) try { return new Exec(this, st, s).Batch(sql, ps); } finally { s.InTransaction = !st.Con.AutoCommit(); }
+            try { return new Exec(this, st, s).Batch(sql, ps); } finally { s.InTransaction = !st.Con.AutoCommit(); }
         }
 
         List<StatementResult> ProcedureCore(Session s, string name, IReadOnlyList<Param> ps, out int rs)
         {
             var st = S(s);
-            lock (st.Db) try { return new Exec(this, st, s).Rpc(name, ps, out rs); } finally { s.InTransaction = !st.Con.AutoCommit(); }
+            try { return new Exec(this, st, s).Rpc(name, ps, out rs); } finally { s.InTransaction = !st.Con.AutoCommit(); }
         }
 
-        void BeginCore(Session s) { var st = S(s); lock (st.Db) { if (st.Con.AutoCommit()) Run(st.Con, "BEGIN"); s.InTransaction = true; } }
-        void CommitCore(Session s) { var st = S(s); lock (st.Db) { if (!st.Con.AutoCommit()) Run(st.Con, "COMMIT"); s.InTransaction = false; } }
-        void RollbackCore(Session s) { var st = S(s); lock (st.Db) { if (!st.Con.AutoCommit()) Run(st.Con, "ROLLBACK"); s.InTransaction = false; } }
+        void BeginCore(Session s) { var st = S(s); if (st.Con.AutoCommit()) Run(st.Con, "BEGIN"); s.InTransaction = true; }
+        void CommitCore(Session s) { var st = S(s); if (!st.Con.AutoCommit()) Run(st.Con, "COMMIT"); s.InTransaction = false; }
+        void RollbackCore(Session s) { var st = S(s); if (!st.Con.AutoCommit()) { Run(st.Con, "ROLLBACK"); LoadCatalog(st); } s.InTransaction = false; }
         void CloseCore(Session s)
         {
             if (s.EngineState is not St st) return;
-            lock (st.Db) { if (!st.Con.AutoCommit()) try { Run(st.Con, "ROLLBACK"); } catch (SqliteException) { } st.Con.Dispose(); }
+            if (!st.Con.AutoCommit()) try { Run(st.Con, "ROLLBACK"); } catch (SqliteException) { }
+            st.Con.Dispose();
             s.EngineState = null;
         }
 
         // ---- dates: stored as sortable text "yyyy-MM-dd HH:mm:ss.fff"
-        internal static string Canon(DateTime d) => d.ToString(DtFormat, CultureInfo.InvariantCulture);
+        // rounded as SQL Server's datetime is, to 1/300 of a second, so a value read and sent back compares equal
+        internal static string Canon(DateTime d)
+        {
+            const double tick = TimeSpan.TicksPerSecond / 300.0;
+            var t = d.Date.AddTicks((long)Math.Round(Math.Round(d.TimeOfDay.Ticks / tick) * tick));
+            return t.ToString(DtFormat, CultureInfo.InvariantCulture);
+        }
         static readonly string[] DateFormats = { DtFormat, "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyyMMdd", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.fff", "yyyy-MM-dd HH:mm:ss.FFFFFFF" };
         internal static DateTime ToDate(object v)
         {
@@ -226,30 +246,39 @@ namespace SqlServerStandIn
             switch (e.SqliteExtendedErrorCode)
             {
                 case 787: // foreign key
-                    if (verb == "DELETE") return new SqlErrorException(547, $"The DELETE statement conflicted with the REFERENCE constraint \"{FkName(st, null, table)}\". The conflict occurred in database \"{db}\", table \"{Obj(table)}\".");
-                    return new SqlErrorException(547, $"The {verb} statement conflicted with the FOREIGN KEY constraint \"{FkName(st, table, null)}\". The conflict occurred in database \"{db}\", table \"{Obj(table)}\".");
+                    {
+                        // SQLite does not say which key failed: named when only one key can have failed
+                        var fks = Names(st, verb == "DELETE" ? "body" : "parent", table);
+                        if (verb == "DELETE")
+                            return new SqlErrorException(547, $"The DELETE statement conflicted with the REFERENCE constraint \"{(fks.Count == 1 ? fks[0].name : "")}\". The conflict occurred in database \"{db}\", table \"{Obj(fks.Count == 1 ? fks[0].parent : table)}\".");
+                        return new SqlErrorException(547, $"The {verb} statement conflicted with the FOREIGN KEY constraint \"{(fks.Count == 1 ? fks[0].name : "")}\". The conflict occurred in database \"{db}\", table \"{Obj(fks.Count == 1 ? fks[0].body : table)}\".");
+                    }
                 case 275:
+                    if (m.Contains("length(")) return new SqlErrorException(8152, "String or binary data would be truncated.") { State = 14 };
                     var ck = m.Contains(": ") ? m.Substring(m.LastIndexOf(": ", StringComparison.Ordinal) + 2) : "";
                     return new SqlErrorException(547, $"The {verb} statement conflicted with the CHECK constraint \"{ck}\". The conflict occurred in database \"{db}\", table \"{Obj(table)}\".");
                 case 1555: case 2067:
-                    var pk = Scalar(st.Con, "SELECT name FROM __ss_objects WHERE parent = @t AND type IN ('PK','UQ') LIMIT 1", new() { ["@t"] = table }) as string;
+                    var pk = Scalar(st.Con, "SELECT name FROM __ss_objects WHERE parent = @t AND type = @k ORDER BY id LIMIT 1", new() { ["@t"] = table, ["@k"] = e.SqliteExtendedErrorCode == 1555 ? "PK" : "UQ" }) as string;
                     if (pk != null) return new SqlErrorException(2627, $"Violation of {(e.SqliteExtendedErrorCode == 1555 ? "PRIMARY KEY" : "UNIQUE KEY")} constraint '{pk}'. Cannot insert duplicate key in object '{Obj(table)}'.");
                     return new SqlErrorException(2601, $"Cannot insert duplicate key row in object '{Obj(table)}' with unique index.");
                 case 1299:
                     var col = m.Contains('.') ? m.Substring(m.LastIndexOf('.') + 1) : m;
                     return new SqlErrorException(515, $"Cannot insert the value NULL into column '{col}', table '{db}.dbo.{table}'; column does not allow nulls. {verb} fails.");
             }
-            if (m.StartsWith("no such table: ")) return new SqlErrorException(208, $"Invalid object name '{m.Substring(14)}'.");
+            if (m.StartsWith("no such table: ")) return new SqlErrorException(208, $"Invalid object name '{m.Substring(15).Replace("main.", "")}'.");
             if (m.StartsWith("no such column: ")) return new SqlErrorException(207, $"Invalid column name '{m.Substring(16).Split('.').Last()}'.");
             if (e.SqliteErrorCode == 5 || e.SqliteErrorCode == 6) return new SqlErrorException(1222, "Lock request time out period exceeded.");
             return new SqlErrorException(50000, "SQLite: " + m);
         }
 
-        static string FkName(St st, string child, string parent)
+        static List<(string name, string parent, string body)> Names(St st, string field, string table)
         {
-            var o = child != null ? Scalar(st.Con, "SELECT name FROM __ss_objects WHERE type = 'F' AND parent = @t ORDER BY id LIMIT 1", new() { ["@t"] = child })
-                                  : Scalar(st.Con, "SELECT name FROM __ss_objects WHERE type = 'F' AND body = @t ORDER BY id LIMIT 1", new() { ["@t"] = parent });
-            return o as string ?? "";
+            var l = new List<(string, string, string)>();
+            using var cmd = st.Con.CreateCommand();
+            cmd.CommandText = $"SELECT name, parent, body FROM __ss_objects WHERE type = 'F' AND {field} = @t"; cmd.Parameters.AddWithValue("@t", table);
+            using var r = cmd.ExecuteReader();
+            while (r.Read()) l.Add((r.GetString(0), r.GetString(1), r.GetString(2)));
+            return l;
         }
 
         internal static object Scalar(SqliteConnection con, string sql, Dictionary<string, object> ps = null)

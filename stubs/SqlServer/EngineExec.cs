@@ -37,12 +37,12 @@ namespace SqlServerStandIn
         {
             try
             {
-                foreach (var p in ps ?? Array.Empty<Param>()) Vars[p.Name] = new Var { T = Ty(p.Type), V = p.Value is DBNull ? null : p.Value };
+                foreach (var p in ps ?? Array.Empty<Param>()) Vars[At(p.Name)] = new Var { T = Ty(p.Type), V = p.Value is DBNull ? null : p.Value };
                 src = sql;
                 var script = (TSqlScript)Parse(sql);
                 try { foreach (var b in script.Batches) foreach (var x in b.Statements) Run(x); }
                 catch (ReturnSignal) { }
-                foreach (var p in ps ?? Array.Empty<Param>()) if (p.IsOutput) p.Value = Vars[p.Name].V;
+                foreach (var p in ps ?? Array.Empty<Param>()) if (p.IsOutput) p.Value = Vars[At(p.Name)].V;
                 return results;
             }
             catch (SqlErrorException e) { e.Before = results; throw; }
@@ -61,13 +61,15 @@ namespace SqlServerStandIn
                     var r = Batch(sql, rest); return r;
                 }
                 var args = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                foreach (var p in ps ?? Array.Empty<Param>()) args[p.Name.StartsWith("@") ? p.Name : "@" + p.Name] = p.Value is DBNull ? null : p.Value;
+                foreach (var p in ps ?? Array.Empty<Param>()) args[At(p.Name)] = p.Value is DBNull ? null : p.Value;
                 var outs = Call(name, args, out status);
-                foreach (var p in ps ?? Array.Empty<Param>()) if (p.IsOutput && outs.TryGetValue(p.Name.StartsWith("@") ? p.Name : "@" + p.Name, out var v)) p.Value = v;
+                foreach (var p in ps ?? Array.Empty<Param>()) if (p.IsOutput && outs.TryGetValue(At(p.Name), out var v)) p.Value = v;
                 return results;
             }
             catch (SqlErrorException e) { e.Before = results; throw; }
         }
+
+        static string At(string n) => n.StartsWith("@") ? n : "@" + n;
 
         static string BaseName(string n)
         {
@@ -200,7 +202,7 @@ namespace SqlServerStandIn
                             throw new SqlErrorException(3701, $"Cannot drop the procedure '{n}', because it does not exist or you do not have permission.");
                         }
                         Engine.Run(St.Con, "DELETE FROM __ss_objects WHERE type = 'P' AND name = @n", new() { ["@n"] = n });
-                        Db.Procs.Remove(n);
+                        Db.Procs.TryRemove(n, out _);
                     }
                     break;
                 case DropTableStatement dt:
@@ -209,7 +211,7 @@ namespace SqlServerStandIn
                         var n = o.BaseIdentifier.Value;
                         if (!Db.Tables.ContainsKey(n)) { if (dt.IsIfExists) continue; throw new SqlErrorException(3701, $"Cannot drop the table '{n}', because it does not exist or you do not have permission."); }
                         Engine.Run(St.Con, $"DROP TABLE {Tx.Q(n)}; DELETE FROM __ss_columns WHERE tbl = @n; DELETE FROM __ss_objects WHERE name = @n OR (parent = @n AND type <> 'P');", new() { ["@n"] = n });
-                        Db.Tables.Remove(n);
+                        Db.Tables.TryRemove(n, out _);
                     }
                     break;
                 case BackupDatabaseStatement bd: Backup(bd); break;
@@ -230,7 +232,7 @@ namespace SqlServerStandIn
             }
         }
 
-        internal void ReloadCatalog() { var m = typeof(Engine).GetMethod("LoadCatalog", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance); m.Invoke(eng, new object[] { St }); }
+        internal void ReloadCatalog() => Engine.LoadCatalog(St);
 
         static SqlErrorException NoObject(string n) => new(4902, $"Cannot find the object \"{n}\" because it does not exist or you do not have permissions.");
 
@@ -344,11 +346,46 @@ namespace SqlServerStandIn
         {
             var tx = new Tx(this); var sql = tx.Dml(d, out var table);
             using var cmd = St.Con.CreateCommand(); cmd.CommandText = sql; Engine.Bind(cmd, tx.Binds);
-            long n = cmd.ExecuteNonQuery();
+            long n;
+            try { n = cmd.ExecuteNonQuery(); }
+            catch (SqliteException e) when (e.SqliteExtendedErrorCode == 787 && table != null) { throw ForeignKeyError(cmd, d is DeleteStatement ? "DELETE" : d is InsertStatement ? "INSERT" : "UPDATE", table.Name); }
             var kind = d is InsertStatement ? DoneKind.Insert : d is UpdateStatement ? DoneKind.Update : DoneKind.Delete;
             if (kind == DoneKind.Insert && n > 0 && table?.Identity != null) St.Identity = SQLitePCL.raw.sqlite3_last_insert_rowid(St.Con.Handle);
             St.RowCount = n;
             if (!St.NoCount) results.Add(new StatementResult { RowCount = n, HasCount = true, Kind = kind });
+        }
+
+        // SQLite does not say which foreign key failed: the statement is run again with the keys deferred,
+        // foreign_key_check names the key, and the savepoint takes the statement back.
+        SqlErrorException ForeignKeyError(SqliteCommand cmd, string verb, string table)
+        {
+            (string child, string parent, string col)? hit = null;
+            Engine.Run(St.Con, "SAVEPOINT ss_fk; PRAGMA defer_foreign_keys = ON;");
+            try
+            {
+                cmd.ExecuteNonQuery();
+                using var chk = St.Con.CreateCommand();
+                chk.CommandText = verb == "DELETE" ? "SELECT f.\"table\", f.parent, f.fkid FROM pragma_foreign_key_check() f WHERE f.parent = @t LIMIT 1"
+                                                   : "SELECT f.\"table\", f.parent, f.fkid FROM pragma_foreign_key_check(@t) f LIMIT 1";
+                chk.Parameters.AddWithValue("@t", table);
+                using (var r = chk.ExecuteReader())
+                    if (r.Read()) hit = (r.GetString(0), r.GetString(1), null);
+                if (hit != null)
+                {
+                    var fk = hit.Value;
+                    var col = Engine.Scalar(St.Con, "SELECT \"from\" FROM pragma_foreign_key_list(@c) WHERE \"table\" = @p COLLATE NOCASE LIMIT 1", new() { ["@c"] = fk.child, ["@p"] = fk.parent }) as string;
+                    hit = (fk.child, fk.parent, col);
+                }
+            }
+            catch (SqliteException) { }
+            finally { Engine.Run(St.Con, "PRAGMA defer_foreign_keys = OFF; ROLLBACK TO ss_fk; RELEASE ss_fk;"); }
+            if (hit == null) return Engine.Map(new SqliteException("FOREIGN KEY constraint failed", 19, 787), St, verb, table);
+            var (c, p, cl) = hit.Value;
+            var name = Engine.Scalar(St.Con, "SELECT name FROM __ss_objects WHERE type = 'F' AND parent = @c AND body = @p ORDER BY id LIMIT 1", new() { ["@c"] = c, ["@p"] = p }) as string ?? "";
+            if (verb == "DELETE")
+                return new SqlErrorException(547, $"The DELETE statement conflicted with the REFERENCE constraint \"{name}\". The conflict occurred in database \"{Db.Name}\", table \"dbo.{c}\", column '{cl}'.");
+            var pcol = Engine.Scalar(St.Con, "SELECT \"to\" FROM pragma_foreign_key_list(@c) WHERE \"from\" = @f LIMIT 1", new() { ["@c"] = c, ["@f"] = cl }) as string ?? cl;
+            return new SqlErrorException(547, $"The {verb} statement conflicted with the FOREIGN KEY constraint \"{name}\". The conflict occurred in database \"{Db.Name}\", table \"dbo.{p}\", column '{pcol}'.");
         }
 
         void ExecProc(ExecuteStatement es)
@@ -383,7 +420,7 @@ namespace SqlServerStandIn
             if (Engine.Scalar(St.Con, "SELECT 1 FROM __ss_objects WHERE name = @n", new() { ["@n"] = n }) != null)
                 throw new SqlErrorException(2714, $"There is already an object named '{n}' in the database.");
             Engine.Run(St.Con, "INSERT INTO __ss_objects(name, type, body) VALUES (@n, 'P', @b)", new() { ["@n"] = n, ["@b"] = Text(cp) });
-            Db.Procs.Remove(n);
+            Db.Procs.TryRemove(n, out _);
         }
 
         static bool IsText(SqlType t) => t is SqlType.VarChar or SqlType.NVarChar or SqlType.Char or SqlType.NChar or SqlType.Text or SqlType.NText or SqlType.UniqueIdentifier;
@@ -421,6 +458,7 @@ namespace SqlServerStandIn
                     sb.Append(" DEFAULT " + Tx.Lit(v));
                 }
             }
+            if (c.Length > 0 && (IsText(c.Type) || c.Type == SqlType.VarBinary)) sb.Append($" CHECK (length({Tx.Q(c.Name)}) <= {c.Length})"); // SQL Server's error 8152
             foreach (var k in cd.Constraints)
                 if (k is CheckConstraintDefinition or ForeignKeyConstraintDefinition) sb.Append(" " + ConstraintSql(k, t, c.Name));
                 else if (k is UniqueConstraintDefinition u && !u.IsPrimaryKey) sb.Append($" CONSTRAINT {Tx.Q(ConstraintName(k, t))} UNIQUE");

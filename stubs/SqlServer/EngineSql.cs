@@ -58,23 +58,32 @@ namespace SqlServerStandIn
                 case QueryParenthesisExpression qp:
                     {
                         var s = Query(qp.QueryExpression, out cols);
-                        return s + Tail(qp, null);
+                        return s + Tail(qp, null, cols);
                     }
                 case BinaryQueryExpression bq:
                     {
                         var l = Query(bq.FirstQueryExpression, out cols); var r = Query(bq.SecondQueryExpression, out _);
                         var op = bq.BinaryQueryExpressionType switch { BinaryQueryExpressionType.Union => bq.All ? "UNION ALL" : "UNION", BinaryQueryExpressionType.Except => "EXCEPT", _ => "INTERSECT" };
-                        return $"{l} {op} {r}" + Tail(bq, null);
+                        return $"{l} {op} {r}" + Tail(bq, null, cols);
                     }
             }
             throw No(q);
         }
 
-        string Tail(QueryExpression q, string limit)
+        // ORDER BY may also name a column of the select list by its alias
+        string OrderItem(ScalarExpression e, List<Column> names)
+        {
+            try { return Expr(e, out _); }
+            catch (SqlErrorException x) when (x.Number == 207 && e is ColumnReferenceExpression c && c.MultiPartIdentifier.Count == 1
+                                              && names != null && names.Any(n => n.Name.Equals(c.MultiPartIdentifier[0].Value, StringComparison.OrdinalIgnoreCase)))
+            { return Q(c.MultiPartIdentifier[0].Value); }
+        }
+
+        string Tail(QueryExpression q, string limit, List<Column> names = null)
         {
             var s = "";
             if (q.OrderByClause != null)
-                s += " ORDER BY " + string.Join(", ", q.OrderByClause.OrderByElements.Select(o => Expr(o.Expression, out _) + (o.SortOrder == SortOrder.Descending ? " DESC" : "")));
+                s += " ORDER BY " + string.Join(", ", q.OrderByClause.OrderByElements.Select(o => OrderItem(o.Expression, names) + (o.SortOrder == SortOrder.Descending ? " DESC" : "")));
             if (q.OffsetClause != null) s += $" LIMIT {Expr(q.OffsetClause.FetchExpression, out _)} OFFSET {Expr(q.OffsetClause.OffsetExpression, out _)}";
             else if (limit != null) s += " LIMIT " + limit;
             if (q.ForClause != null) throw No(q.ForClause);
@@ -135,7 +144,7 @@ namespace SqlServerStandIn
                     limit = Expr(qs.TopRowFilter.Expression, out _);
                     if (qs.TopRowFilter.Percent) { if (limit != "100") throw No(qs.TopRowFilter, "TOP ... PERCENT"); limit = null; }
                 }
-                return s2 + Tail(qs, limit);
+                return s2 + Tail(qs, limit, cols);
             }
             finally { scopes.RemoveAt(scopes.Count - 1); }
         }
@@ -287,6 +296,7 @@ namespace SqlServerStandIn
             {
                 var f = string.Join(", ", from.TableReferences.Select(Table));
                 var src = scopes[^1].FirstOrDefault(s => s.Alias.Equals(tn, StringComparison.OrdinalIgnoreCase))
+                          ?? scopes[^1].SingleOrDefault(s => tn.Equals(s.Table, StringComparison.OrdinalIgnoreCase))
                           ?? throw new SqlErrorException(208, $"Invalid object name '{tn}'.");
                 var t = ex.Db.Tables[src.Table];
                 var w = where == null ? "" : " WHERE " + Bool(where.SearchCondition);
@@ -519,6 +529,7 @@ namespace SqlServerStandIn
         static string DatePartName(ScalarExpression e) => e switch
         {
             ColumnReferenceExpression c when c.MultiPartIdentifier?.Count == 1 => c.MultiPartIdentifier.Identifiers[0].Value,
+            IdentifierLiteral il => il.Value,
             StringLiteral s => s.Value, _ => null
         };
 
@@ -541,7 +552,7 @@ namespace SqlServerStandIn
             switch (name)
             {
                 case "getdate": case "sysdatetime": case "current_timestamp": Need(0, 0); t = C(SqlType.DateTime, 0, 23, 3); UsesNow = true; return Engine.NowSql;
-                case "getutcdate": Need(0, 0); t = C(SqlType.DateTime, 0, 23, 3); UsesNow = true; return "strftime('%Y-%m-%d %H:%M:%f','now')";
+                case "getutcdate": Need(0, 0); t = C(SqlType.DateTime, 0, 23, 3); UsesNow = true; return "ss_dt(strftime('%Y-%m-%d %H:%M:%f','now'))";
                 case "dateadd":
                     {
                         Need(3, 3); var p = DatePartName(ps[0]) ?? throw No(fc, "this DATEADD");
@@ -583,7 +594,7 @@ namespace SqlServerStandIn
                 case "object_id":
                     {
                         Need(1, 2); t = C(SqlType.Int, 0, 10);
-                        var n = ps[0] is StringLiteral sl ? Lit(ObjName(sl.Value)) : throw No(fc, "OBJECT_ID of an expression");
+                        var n = ps[0] is StringLiteral sl ? Lit(ObjName(sl.Value)) : $"replace(replace(replace({Expr(ps[0], out _)}, 'dbo.', ''), '[', ''), ']', '')";
                         return $"(SELECT id FROM __ss_objects WHERE name = {n})";
                     }
                 case "columnproperty":

@@ -35,7 +35,7 @@ namespace SqlServerStandIn
                 TdsMessage m;
                 while ((m = TdsWriter.Read(stream)) != null)
                 {
-                    var w = new TdsWriter(); if (Environment.GetEnvironmentVariable("TDS_TRACE") != null) Console.WriteLine("MSG " + m.Type + " status " + m.Status + " len " + m.Data.Length);
+                    var w = new TdsWriter();
                     // A pooled connection reopened (reset flag): SQL Server rolls back what the last user left open.
                     if ((m.Status & 0x08) != 0 && session != null && session.InTransaction) lock (engine) engine.Rollback(session);
                     switch (m.Type)
@@ -131,11 +131,12 @@ namespace SqlServerStandIn
                 string name = nameLen == 0xFFFF ? (r.UShort() == 10 ? "sp_executesql" : "sp_unknown") : r.UStr(nameLen);
                 r.UShort();   // option flags
                 var ps = new List<Param>(); var cols = new List<Column>();
-                while (!r.End && r.Peek() != 0xFF && r.Peek() != 0xFE) { var c = new Column(); ps.Add(ReadParam(r, c)); cols.Add(c); }
-                if (!r.End) r.Byte();   // batch separator
-                bool wasIn = session.InTransaction;
+                bool wasIn = session.InTransaction, read = false;
                 try
                 {
+                    while (!r.End && r.Peek() != 0xFF && r.Peek() != 0xFE) { var c = new Column(); ps.Add(ReadParam(r, c)); cols.Add(c); }
+                    if (!r.End) r.Byte();   // batch separator
+                    read = true;
                     int status = 0; bool isExec = name.EndsWith("sp_executesql", StringComparison.OrdinalIgnoreCase);
                     List<StatementResult> results;
                     lock (engine)
@@ -164,6 +165,7 @@ namespace SqlServerStandIn
                     ErrorFrom(w, e);
                     TransactionChange(w, wasIn);
                     lastDone = Done(w, 0xFE, 1 | 2, 0, 0);
+                    if (!read) break;   // the rest of the request cannot be read past a parameter it does not know
                 }
             }
             if (lastDone < 0) lastDone = Done(w, 0xFD, 1, 0, 0);
@@ -219,16 +221,22 @@ namespace SqlServerStandIn
                 {
                     var cols = s.Rows.Columns;
                     w.Byte(0x81); w.UShort(cols.Count);
-                    foreach (var c in cols)
+                    // SqlClient reads a NOT NULL column of a fixed-size type in its fixed form (as SQL Server sends it).
+                    var isFixed = new bool[cols.Count];
+                    for (int i = 0; i < cols.Count; i++)
                     {
-                        w.Int(0); w.UShort((c.Nullable ? 1 : 0) | 0x08);
-                        TypeInfo(w, c, true);
+                        var c = cols[i];
+                        bool nullable = c.Nullable || s.Rows.Rows.Exists(row => row[i] == null || row[i] is DBNull);
+                        isFixed[i] = !nullable && FixedType(c) != 0;
+                        w.Int(0); w.UShort((nullable ? 1 : 0) | 0x08);
+                        if (isFixed[i]) w.Byte(FixedType(c)); else TypeInfo(w, c, true);
                         w.BVarChar(c.Name);
                     }
                     foreach (var row in s.Rows.Rows)
                     {
                         w.Byte(0xD1);
-                        for (int i = 0; i < cols.Count; i++) Value(w, cols[i], row[i]);
+                        for (int i = 0; i < cols.Count; i++)
+                            Value(w, cols[i], row[i], !isFixed[i]);
                     }
                 }
                 int cmd = s.Kind switch { DoneKind.Select => 0xC1, DoneKind.Insert => 0xC3, DoneKind.Update => 0xC5, DoneKind.Delete => 0xC4, _ => 0 };
@@ -240,6 +248,12 @@ namespace SqlServerStandIn
         static bool IsPlp(Column c) => c.Length < 0 || (c.Type is SqlType.VarChar or SqlType.Char or SqlType.VarBinary ? c.Length > 8000 : c.Type is SqlType.NVarChar or SqlType.NChar && c.Length > 4000);
         static int DecimalLength(byte p) => p <= 9 ? 5 : p <= 19 ? 9 : p <= 28 ? 13 : 17;
         static byte Precision(Column c) => c.Precision == 0 ? (byte)38 : c.Precision;
+
+        static int FixedType(Column c) => c.Type switch
+        {
+            SqlType.Int => 0x38, SqlType.BigInt => 0x7F, SqlType.SmallInt => 0x34, SqlType.TinyInt => 0x30, SqlType.Bit => 0x32,
+            SqlType.DateTime => 0x3D, SqlType.Float => 0x3E, SqlType.Money => 0x3C, _ => 0
+        };
 
         static void TypeInfo(TdsWriter w, Column c, bool withTable)
         {
@@ -270,7 +284,7 @@ namespace SqlServerStandIn
             }
         }
 
-        static void Value(TdsWriter w, Column c, object v)
+        static void Value(TdsWriter w, Column c, object v, bool withLength = true)
         {
             bool isNull = v == null || v is DBNull;
             switch (c.Type)
@@ -279,16 +293,16 @@ namespace SqlServerStandIn
                     {
                         int n = c.Type switch { SqlType.Int => 4, SqlType.BigInt => 8, SqlType.SmallInt => 2, _ => 1 };
                         if (isNull) { w.Byte(0); break; }
-                        long x = Convert.ToInt64(v, CultureInfo.InvariantCulture); w.Byte(n);
+                        long x = Convert.ToInt64(v, CultureInfo.InvariantCulture); if (withLength) w.Byte(n);
                         for (int i = 0; i < n; i++) w.Byte((int)(x >> (8 * i)));
                         break;
                     }
-                case SqlType.Bit: if (isNull) w.Byte(0); else { w.Byte(1); w.Byte(Convert.ToBoolean(v, CultureInfo.InvariantCulture) ? 1 : 0); } break;
-                case SqlType.Float: if (isNull) w.Byte(0); else { w.Byte(8); w.Long(BitConverter.DoubleToInt64Bits(Convert.ToDouble(v, CultureInfo.InvariantCulture))); } break;
+                case SqlType.Bit: if (isNull) w.Byte(0); else { if (withLength) w.Byte(1); w.Byte(Convert.ToBoolean(v, CultureInfo.InvariantCulture) ? 1 : 0); } break;
+                case SqlType.Float: if (isNull) w.Byte(0); else { if (withLength) w.Byte(8); w.Long(BitConverter.DoubleToInt64Bits(Convert.ToDouble(v, CultureInfo.InvariantCulture))); } break;
                 case SqlType.Money:
                     if (isNull) { w.Byte(0); break; }
                     long money = (long)Math.Round(Convert.ToDecimal(v, CultureInfo.InvariantCulture) * 10000m);
-                    w.Byte(8); w.Int((int)(money >> 32)); w.Int((int)money); break;
+                    if (withLength) w.Byte(8); w.Int((int)(money >> 32)); w.Int((int)money); break;
                 case SqlType.UniqueIdentifier:
                     if (isNull) w.Byte(0); else { w.Byte(16); w.Bytes(v is Guid g ? g.ToByteArray() : Guid.Parse(v.ToString()).ToByteArray()); } break;
                 case SqlType.DateTime:
@@ -298,7 +312,7 @@ namespace SqlServerStandIn
                         int days = (d.Date - new DateTime(1900, 1, 1)).Days;
                         long ticks = (long)Math.Round(d.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond);
                         if (ticks >= 25920000) { days++; ticks = 0; }
-                        w.Byte(8); w.Int(days); w.Int((int)ticks); break;
+                        if (withLength) w.Byte(8); w.Int(days); w.Int((int)ticks); break;
                     }
                 case SqlType.Decimal:
                     {
@@ -387,8 +401,8 @@ namespace SqlServerStandIn
                         if (n == 0) break;
                         long time = 0;
                         if (t != 0x28) { int tl = scale <= 2 ? 3 : scale <= 4 ? 4 : 5; for (int i = 0; i < tl; i++) time |= (long)r.Byte() << (8 * i); }
-                        int days = r.Byte() | r.Byte() << 8 | r.Byte() << 16;
-                        var d = new DateTime(1, 1, 1).AddDays(t == 0x29 ? 0 : days).AddTicks(time * (long)Math.Pow(10, 7 - scale));
+                        int days = t == 0x29 ? 0 : r.Byte() | r.Byte() << 8 | r.Byte() << 16;
+                        var d = new DateTime(1, 1, 1).AddDays(days).AddTicks(time * (long)Math.Pow(10, 7 - scale));
                         if (t == 0x2B) d = d.AddMinutes((short)r.UShort());
                         v = t == 0x29 ? new DateTime(1900, 1, 1).Add(d - new DateTime(1, 1, 1)) : d;
                         break;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using ElviTec.Core.Shared;
 using Xunit;
 
@@ -29,9 +30,7 @@ namespace ElviTec.Tests
             dataFolder = Path.Combine(Path.GetTempPath(), "elvitec-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dataFolder);
 
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs")))
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            string root = RepositoryRoot();
             string standIn = Directory.GetFiles(Path.Combine(root, "stubs", "SqlServer", "bin"), "SqlServerStandIn.dll", SearchOption.AllDirectories)
                 .OrderByDescending(File.GetLastWriteTimeUtc).First();
 
@@ -44,6 +43,12 @@ namespace ElviTec.Tests
             while ((line = server.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
             if (line == null)
                 throw new InvalidOperationException("the SQL Server stand-in did not start");
+        }
+
+        /// <summary>The checkout this file was compiled from: two folders above it.</summary>
+        static string RepositoryRoot([CallerFilePath] string _thisFile = "")
+        {
+            return Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(_thisFile)));
         }
 
         /// <summary>Opens the catalog as the start does: the address from the settings, no integrated security.</summary>

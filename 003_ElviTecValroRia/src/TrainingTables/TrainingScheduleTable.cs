@@ -846,9 +846,9 @@ namespace ElviTec.ValroRia.TrainingTables
         {
             sqlCommand = new System.Data.SqlClient.SqlCommand();
             sqlCommand.Connection = SQLConnection;
-            // The ID is the code here and no row is kept as an UNKNOWN placeholder: identities start at
-            // 1, so with the default @Code of 0 no row comes back and the list box falls back to its
-            // normal lookup.
+            // The ID is the code here and no row is kept as an UNKNOWN placeholder. Identities
+            // start at 1, so with the default @Code of 0 no row comes back and the list box falls
+            // back to its normal lookup.
             sqlCommand.CommandText = @"
 
                 CREATE PROCEDURE [dbo].[TrainingScheduleTable_UnknownRecord] 

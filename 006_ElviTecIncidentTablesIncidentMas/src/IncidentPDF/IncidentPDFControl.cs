@@ -5,19 +5,9 @@ using System.Windows.Forms;
 using ElviTec.DataProviders.IncidentTables.IncidentPDFTable;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.Shared;
-using ElviTec.Core.ResourceFiles.TextFiles;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Standard;
-using ElviTec.Core.Controls.ValidationControls;
-using ElviTec.Core.Controls.TextBoxControls;
-using ElviTec.Core.Controls.LabelControls;
-using ElviTec.Core.Controls.CheckBoxControls;
-using ElviTec.Core.Controls.DateControls;
-using ElviTec.Core.Controls.DataBoundControls;
-using ElviTec.Core.Controls.EventArguments;
 using ElviTec.Core.Controls;
-using ElviTec.Core.Controls.DataControls;
-using ElviTec.Core.Controls.DataControls.DataControlEvents;
 using Constants = ElviTec.Core.Shared.Constants;
 
 namespace ElviTec.IncidentTables.IncidentMasterForm.IncidentPDF

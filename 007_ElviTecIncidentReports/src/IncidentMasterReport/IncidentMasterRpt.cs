@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 
 using ElviTec.Core.Standard;
 using ElviTec.Core.ResourceFiles;
-using ElviTec.Core.Shared.Utility;
 using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.Standard.StandardReports;
 

@@ -7,6 +7,7 @@ namespace ElviTec.IncidentReports.IncidentMasterReport {
     using ElviTec.Core.Shared;
     using ElviTec.Core.Standard.StandardReports;
     using ElviTec.DataProviders.IncidentTables.IncidentMasterTable;
+    using ElviTec.Core.Shared.Constants;
 
     /// <summary>This is the IncidentMasterRptClass class.  It allows for printing and previewing,
     /// or saving of a rpt file that lists Incident Master Information.</summary>

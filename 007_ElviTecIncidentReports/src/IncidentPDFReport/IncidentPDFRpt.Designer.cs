@@ -9,7 +9,6 @@ namespace ElviTec.IncidentReports.IncidentPDFReport {
     using ElviTec.Core.Standard.StandardReports;
 
     using ElviTec.DataProviders.IncidentTables;
-    using ElviTec.DataProviders.PririRixTables;
 
     public partial class IncidentPDFRpt : ReportForm {
         private Label labelFirstCode;

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using ElviTec.Core.Standard;
 using ElviTec.Core.Shared;
 using ElviTec.Core.ResourceFiles;
-using ElviTec.Core.Shared.Utility;
 using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.Standard.StandardReports;
 

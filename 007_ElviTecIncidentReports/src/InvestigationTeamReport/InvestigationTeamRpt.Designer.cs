@@ -9,7 +9,6 @@ namespace ElviTec.IncidentReports.InvestigationTeamReport {
     using ElviTec.Core.Standard.StandardReports;
 
     using ElviTec.DataProviders.IncidentTables;
-    using ElviTec.DataProviders.PririRixTables;
 
     public partial class InvestigationTeamRpt : ReportForm {
         private Label labelFirstCode;

@@ -9,7 +9,7 @@ namespace ElviTec.IncidentReports.InvestigationTeamReport {
     using ElviTec.Core.Standard;
     using ElviTec.Core.Standard.StandardReports;
     using ElviTec.DataProviders.IncidentTables;
-    using ElviTec.DataProviders.PririRixTables;
+    using ElviTec.Core.Shared.Constants;
 
     public partial class InvestigationTeamRpt : ReportForm {
         public InvestigationTeamRpt() {

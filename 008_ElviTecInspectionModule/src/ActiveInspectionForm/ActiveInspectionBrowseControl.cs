@@ -9,6 +9,7 @@ using ElviTec.Core.Shared.EventArguments;
 using ElviTec.Core.Shared.SQLCommands.InspectionTables;
 using ElviTec.Core.Standard.BrowseControl;
 using ElviTec.InspectionReports.ActiveInspectionReport;
+using ResourceFiles = ElviTec.Core.ResourceFiles;
 
 namespace ElviTec.InspectionModule.ActiveInspectionForm
 {

@@ -7,6 +7,7 @@ using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.Shared.EventArguments;
 using ElviTec.Core.Standard;
 using ElviTec.DataProviders.InspectionTables.ActiveInspectionTable;
+using ResourceFiles = ElviTec.Core.ResourceFiles;
 
 namespace ElviTec.InspectionModule.ActiveInspectionForm
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ElviTec.Core;
 using ElviTec.Core.Controls;
 using ElviTec.Core.Standard;
+using ResourceFiles = ElviTec.Core.ResourceFiles;
 
 namespace ElviTec.InspectionModule.ActiveInspectionForm
 {

@@ -7,7 +7,6 @@ using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Controls;
 using ElviTec.DataProviders;
-using ElviTec.DataProviders.InspectionScheduleTables.InspectionScheduleCheckListTable;
 
 namespace ElviTec.InspectionModule.InspectionScheduleForm
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ElviTec.InspectionReports.Reports.InspectionChecklist;
 
 using ElviTec.Core;
 using ElviTec.Core.Controls;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CancelEventArgs = System.ComponentModel.CancelEventArgs;
-using EditControlType = ElviTec.Core.Shared.Constants.EditControlType;
 using ErrorMessageForm = ElviTec.Core.Shared.ErrorMessageForm;
 using FormLabels = ElviTec.Core.ResourceFiles.FormLabels;
 using StandardEditControl = ElviTec.Core.Standard.EditControl.StandardEditControl;

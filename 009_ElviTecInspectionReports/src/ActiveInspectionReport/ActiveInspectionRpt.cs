@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ElviTec.Core.Controls;
 using ElviTec.Core.Standard.StandardReports;
-using ElviTec.Core.MessageCenter;
 using ElviTec.Core.ResourceFiles;
 
 namespace ElviTec.InspectionReports.ActiveInspectionReport

@@ -7,7 +7,6 @@ using ElviTec.Core.Controls;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Standard.BrowseControl;
 using ElviTec.Core.Standard.EditControl;
-using ElviTec.Core.Standard.ListForm;
 using ElviTec.Core.Shared.Constants;
 using ElviTec.DataProviders.MasterTables.EmployeeTrainingTable;
 

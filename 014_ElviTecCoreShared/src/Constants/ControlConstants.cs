@@ -78,7 +78,8 @@ namespace ElviTec.Core.Shared.Constants
     /// <summary>
     /// Form identifiers grouped by module. In each module the table or detail forms use x8000 or
     /// 41000 upward, the lists use x9000 or 46000 upward, and within a group the values run
-    /// consecutively. A new entry must not reuse an existing number.
+    /// consecutively. A new form must not reuse an existing number; a second name for the same form
+    /// is an alias that carries its number.
     /// </summary>
     public enum FormNumbers
     {
@@ -258,6 +259,8 @@ namespace ElviTec.Core.Shared.Constants
         InspectionHistoryForm = 41008,
         KInspectionChecklistsForm = 41009,
         ActiveInspectionCheckListForm = 41010,
+        activeInspectionPictureForm = 41011,
+        postedInspectionPictureForm = 41012,
         InspectionScheduleForm = inspectionScheduleForm,
         Inspection_Setup_41000 = inspectionScheduleForm,
         SearchInspectionSchedule = inspectionScheduleForm,
@@ -333,8 +336,8 @@ namespace ElviTec.Core.Shared.Constants
     }
 
     /// <summary>
-    /// No values are assigned explicitly, so each member takes its declaration position starting at
-    /// 0. Inserting a member shifts every value after it.
+    /// The members take their declaration position starting at 0, so inserting a member shifts every
+    /// value after it; the aliases at the end carry the value of the member they name.
     /// </summary>
     public enum SQLResult
     {

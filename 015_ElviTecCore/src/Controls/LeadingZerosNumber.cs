@@ -5,7 +5,6 @@ namespace ElviTec.Core.Controls
 		using System.ComponentModel;
 		using System.Windows.Forms;
 		using ElviTec.Core.ResourceFiles;
-    using ElviTec.Core.Shared.Controls;
     using System.Runtime.CompilerServices;
 
 	/// <summary>

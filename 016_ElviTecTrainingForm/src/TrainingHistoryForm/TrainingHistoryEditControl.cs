@@ -3,19 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ElviTec.Core.Common;
-using ElviTec.Core.Constants;
 using ElviTec.Core.DataProvider;
-using ElviTec.Core.ErrorProvide;
-using ElviTec.Core.FieldValidate;
-using ElviTec.Core.SetupData;
 using ElviTec.Core.Controls;
-using ElviTec.Core.BindList;
 
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Standard.EditControl;
 
-using ElviTec.Reports.Training;
 
 namespace ElviTec.TrainingForm.TrainingHistoryForm
 {

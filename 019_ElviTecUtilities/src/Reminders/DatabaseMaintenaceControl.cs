@@ -7,7 +7,6 @@ using System.ComponentModel;
 using ElviTec.Core.Controls;
 using ElviTec.Core.Shared;
 using System.Resources;
-using ElviTec.Core.Shared.SelectFormFunctions;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
 

@@ -2,15 +2,10 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using ElviTec.Core;
-using ElviTec.Core.Menu;
 using ElviTec.Core.Shared;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.DataProviders;
-using ElviTec.DataProviders.Interfaces;
-using ElviTec.DataProviders.AdministrativeTables;
-using Publik = ElviTec.Core.UserClasses.PublicVariables;
-using UC = ElviTec.Core.UserClasses.Classes;
 
 namespace ElviTec.DataProviders.IncidentTables.IncidentMasterTable
 {

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Data;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
-using ElviTec.Core.Errors;
 
 namespace ElviTec.DataProviders.IncidentTables.IncidentPDFTable {
     /// <summary>

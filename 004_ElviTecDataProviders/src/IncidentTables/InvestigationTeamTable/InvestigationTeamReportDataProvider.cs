@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ElviTec.Core.DataProvider;
-using ElviTec.Core.DataProvider.BusinessObjectLayer;
 
 namespace ElviTec.DataProviders.IncidentTables.InvestigationTeamTable {
     public class InvestigationTeamReportDataProvider : ReportDataProvider {

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using ElviTec.Core;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
-using ElviTec.DatabaseConnection.PririRixSQL;
 
 namespace ElviTec.DataProviders.IncidentTables.WitnessStatementTable
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using ElviTec.DataStructure;
 using ElviTec.Core.DataProvider;
 
 namespace ElviTec.DataProviders.InspectionTables.ActiveInspectionTable

@@ -2,14 +2,10 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using ElviTec.Core;
-using ElviTec.Core.Menu;
 using ElviTec.Core.Shared;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.DataProviders;
-using ElviTec.DataProviders.Interfaces;
-using ElviTec.DataProviders.AdministrativeTables;
-using Publik = ElviTec.Core.UserClasses.PublicVariables;
 
 namespace ElviTec.DataProviders.InspectionTables.InspectionCheckListTable
 {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
-using ElviTec.Core.Configuration;
 
 namespace ElviTec.DataProviders.InspectionTables.InspectionScheduleTable
 {

@@ -1,6 +1,5 @@
 using System;
 
-using ElviTec.Core.UIBinder;
 using System.Data.SqlClient;
 using ElviTec.Core.DataProvider;
 

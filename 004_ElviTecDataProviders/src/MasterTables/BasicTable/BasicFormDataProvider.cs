@@ -3,16 +3,11 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using ElviTec.Core;
-using ElviTec.Core.Menu;
 using ElviTec.Core.Shared;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.DataProviders;
-using ElviTec.DataProviders.Interfaces;
-using ElviTec.DataProviders.AdministrativeTables;
 using Cnst = ElviTec.Core.Shared.Constants;
-using D = ElviTec.Core.DataProvider.Constants;
-using Publik = ElviTec.Core.UserClasses.PublicVariables;
 
 
 namespace ElviTec.DataProviders.MasterTables.BasicTable

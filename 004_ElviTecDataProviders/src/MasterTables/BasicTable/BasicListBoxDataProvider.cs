@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ElviTec.BusinessEntities.MasterTables.Jobs;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using FormNumbers = ElviTec.Core.Shared.Constants.FormNumbers;

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
-using ElviTec.Core.Configuration;
 using ElviTec.Core.DataProvider;
-using ElviTec.Core.Connection;
 
 namespace ElviTec.DataProviders.MasterTables.EmployeeMasterTable
 {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
-using ElviTec.Core.DataProvider.BusinessObjectLayer;
 namespace ElviTec.DataProviders.MasterTables.InsuranceCompanyTable {
     /// <summary>
     /// Form data provider for insurance company records: insert, update and delete go through

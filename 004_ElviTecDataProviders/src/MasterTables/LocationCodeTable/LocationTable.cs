@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
-using ElviTec.Core.Configuration;
 using ElviTec.Core.DataProvider;
 
 namespace ElviTec.DataProviders.MasterTables.LocationCodeTable

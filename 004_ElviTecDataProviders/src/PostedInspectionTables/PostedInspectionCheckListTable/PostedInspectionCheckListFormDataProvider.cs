@@ -3,21 +3,12 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using ElviTec.Core;
-using ElviTec.Core.Menu;
 using ElviTec.Core.Shared;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.DataProviders;
-using ElviTec.DataProviders.MenuTables;
-using ElviTec.DataProviders.Interfaces;
-using ElviTec.DataProviders.AdministrativeTables;
-using V = ElviTec.Core.ResourceFiles.Versions;
 using F = ElviTec.Core.ResourceFiles.FormNames;
 using R = ElviTec.Core.ResourceFiles.ReportNames;
-using D = ElviTec.Core.DataProvider.Constants;
-using M = ElviTec.Core.ResourceFiles.Messages;
-using T = ElviTec.Core.ResourceFiles.Titles;
-using Publik = ElviTec.Core.UserClasses.PublicVariables;
 
 namespace ElviTec.DataProviders.PostedInspectionTables.PostedInspectionCheckListTable
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
-using ElviTec.Core.Configuration;
 using ElviTec.Core.DataProvider;
 using Constants = ElviTec.Core.Shared.Constants;
 

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using ElviTec.Core.DataProvider;
 using ElviTec.DataProviders.TrainingTables.TrainingScheduleTable;
-using SWShared;
-using SWShared.UTilities;
 
 namespace ElviTec.DataProviders.TrainingTables.TrainingScheduleTable
 {

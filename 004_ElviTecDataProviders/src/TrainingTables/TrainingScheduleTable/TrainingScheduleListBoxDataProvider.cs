@@ -3,17 +3,12 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using ElviTec.Core;
-using ElviTec.Core.Menu;
 using ElviTec.Core.Shared;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.DataProviders;
-using ElviTec.DataProviders.MenuTables;
-using ElviTec.DataProviders.Interfaces;
-using ElviTec.DataProviders.AdministrativeTables;
 using Cnst = ElviTec.Core.Shared.Constants;
 using F = ElviTec.Core.ResourceFiles.FormNames;
-using Publik = ElviTec.Core.UserClasses.PublicVariables;
 
 namespace ElviTec.DataProviders.TrainingTables.TrainingScheduleTable
 {

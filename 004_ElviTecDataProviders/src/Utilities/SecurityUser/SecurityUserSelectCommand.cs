@@ -1,6 +1,5 @@
 using System.Data;
 using System.Data.SqlClient;
-using ElviTec.BusinessEntities;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.DataProvider;

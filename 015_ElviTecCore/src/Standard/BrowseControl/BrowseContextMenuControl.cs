@@ -548,8 +548,8 @@ namespace ElviTec.Core.Standard.BrowseControl
             set
             {
                 hasViewPDFMenuItem = value;
-                toolStripViewMenuItem.Visible = value;
-                toolStripViewMenuItem.Enabled = value;
+                toolStripViewPDFMenuItem.Visible = value;
+                toolStripViewPDFMenuItem.Enabled = value;
             }
             get
             {

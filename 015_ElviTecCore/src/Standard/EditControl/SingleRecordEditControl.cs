@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using ElviTec.Core.HelpSystem;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Shared.Constants;
-using ElviTec.Core.Standard.Report;
 
 namespace ElviTec.Core.Standard.EditControl
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ElviTec.Core.Standard.BrowseControl;
 using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.ResourceFiles;
-using ElviTec.Core.Standard.DataSet_Classes;
 
 namespace ElviTec.Utilities.SecurityForms.SecurityUserForm
 {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using ElviTec.Core.Shared;
-using ElviTec.Core.NumericFormatting;
-using ElviTec.Core.Shared.CustomAttributes;
 using ElviTec.Core.Shared.EventArguments;
 using Constants = ElviTec.Core.Shared.Constants;
 
@@ -148,6 +146,8 @@ namespace ElviTec.Core.DataProvider
 			addingRecord = true;
 			editMode = EditModesEnum.addMode;
 			DataRowBind.DataSource = BindSource.AddNew();
+			// Mono's BindingSource stays on the old row after AddNew, so the new row is made current here.
+			BindSource.Position = BindSource.IndexOf(DataRowBind.DataSource);
 			GetCurrentRow();
 		}
 

@@ -1,5 +1,4 @@
 using System;
-using ElviTec.BusinessEntities;
 using FormNumbers = ElviTec.Core.Shared.Constants.FormNumbers;
 using ConnectionObject = ElviTec.Core.Shared.ConnectionObject;
 

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using ElviTec.BusinessEntities;
 
 namespace ElviTec.Core.DataProvider
 {
