@@ -60,12 +60,12 @@ namespace ElviTec.DataProviders.Utilities.Permission
             UpdateCommand.CommandText = "dbo.SecurityPermissionTableUpdate";
             foreach (string name in new string[] { "PermissionID", "GroupID", "PermissionCategory", "PermissionNumber", "PermissionName", "Allowed", "ReadOnly" })
             {
-                UpdateCommand.Parameters.Add(new SqlParameter("@" + name, Type(name), 0, ParameterDirection.Input, 0, 0, name, DataRowVersion.Current, false, null, "", "", ""));
-                UpdateCommand.Parameters.Add(new SqlParameter("@Original_" + name, Type(name), 0, ParameterDirection.Input, 0, 0, name, DataRowVersion.Original, false, null, "", "", ""));
+                UpdateCommand.Parameters.Add(new SqlParameter("@" + name, ParameterType(name), 0, ParameterDirection.Input, 0, 0, name, DataRowVersion.Current, false, null, "", "", ""));
+                UpdateCommand.Parameters.Add(new SqlParameter("@Original_" + name, ParameterType(name), 0, ParameterDirection.Input, 0, 0, name, DataRowVersion.Original, false, null, "", "", ""));
             }
         }
 
-        private static SqlDbType Type(string _name)
+        private static SqlDbType ParameterType(string _name)
         {
             switch (_name)
             {

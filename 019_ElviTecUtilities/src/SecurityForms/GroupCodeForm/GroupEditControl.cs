@@ -57,7 +57,8 @@ namespace ElviTec.Utilities.SecurityForms.GroupCodeForm
         }
 
         /// <summary>
-        /// Shows the permissions of the group being edited; a new group has none yet.
+        /// Shows the permissions of the group being edited; a new group has none yet. They take
+        /// the form's mode, so a read-only form writes none.
         /// </summary>
         private void GroupEditControl_EditControlDisplayedEvent(object sender, EventArgs e)
         {
@@ -67,6 +68,7 @@ namespace ElviTec.Utilities.SecurityForms.GroupCodeForm
             textGroupDescription.Enabled = _EditControl;
             gridPermissions.ReadOnly = !_EditControl;
 
+            permissionData.FormControlMode = FormData.FormControlMode;
             permissionData.GroupID = AddingRecord ? 0 : FormData.PrimaryKey;
             permissionData.FillTable();
         }
