@@ -104,6 +104,12 @@ namespace ElviTec.ElleLix
             tclIllnessTypeCodeTable = null;
             pbBar.PerformStep();
 
+            ElviTec.ElleLix.MasterTables.InsuranceCompanyTable tclInsuranceCompanyTable = new ElviTec.ElleLix.MasterTables.InsuranceCompanyTable();
+            tclInsuranceCompanyTable.SQLConnection = this.sqlConnection;
+            tclInsuranceCompanyTable.RunUpdate();
+            tclInsuranceCompanyTable = null;
+            pbBar.PerformStep();
+
            return true;
         }
         /// <summary>

@@ -101,9 +101,9 @@ namespace ElviTec.IncidentTables.IncidentMasterForm
             }
             else
             {
-                // CurrentRow is read only when rows exist. An empty list falls back to
-                // NORMAL_STATUS.
-                if (FormData.RowCount > 0)
+                // CurrentRow is read only when the list has a current row (Mono also reports a
+                // position of -1 while a fill is loading rows). Otherwise NORMAL_STATUS applies.
+                if (FormData.BindSource.Position != -1)
                 {
                     // A closed incident puts the list in CLOSED_RECORD, which makes the special
                     // button reopen it.

@@ -83,7 +83,7 @@ namespace ElviTec.ElleLix.IncidentTables
 
         /// <summary>
         /// Needs the employee, incident, job title, injury class and illness type tables. No key
-        /// points at InsuranceCompanyTable, which an older database gets only from the update step.
+        /// points at InsuranceCompanyTable.
         /// </summary>
         private void InjuredEmployeeTable_CreateConstraints(object sender, System.EventArgs e)
         {

@@ -142,7 +142,7 @@ namespace ElviTec.Core.Shared.Constants
         TrainingClassCode = TrainingClassCodeForm,
         TrainingClassCodeMaster = TrainingClassCodeForm,
         TrainingClassTableForm = TrainingClassCodeForm,
-        TrainingTypeListRpt = TrainingClassCodeForm,
+        TrainingTypeListRpt = trainingScheduleForm,
         JobCodeForm = jobTitleCodeForm,
         JobTitleCode = jobTitleCodeForm,
         JobTitles = jobTitleCodeForm,

@@ -241,8 +241,8 @@ namespace ElviTec.DataProviders.IncidentTables.InjuredEmployeeTable
             _column = new System.Data.DataColumn();
             _column.ColumnName = "EmployeeNoticed";
             _column.DataType = typeof(bool);
-            // This flag and WrittenNotice default to true, while NoticeDate stays DBNull until
-            // set.
+            // This flag and WritenNotice default to true, and NoticeDate to the time the table is
+            // built, since no control sets them and the table takes no null notice date.
             _column.DefaultValue = true;
             _table.Columns.Add(_column);
 
@@ -255,11 +255,11 @@ namespace ElviTec.DataProviders.IncidentTables.InjuredEmployeeTable
             _column = new System.Data.DataColumn();
             _column.ColumnName = "NoticeDate";
             _column.DataType = typeof(System.DateTime);
-            _column.DefaultValue = null;
+            _column.DefaultValue = System.DateTime.Now;
             _table.Columns.Add(_column);
 
             _column = new System.Data.DataColumn();
-            _column.ColumnName = "WrittenNotice";
+            _column.ColumnName = "WritenNotice";
             _column.DataType = typeof(bool);
             _column.DefaultValue = true;
             _table.Columns.Add(_column);
@@ -289,8 +289,8 @@ namespace ElviTec.DataProviders.IncidentTables.InjuredEmployeeTable
             _table.Columns.Add(_column);
 
             _column = new System.Data.DataColumn();
-            // Defaults to true, while VehicleOwner, TagNumber and VehicleInsuranceID start empty
-            // or 0.
+            // Defaults to true, while VehicleOwner and TagNumber start empty and VehicleInsuranceID
+            // at 1.
             _column.ColumnName = "ResultOfLicenseVehicle";
             _column.DataType = typeof(bool);
             _column.DefaultValue = true;
@@ -311,8 +311,9 @@ namespace ElviTec.DataProviders.IncidentTables.InjuredEmployeeTable
             _column = new System.Data.DataColumn();
             _column.ColumnName = "VehicleInsuranceID";
             _column.DataType = typeof(int);
-            // 0 is the default for "no insurance record", as with the other ID columns.
-            _column.DefaultValue = 0;
+            // No control sets it, and the select joins InsuranceCompanyTable, so new rows take its
+            // UNKNOWN row 1, as the table's own default does.
+            _column.DefaultValue = 1;
             _table.Columns.Add(_column);
 
 

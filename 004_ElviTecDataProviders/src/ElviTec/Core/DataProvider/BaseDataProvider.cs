@@ -82,7 +82,7 @@ namespace ElviTec.Core.DataProvider
         protected bool insideRepair;
 
         // Primary Key Field/ Name
-        protected string primaryCodeField;
+        protected string primaryCodeField = "";
 
         protected string primaryCodeFieldName;
 
