@@ -2,14 +2,17 @@ using System;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
+using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
+using ElviTec.Core.SWMdiForm;
 
 namespace ElviTec.Startup
 {
     /// <summary>
-    /// The start: opens the database named in App.config, creates or updates it, then runs the
-    /// workstation and trial checks before anything else is shown.
+    /// The start: opens the database named in App.config, creates or updates it, runs the
+    /// workstation and trial checks, asks for a login when security is on, then shows the main window.
     /// </summary>
     static class Program
     {
@@ -40,11 +43,78 @@ namespace ElviTec.Startup
             string refusal = ValidateStart(pririRixConnection);
             if (refusal != null)
             {
-                MessageBox.Show(refusal, ElviTec.Core.ResourceFiles.MessageText.MessageTitle);
+                MessageBox.Show(refusal, MessageText.MessageTitle);
                 return;
             }
 
-            MessageBox.Show("The database is ready.", Application.ProductName);
+            pririRixConnection.LoadSystemControlTable();
+            PermissionCommands permissionCommands = new PermissionCommands();
+            permissionCommands.PririRixConnection = pririRixConnection;
+            if (permissionCommands.PermissionCommands_HasSecurity())
+            {
+                pririRixConnection.GroupID = Login(permissionCommands);
+                if (pririRixConnection.GroupID == 0)
+                {
+                    MessageBox.Show(MessageText.InvalidUserNamePassword, MessageText.MessageTitle);
+                    return;
+                }
+            }
+
+            PririRixMdiForm mdiForm = new PririRixMdiForm();
+            mdiForm.MDIFormTitle = FormNames.PririRixLiteMdiForm;
+            mdiForm.PririRixConnection = pririRixConnection;
+            if (MaintenanceDue(pririRixConnection))
+                mdiForm.Shown += delegate { mdiForm.CreateNewForm(FormNumbers.DatabaseMaintenanceForm); };
+            Application.Run(mdiForm);
+        }
+
+        /// <summary>
+        /// Asks for a user name and password; returns the user's group, or 0 when refused or cancelled.
+        /// </summary>
+        static int Login(PermissionCommands _permissionCommands)
+        {
+            using (Form loginForm = new Form())
+            {
+                TextBox userName = new TextBox();
+                TextBox password = new TextBox();
+                Button ok = new Button();
+                Button cancel = new Button();
+                Label userLabel = new Label();
+                Label passwordLabel = new Label();
+                loginForm.Text = FormNames.Login;
+                loginForm.FormBorderStyle = FormBorderStyle.FixedDialog;
+                loginForm.StartPosition = FormStartPosition.CenterScreen;
+                loginForm.ClientSize = new System.Drawing.Size(300, 110);
+                userLabel.Text = FormLabels.UserName;
+                passwordLabel.Text = FormLabels.Password;
+                password.UseSystemPasswordChar = true;
+                ok.Text = FormLabels.OK;
+                ok.DialogResult = DialogResult.OK;
+                cancel.Text = FormLabels.Cancel;
+                cancel.DialogResult = DialogResult.Cancel;
+                userLabel.SetBounds(10, 12, 90, 20);
+                userName.SetBounds(105, 10, 185, 20);
+                passwordLabel.SetBounds(10, 42, 90, 20);
+                password.SetBounds(105, 40, 185, 20);
+                ok.SetBounds(130, 75, 75, 25);
+                cancel.SetBounds(215, 75, 75, 25);
+                loginForm.Controls.AddRange(new Control[] { userLabel, userName, passwordLabel, password, ok, cancel });
+                loginForm.AcceptButton = ok;
+                loginForm.CancelButton = cancel;
+                if (loginForm.ShowDialog() != DialogResult.OK)
+                    return 0;
+                return _permissionCommands.PermissionCommands_ValidateUser(userName.Text, password.Text);
+            }
+        }
+
+        /// <summary>
+        /// With reminders on, a backup or a compact is due once its number of days has passed.
+        /// </summary>
+        internal static bool MaintenanceDue(ConnectionObject _pririRixConnection)
+        {
+            return _pririRixConnection.ShowReminders &&
+                (_pririRixConnection.LastBackupDate.AddDays(_pririRixConnection.BackupDays) <= DateTime.Now ||
+                 _pririRixConnection.LastCompactDate.AddDays(_pririRixConnection.CompactDays) <= DateTime.Now);
         }
 
         /// <summary>
@@ -104,7 +174,7 @@ namespace ElviTec.Startup
             UserCountCommands userCount = new UserCountCommands();
             userCount.PririRixConnection = _pririRixConnection;
             if (!userCount.UserCountCommands_ValidateWorkstationID())
-                return ElviTec.Core.ResourceFiles.MessageText.SingleUserSystemErrorMessage;
+                return MessageText.SingleUserSystemErrorMessage;
 
             ValidateDemo validateDemo = new ValidateDemo();
             validateDemo.PririRixConnection = _pririRixConnection;

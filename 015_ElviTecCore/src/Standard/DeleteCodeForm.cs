@@ -157,12 +157,14 @@ namespace ElviTec.Core.Standard
       }
       catch (SqlException sqlE)
       {
+        dataProvider.RollBackSQLTransaction();
         ElviTec.Core.Shared.ErrorMessageForm sqlErrorForm = new ElviTec.Core.Shared.ErrorMessageForm();
         sqlErrorForm.SQLException(sqlE);
         sqlErrorForm.ShowDialog();
       }
       catch (Exception sqlE)
       {
+        dataProvider.RollBackSQLTransaction();
         ElviTec.Core.Shared.ErrorMessageForm sqlErrorForm = new ElviTec.Core.Shared.ErrorMessageForm();
         sqlErrorForm.GenericError("Line #:  77", "ElviTec.Core.Standard.DeleteCodeForm", sqlE);
         sqlErrorForm.ShowDialog();

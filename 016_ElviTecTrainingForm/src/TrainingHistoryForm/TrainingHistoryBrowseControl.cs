@@ -45,7 +45,7 @@ namespace ElviTec.TrainingForm.TrainingHistoryForm
 
 			FormNumber = FormNumbers.TrainingHistoryForm;
 			reportNumber = FormNumbers.TrainingHistoryListReport;
-			HelpTopic = "Training History Form";
+			HelpTopic = "Training Class History Form";
 
 			this.PreviewReportEvent += new System.EventHandler(this.TrainingHistoryBrowseControl_PreviewReportEvent);
 			this.SortOrderChanged += new StandardBrowseControl.SortOrderChangedEventHandler(this.TrainingHistoryBrowseControl_SortOrderChanged);

@@ -54,12 +54,12 @@ namespace ElviTec.TrainingReports.TrainingHistoryReport
         {
             Text = ReportNames.TrainingHistoryList;
 
-            this.listBoxFirst.InitializeControl(this.PririRixConnection, FormNumbers.TrainingClassCodeForm);
+            this.listBoxFirst.InitializeControl(this.PririRixConnection, FormNumbers.TrainingHistoryForm);
 
-            // The starting positions make the default range cover every class code, first to last.
+            // The starting positions make the default range cover every training schedule, first to last.
             this.listBoxFirst.MoveFirstRecord();
 
-            this.listBoxLast.InitializeControl(this.PririRixConnection, FormNumbers.TrainingClassCodeForm);
+            this.listBoxLast.InitializeControl(this.PririRixConnection, FormNumbers.TrainingHistoryForm);
 
             this.listBoxLast.MoveLastRecord();
 

@@ -9,7 +9,7 @@ namespace ElviTec.TrainingReports.TrainingHistoryReport
 {
     /// <summary>
     /// Builds the training history list. It loads the report layout and data provider, passes the
-    /// chosen class code range to the query, and fills in the column headings.
+    /// chosen training schedule range to the query, and fills in the column headings.
     /// </summary>
     public class TrainingHistoryRptClass : BaseReportClass
     {

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ElviTec.Core.Shared;
+using ElviTec.Core.Shared.Constants;
+using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
+using ElviTec.Core.Standard;
+using ElviTec.Core.SWMdiForm;
+using ElviTec.Startup;
+using Xunit;
+
+namespace ElviTec.Tests
+{
+    /// <summary>The main window as the start shows it, opening every form and report of its menus.</summary>
+    [Collection("StandIn")]
+    public class MainWindowTests
+    {
+        readonly StandInFixture standIn;
+        public MainWindowTests(StandInFixture _standIn) { standIn = _standIn; }
+
+        /// <summary>
+        /// Runs the action while a timer closes any dialog the program opens (an error form or a
+        /// message box), and fails with the dialog's text: a dialog would block the run.
+        /// </summary>
+        public static void WithoutDialogs(Action _action)
+        {
+            List<string> dialogs = new List<string>();
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    if (form.Modal && !before.Contains(form))
+                    {
+                        dialogs.Add(form.GetType().Name + ": " + string.Join(" | ", AllTexts(form)));
+                        form.Close();
+                    }
+            };
+            timer.Start();
+            try { _action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Empty(dialogs);
+        }
+
+        static IEnumerable<string> AllTexts(Control _control)
+        {
+            yield return _control.Text;
+            foreach (Control child in _control.Controls)
+                foreach (string text in AllTexts(child))
+                    if (text != "") yield return text;
+        }
+
+        /// <summary>A new database past the start's checks, and its main window, shown.</summary>
+        public static PririRixMdiForm MainWindow(StandInFixture _standIn, out ConnectionObject _connection)
+        {
+            _connection = _standIn.NewDatabase();
+            Assert.Null(Program.ValidateStart(_connection));
+            _connection.LoadSystemControlTable();
+            PririRixMdiForm mdiForm = new PririRixMdiForm();
+            mdiForm.MDIFormTitle = "ElviTec";
+            mdiForm.PririRixConnection = _connection;
+            mdiForm.Show();
+            return mdiForm;
+        }
+
+        [Fact]
+        public void EveryMenuFormOpensInsideTheMainWindow()
+        {
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindow(standIn, out connection);
+            FormNumbers[] forms =
+            {
+                FormNumbers.IncidentMasterForm, FormNumbers.TrainingClassCodeForm, FormNumbers.EmployeeMasterForm,
+                FormNumbers.IllnessTypeForm, FormNumbers.InjuryClassForm, FormNumbers.LocationCodeForm,
+                FormNumbers.InsuranceCompanyForm, FormNumbers.TrainingScheduleForm, FormNumbers.TrainingHistoryForm,
+                FormNumbers.InspectionScheduleForm, FormNumbers.ActiveInspectionTableForm, FormNumbers.PostedInspectionForm,
+                FormNumbers.GroupForm, FormNumbers.UserForm, FormNumbers.SystemControlForm,
+                FormNumbers.DatabaseMaintenanceForm, FormNumbers.AboutPririRixForm,
+                FormNumbers.DepartmentCodeForm, FormNumbers.JobCodeForm
+            };
+            try
+            {
+                WithoutDialogs(delegate
+                {
+                    foreach (FormNumbers form in forms)
+                        mdiForm.CreateNewForm(form);
+                });
+                StandardForm[] children = mdiForm.MdiChildren.Cast<StandardForm>().ToArray();
+                Assert.Equal(forms, children.Select(child => child.FormNumber).ToArray());
+                Assert.All(children, child => Assert.False(child.IsReadOnly));
+            }
+            finally { mdiForm.Dispose(); }
+        }
+
+        [Fact]
+        public void EveryReportFormOpensInsideTheMainWindow()
+        {
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindow(standIn, out connection);
+            FormNumbers[] reports =
+            {
+                FormNumbers.IncidentMasterListReport, FormNumbers.InjuredEmployeeList, FormNumbers.InvestigationTeamList,
+                FormNumbers.WitnessStatementList, FormNumbers.IncidentRecommendationList, FormNumbers.IncidentPDFList,
+                FormNumbers.IncidentPictureList, FormNumbers.ClassCodeListReport, FormNumbers.EmployeeMasterListReport,
+                FormNumbers.IllnessTypeListReport, FormNumbers.InjuryClassListReport, FormNumbers.InsuranceCompanyListReport,
+                FormNumbers.LocationCodeListReport, FormNumbers.InspectionScheduleListReport,
+                FormNumbers.ActiveInspectionListReport, FormNumbers.PostedInspectionListReport,
+                FormNumbers.TrainingScheduleListReport, FormNumbers.TrainingHistoryListReport,
+                FormNumbers.DepartmentCodeListReport, FormNumbers.JobCodeListReport
+            };
+            try
+            {
+                WithoutDialogs(delegate
+                {
+                    foreach (FormNumbers report in reports)
+                        mdiForm.CreateNewReportForm(report);
+                });
+                Assert.Equal(reports.Length, mdiForm.MdiChildren.Length);
+            }
+            finally { mdiForm.Dispose(); }
+        }
+
+        [Fact]
+        public void MaintenanceIsDueOnlyWithRemindersOnAndDaysPassed()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            Assert.Null(Program.ValidateStart(connection));
+            connection.LoadSystemControlTable();
+            // The trial stamps the backup and compact dates on the first start.
+            Assert.False(Program.MaintenanceDue(connection));
+
+            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(
+                "Update SystemControlTable Set LastBackupDate = @Date", connection.SqlConnection);
+            command.Parameters.AddWithValue("@Date", DateTime.Now.AddDays(-connection.BackupDays - 1));
+            command.ExecuteNonQuery();
+            connection.LoadSystemControlTable();
+            Assert.True(Program.MaintenanceDue(connection));
+
+            command.CommandText = "Update SystemControlTable Set ShowReminders = 0";
+            command.ExecuteNonQuery();
+            connection.LoadSystemControlTable();
+            Assert.False(Program.MaintenanceDue(connection));
+        }
+    }
+}
