@@ -1,10 +1,10 @@
 using System;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.Shared;
-using ElviTec.Core.Shared.SQLCommands.TrainingTables;
 using ElviTec.Core.Standard;
 using ElviTec.Core.Standard.BrowseControl;
 using ElviTec.Core.Standard.EditControl;
@@ -93,13 +93,22 @@ namespace ElviTec.Tests
             AddOnTab(_form, "tabTrainingEmployee", "EmployeeControl", edit => { Enter(edit, "listEmployeeCode", "PrimaryKey", 1); Enter(edit, "textNotes", "Text", _notes); });
         }
 
-        /// <summary>Enrolls one employee and archives the class into the training history, as TrainingScheduleCommands does.</summary>
+        /// <summary>Enrolls one employee and posts the class with the browse list's button, answering its question Yes.</summary>
         static void Archive(TrainingScheduleForm _schedule, string _notes)
         {
             AddEmployee(_schedule, _notes);
-            TrainingScheduleCommands commands = new TrainingScheduleCommands();
-            commands.PririRixConnection = Get<FormDataProvider>(_schedule, "FormData").PririRixConnection;
-            commands.CreateTrainingHistory(Get<FormDataProvider>(_schedule, "FormData").PrimaryKey);
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Timer answer = new Timer();
+            answer.Interval = 200;
+            answer.Tick += delegate
+            {
+                foreach (Form question in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToArray())
+                    question.DialogResult = DialogResult.Yes;
+            };
+            answer.Start();
+            object browse = Get<object>(_schedule, "BrowseControl");
+            try { browse.GetType().GetMethod("TrainingScheduleBrowseControl_SpecialButtonOneClickEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browse, new object[] { null, EventArgs.Empty }); }
+            finally { answer.Stop(); answer.Dispose(); }
             _schedule.Close();
         }
 
@@ -161,7 +170,7 @@ namespace ElviTec.Tests
             form.Close();
         }
 
-        /// <summary>A class archived by TrainingScheduleCommands shows and saves in the history form.</summary>
+        /// <summary>A class posted from the schedule list shows and saves in the history form.</summary>
         [Fact]
         public void ATrainingHistoryRowIsEdited()
         {
