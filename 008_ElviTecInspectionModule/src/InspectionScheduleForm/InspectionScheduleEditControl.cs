@@ -108,14 +108,14 @@ namespace ElviTec.InspectionModule.InspectionScheduleForm
         }
 
         /// <summary>
-        /// Selecting fires before the tab changes. Focusing the tab control first forces the active
-        /// field to validate, and cancelling keeps the user on the current tab while the checklist
+        /// Selecting fires before the tab changes. ValidateChildren writes the boxes' pending edits
+        /// into the row, and cancelling keeps the user on the current tab while the checklist
         /// cannot be saved.
         /// </summary>
         private void tabIncident_Selecting(object sender, TabControlCancelEventArgs e)
         {
             tabInspectionScheduleControl.Focus();
-            if (!InspectionCheckListControl.SaveCurrentInfo())
+            if (!ValidateChildren() || !InspectionCheckListControl.SaveCurrentInfo())
             {
                 e.Cancel = true;
             }

@@ -931,6 +931,7 @@ namespace ElviTec.Core.Controls
                     browseForm.ShowDialog();
 
                     this.textListBox.Text = listDataProviderStandard.PrimaryCodeField;
+                    this.PrimaryKeyChanged();
                     this.textListBox.Focus();
                     this.textListBox.SelectAll();
 

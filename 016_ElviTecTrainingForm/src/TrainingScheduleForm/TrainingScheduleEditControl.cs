@@ -138,7 +138,7 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm
           System.Windows.Forms.TabControlCancelEventArgs e)
       {
          tabTrainingClass.Focus();
-         if (PDFControl.SaveCurrentInfo() == false)
+         if (ValidateChildren() == false || PDFControl.SaveCurrentInfo() == false)
          {
             e.Cancel = true;
             return;

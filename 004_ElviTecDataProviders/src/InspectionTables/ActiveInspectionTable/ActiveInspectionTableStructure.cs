@@ -71,6 +71,19 @@ namespace ElviTec.DataProviders.InspectionTables.ActiveInspectionTable
             dc.DefaultValue = "";
             _dt.Columns.Add(dc);
 
+            // Codes the select joins in for the list grid.
+            dc = new DataColumn();
+            dc.ColumnName = "LocationCode";
+            dc.DataType = typeof(string);
+            dc.DefaultValue = "";
+            _dt.Columns.Add(dc);
+
+            dc = new DataColumn();
+            dc.ColumnName = "EmployeeCode";
+            dc.DataType = typeof(string);
+            dc.DefaultValue = "";
+            _dt.Columns.Add(dc);
+
             // The table name must stay the same, since it is the name the table is known by
             // outside this method.
             _dt.TableName = "ActiveInspectionTable";

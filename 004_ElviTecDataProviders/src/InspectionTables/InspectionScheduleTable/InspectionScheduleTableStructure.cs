@@ -81,6 +81,19 @@ namespace ElviTec.DataProviders.InspectionTables.InspectionScheduleTable
             _dataColumn.DefaultValue = "";
             _dataTable.Columns.Add(_dataColumn);
 
+            // Codes the select joins in for the list grid.
+            _dataColumn = new DataColumn();
+            _dataColumn.ColumnName = "LocationCode";
+            _dataColumn.DataType = typeof(string);
+            _dataColumn.DefaultValue = "";
+            _dataTable.Columns.Add(_dataColumn);
+
+            _dataColumn = new DataColumn();
+            _dataColumn.ColumnName = "EmployeeCode";
+            _dataColumn.DataType = typeof(string);
+            _dataColumn.DefaultValue = "";
+            _dataTable.Columns.Add(_dataColumn);
+
             _dataTable.TableName = "InspectionScheduleTable";
 
             return _dataTable;

@@ -68,6 +68,19 @@ namespace ElviTec.DataProviders.InspectionTables.PostedInspectionTable
             dataColumn.DefaultValue = "";
             patientTable.Columns.Add(dataColumn);
 
+            // Codes the select joins in for the list grid.
+            dataColumn = new DataColumn();
+            dataColumn.ColumnName = "LocationCode";
+            dataColumn.DataType = typeof(string);
+            dataColumn.DefaultValue = "";
+            patientTable.Columns.Add(dataColumn);
+
+            dataColumn = new DataColumn();
+            dataColumn.ColumnName = "EmployeeCode";
+            dataColumn.DataType = typeof(string);
+            dataColumn.DefaultValue = "";
+            patientTable.Columns.Add(dataColumn);
+
             patientTable.TableName = "PostedInspectionTable";
 
             return patientTable;

@@ -238,6 +238,25 @@ namespace ElviTec.DataProviders.MasterTables.EmployeeMasterTable
             dc.DefaultValue = 0;
             dt.Columns.Add(dc);
 
+            // Codes the select joins in for the list grid.
+            dc = new DataColumn();
+            dc.ColumnName = "JobTitleCode";
+            dc.DataType = typeof(string);
+            dc.DefaultValue = "";
+            dt.Columns.Add(dc);
+
+            dc = new DataColumn();
+            dc.ColumnName = "DepartmentCode";
+            dc.DataType = typeof(string);
+            dc.DefaultValue = "";
+            dt.Columns.Add(dc);
+
+            dc = new DataColumn();
+            dc.ColumnName = "LocationCode";
+            dc.DataType = typeof(string);
+            dc.DefaultValue = "";
+            dt.Columns.Add(dc);
+
             // This table name is the name of the DataTable the provider works with.
             dt.TableName = "EmployeeMasterTable";
             return dt;

@@ -189,7 +189,7 @@ namespace ElviTec.DataProviders.MasterTables.LocationCodeTable
         /// <summary>
         /// LocationCode is the only column created with true. That flag looks like it marks the
         /// column the grid is searched and sorted on, and it matches the single sort order. The
-        /// grid gets a Contact column, while the table holds only ContactID.
+        /// grid's Contact column shows the contact's EmployeeCode, which the select returns.
         /// </summary>
         public override void SetDataGrid(DataGridView _dg)
         {
@@ -201,7 +201,9 @@ namespace ElviTec.DataProviders.MasterTables.LocationCodeTable
 
             _dg.Columns.Add(_col.LocationCode(true));
             _dg.Columns.Add(_col.CompanyName(false));
-            _dg.Columns.Add(_col.Contact(false));
+            DataGridViewTextBoxColumn contact = _col.Contact(false);
+            contact.DataPropertyName = "EmployeeCode";
+            _dg.Columns.Add(contact);
             _dg.Columns.Add(_col.PhoneNumber(false));
             _dg.Columns.Add(_col.FaxNumber(false));
             _dg.Columns.Add(_col.Email(false));

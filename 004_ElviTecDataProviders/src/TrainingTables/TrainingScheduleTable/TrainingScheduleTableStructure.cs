@@ -125,6 +125,13 @@ namespace ElviTec.DataProviders.TrainingTables.TrainingScheduleTable
             col.DefaultValue = "";
             table.Columns.Add(col);
 
+            // Codes the select joins in for the list grid.
+            col = new DataColumn();
+            col.ColumnName = "TrainingClassCode";
+            col.DataType = typeof(string);
+            col.DefaultValue = "";
+            table.Columns.Add(col);
+
             table.TableName = "TrainingScheduleTable";
             return table;
         }

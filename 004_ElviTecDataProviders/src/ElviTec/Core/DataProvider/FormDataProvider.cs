@@ -240,7 +240,7 @@ namespace ElviTec.Core.DataProvider
 		{
 			BindSource.CancelEdit();
 			SqlDataTable.RejectChanges();
-			DataRowBind.ResetCurrentItem();
+			BindCurrentRow();
 			DataRowBind.ResetBindings(false);
 			editMode = EditModesEnum.browseMode;
 		}
