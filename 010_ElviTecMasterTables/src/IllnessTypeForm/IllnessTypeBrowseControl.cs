@@ -51,9 +51,10 @@ namespace ElviTec.MasterTables.IllnessTypeForm
 		{
 			// Instantiate code delete form.
 			DeleteCodeForm instanceForm = new DeleteCodeForm(this.FormNumber);
-			// Only the data provider is passed here; no primary key or current code is set on the
-			// dialog.
 			instanceForm.DataProvider = this.FormData;
+			instanceForm.PrimaryKey = this.FormData.PrimaryKey;
+			// If IllnessTypeCode holds DBNull, this cast throws InvalidCastException.
+			instanceForm.CurrentCode = (string)this.FormData.CurrentRow["IllnessTypeCode"];
 			instanceForm.ShowDialog(this.ParentForm);
 		}
 

@@ -69,6 +69,8 @@ namespace ElviTec.MasterTables.InjuryClassForm
 			// over the parent form.
 			DeleteCodeForm frmDelete = new DeleteCodeForm(this.FormNumber);
 			frmDelete.DataProvider = this.FormData;
+			frmDelete.PrimaryKey = this.FormData.PrimaryKey;
+			frmDelete.CurrentCode = (string)FormData.CurrentRow["InjuryClassCode"];
 			frmDelete.ShowDialog(this.ParentForm);
 		}
 
