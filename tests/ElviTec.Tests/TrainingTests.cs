@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using ElviTec.Core.DataProvider;
+using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Standard;
 using ElviTec.Core.Standard.BrowseControl;
@@ -151,6 +152,7 @@ namespace ElviTec.Tests
             TrainingScheduleForm form = OpenWithSchedule(connection);
             FormDataProvider data = Get<FormDataProvider>(form, "FormData");
             Assert.Equal(new TimeSpan(9, 0, 0), ((DateTime)data.CurrentRow["StartDateTime"]).TimeOfDay);
+            Assert.Equal(FormLabels.TrainingScheduleID, Get<Label>(Get<object>(form, "EditControl"), "labelTrainingScheduleID").Text);
 
             FormDataProvider employees = AddOnTab(form, "tabTrainingEmployee", "EmployeeControl", edit => Enter(edit, "listEmployeeCode", "PrimaryKey", 1));
             Assert.Equal(1, employees.RowCount);
@@ -190,6 +192,7 @@ namespace ElviTec.Tests
 
             StandardEditControl edit = Get<StandardEditControl>(form, "EditControl");
             Click(Get<object>(form, "BrowseControl"), "Edit");
+            Assert.Equal(FormLabels.TrainingScheduleID, Get<Label>(edit, "labelTrainingScheduleID").Text);
             Enter(edit, "textEmployeeNotes", "Text", "RETAKE IN MAY");
             Assert.True(edit.SaveRecord());
             Assert.Equal("RETAKE IN MAY", new SqlCommand("Select EmployeeNotes From TrainingHistoryTable", connection.SqlConnection).ExecuteScalar());

@@ -160,7 +160,7 @@ namespace ElviTec.TrainingForm.TrainingHistoryForm
         {
             groupTrainingClassInfo.Text = GroupLabels.TrainingClassInfo;
 
-            labelTrainingScheduleID.Text = FormLabels.IncidentID;
+            labelTrainingScheduleID.Text = FormLabels.TrainingScheduleID;
             labelTrainingClassCode.Text = FormLabels.TrainingClassCode;
             labelStartDateTime.Text = FormLabels.StartDate;
             labelEndDateTime.Text = FormLabels.EndDate;

@@ -255,7 +255,7 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm
          comboClassStatus.Items.Add(Filters.Open);
          comboClassStatus.Items.Add(Filters.Full);
          comboClassStatus.SelectedIndex = 0;
-         labelTrainingScheduleID.Text = FormLabels.IncidentID;
+         labelTrainingScheduleID.Text = FormLabels.TrainingScheduleID;
          labelClassStatus.Text = FormLabels.Status;
          tabClassInformation.Text = TabLabels.ClassInformaiton;
          groupTrainingClassInfo.Text = GroupLabels.TrainingClassInfo;
