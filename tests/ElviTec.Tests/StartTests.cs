@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
@@ -91,6 +92,22 @@ namespace ElviTec.Tests
             UserCountCommands userCount = new UserCountCommands();
             userCount.PririRixConnection = second;
             Assert.False(userCount.UserCountCommands_ValidateWorkstationID());
+        }
+
+        /// <summary>What the program shows as a whole message or question is a sentence; its message boxes bear its name.</summary>
+        [Fact]
+        public void TheMessagesShownAreSentencesAndTheCaptionsTheProgramsName()
+        {
+            foreach (string caption in new[] { MessageText.MessageTitle, MessageText.ErrorCaption, MessageText.PririRixLite })
+                Assert.Equal("ElviTec", caption);
+            foreach (string message in new[] { MessageText.BackupShrinkSuccessfull, MessageText.BackupSuccessfull, MessageText.ShrinkSuccessfull,
+                MessageText.CanNotDeleteUnknownCode, MessageText.CreateActiveInspectionInstructions, MessageText.PostActiveInspectionInstructions,
+                MessageText.DeleteErrorMessage, MessageText.DeleteMessage, MessageText.DuplicateErrorMessage, MessageText.InvalidUserNamePassword,
+                MessageText.PostTrainingClassQuestion, MessageText.ReopenIncidentQuestion, MessageText.SingleUserSystemErrorMessage,
+                MessageText.SoftwareKeyInvalid, MessageText.SoftwareKeyUpdated, ErrorMessages.AddCodeQuestion, ErrorMessages.CodeDoesNotExist,
+                ErrorMessages.CodeNotActive, ErrorMessages.DuplicateKeyError, ErrorMessages.InvalidKey, ErrorMessages.InvalidNumber,
+                ErrorMessages.TimeError, ErrorMessages.ValidDateRange, ErrorMessages.ValidRange })
+                Assert.Matches("[.?]$", message);
         }
 
         [Fact]
