@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ElviTec.Core.Controls;
@@ -255,6 +256,29 @@ namespace ElviTec.Tests
             Assert.Equal(1, (int)data.CurrentRow["LocationID"]);
             Assert.Equal("UNKNOWN", data.CurrentRow["LocationCode"]);
             Assert.Equal("UNKNOWN", data.CurrentRow["LocationContact"]);
+            form.Close();
+        }
+
+        [Fact]
+        public void ALocationPickedWithTheBrowseButtonIsKeptWhenATabSwitchSaves()
+        {
+            IncidentMasterForm form = OpenWithIncident(standIn.NewDatabase());
+            StandardEditControl edit = Get<StandardEditControl>(form, "EditControl");
+            FormDataProvider data = Get<FormDataProvider>(form, "FormData");
+            data.CurrentRow["LocationID"] = 0;
+            // The browse list opens on its first location, UNKNOWN, and the user closes it there.
+            Timer pick = new Timer { Interval = 200 };
+            pick.Tick += delegate { foreach (ListBrowseForm browse in Application.OpenForms.OfType<ListBrowseForm>().ToArray()) browse.Close(); };
+            pick.Start();
+            Call(Get<ListBoxStandard>(edit, "listLocationCode"), typeof(ListBoxStandard), "buttonBrowse_Click");
+            pick.Stop();
+            Assert.Equal("UNKNOWN", Get<TextBox>(edit, "textLocationContact").Text);
+
+            // A tab switch saves the new incident with what the boxes hold.
+            Get<TabControl>(edit, "tabIncident").SelectedTab = Get<TabPage>(edit, "tabInjuredEmployees");
+            Assert.False(data.AddingRecord);
+            Assert.Equal("UNKNOWN", data.CurrentRow["LocationContact"]);
+            Assert.Equal("UNKNOWN", Get<TextBox>(edit, "textLocationContact").Text);
             form.Close();
         }
     }
