@@ -96,17 +96,14 @@ namespace ElviTec.Core.SWMdiForm
             {
                 _Flag = false;
                 _FormName = "";
-                // The keys come from the incident dictionary, but the form name is looked up in
-                // MasterTableDictionary. If a key is missing there, TryGetValue sets _FormName to
-                // null, and that null is what gets passed on.
+                // The keys, the form names and the section all come from the incident tables set.
                 foreach (int index in permissionClass.IncidentTableDictionary.Keys)
                 {
                     // TryGetValue always overwrites _FormName, so it carries no value from the
                     // previous key.
-                    permissionClass.MasterTableDictionary.TryGetValue(index, out _FormName);
-                    // Each index is checked against the "10 - MASTER TABLES" section.
+                    permissionClass.IncidentTableDictionary.TryGetValue(index, out _FormName);
                     _Flag = permissionClass.PermissionsCommand_GetAllowed(index, _FormName,
-                        "10 - MASTER TABLES");
+                        PermissionCategoryConstants.incidentTables);
 
                     // Keys with no case here are evaluated but change no control.
                     switch (index)
@@ -135,13 +132,12 @@ namespace ElviTec.Core.SWMdiForm
             _FormName = "";
             try
             {
-                // The report keys are also resolved against MasterTableDictionary and checked
-                // under "10 - MASTER TABLES".
+                // The report keys are resolved against their own dictionary and section.
                 foreach (int index in permissionClass.IncidentTableReportDictionary.Keys)
                 {
-                    permissionClass.MasterTableDictionary.TryGetValue(index, out _FormName);
+                    permissionClass.IncidentTableReportDictionary.TryGetValue(index, out _FormName);
                     _Flag = permissionClass.PermissionsCommand_GetAllowed(index, _FormName,
-                        "10 - MASTER TABLES");
+                        PermissionCategoryConstants.incidentReports);
 
                     switch (index)
                     {
@@ -188,9 +184,9 @@ namespace ElviTec.Core.SWMdiForm
                 _FormName = "";
                 foreach (int index in permissionClass.InspectionTableDictionary.Keys)
                 {
-                    permissionClass.MasterTableDictionary.TryGetValue(index, out _FormName);
+                    permissionClass.InspectionTableDictionary.TryGetValue(index, out _FormName);
                     _Flag = permissionClass.PermissionsCommand_GetAllowed(index, _FormName,
-                        "10 - MASTER TABLES");
+                        PermissionCategoryConstants.inspectionTables);
 
                     switch (index)
                     {
@@ -230,9 +226,9 @@ namespace ElviTec.Core.SWMdiForm
                 _FormName = "";
                 foreach (int index in permissionClass.InspectionTableReportDictionary.Keys)
                 {
-                    permissionClass.MasterTableDictionary.TryGetValue(index, out _FormName);
+                    permissionClass.InspectionTableReportDictionary.TryGetValue(index, out _FormName);
                     _Flag = permissionClass.PermissionsCommand_GetAllowed(index, _FormName,
-                        "10 - MASTER TABLES");
+                        PermissionCategoryConstants.inspectionReports);
 
                     switch (index)
                     {
@@ -269,9 +265,9 @@ namespace ElviTec.Core.SWMdiForm
                 _FormName = "";
                 foreach (int index in permissionClass.TrainingTableDictionary.Keys)
                 {
-                    permissionClass.MasterTableDictionary.TryGetValue(index, out _FormName);
+                    permissionClass.TrainingTableDictionary.TryGetValue(index, out _FormName);
                     _Flag = permissionClass.PermissionsCommand_GetAllowed(index, _FormName,
-                        "10 - MASTER TABLES");
+                        PermissionCategoryConstants.trainingTables);
 
                     switch (index)
                     {
@@ -304,9 +300,9 @@ namespace ElviTec.Core.SWMdiForm
                 _FormName = "";
                 foreach (int index in permissionClass.TraininTableReportDictionary.Keys)
                 {
-                    permissionClass.MasterTableDictionary.TryGetValue(index, out _FormName);
+                    permissionClass.TraininTableReportDictionary.TryGetValue(index, out _FormName);
                     _Flag = permissionClass.PermissionsCommand_GetAllowed(index, _FormName,
-                        "10 - MASTER TABLES");
+                        PermissionCategoryConstants.trainingReports);
 
                     switch (index)
                     {

@@ -65,6 +65,50 @@ namespace ElviTec.Tests
             return mdiForm;
         }
 
+        /// <summary>The main window shown to a user of the group, as after the start's login.</summary>
+        public static PririRixMdiForm LogIn(ConnectionObject _connection, int _groupID)
+        {
+            _connection.GroupID = _groupID;
+            PririRixMdiForm mdiForm = new PririRixMdiForm();
+            mdiForm.MDIFormTitle = "ElviTec";
+            mdiForm.PririRixConnection = _connection;
+            mdiForm.Show();
+            return mdiForm;
+        }
+
+        /// <summary>A menu item or tool button of the main window, by its name.</summary>
+        public static ToolStripItem Item(Form _mdiForm, string _name)
+        {
+            return _mdiForm.Controls.OfType<ToolStrip>().SelectMany(strip => Items(strip.Items)).Single(item => item.Name == _name);
+        }
+
+        static IEnumerable<ToolStripItem> Items(ToolStripItemCollection _items)
+        {
+            foreach (ToolStripItem item in _items)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem)
+                    foreach (ToolStripItem child in Items(((ToolStripDropDownItem)item).DropDownItems))
+                        yield return child;
+            }
+        }
+
+        [Fact]
+        public void AGroupsFirstLoginRecordsItsPermissionsAllowedAndEnablesTheirMenus()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            Assert.Null(Program.ValidateStart(connection));
+            connection.LoadSystemControlTable();
+            PririRixMdiForm mdiForm = LogIn(connection, UtilityTests.AddGroup(connection, "FIRSTLOGIN"));
+            try
+            {
+                foreach (string name in new[] { "incidentFormMenu", "buttonIncidentMasterForm", "trainingHistoryReportMenuItem",
+                    "departmentCodeTableMenuItem", "locationCodeReportMenuItem", "databaseMaintenanceFormMenuItem" })
+                    Assert.True(Item(mdiForm, name).Enabled, name);
+            }
+            finally { mdiForm.Dispose(); }
+        }
+
         [Fact]
         public void EveryMenuFormOpensInsideTheMainWindow()
         {

@@ -15,6 +15,7 @@ using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
 using ElviTec.Core.Standard;
 using ElviTec.Core.Standard.EditControl;
 using ElviTec.Core.Standard.StandardReports;
+using ElviTec.Core.SWMdiForm;
 using ElviTec.DataProviders.Utilities.SecurityGroup;
 using ElviTec.Utilities;
 using ElviTec.Utilities.Reminders;
@@ -70,7 +71,7 @@ namespace ElviTec.Tests
                 _data.CommitSQLTransaction();
         }
 
-        static int AddGroup(ConnectionObject _connection, string _code)
+        internal static int AddGroup(ConnectionObject _connection, string _code)
         {
             SecurityGroupFormDataProvider data = new SecurityGroupFormDataProvider();
             data.InitializeFormDataProvider(_connection, FormNumbers.GroupForm);
@@ -148,6 +149,44 @@ namespace ElviTec.Tests
             Assert.Equal(0, PreviewRows(report).Rows.Count);
             Assert.False(permissions.PermissionsCommand_GetAllowed((int)FormNumbers.GroupForm, null, "20 - UTILITIES"));
             form.Close();
+        }
+
+        [Fact]
+        public void IncidentInspectionAndTrainingPermissionsAreRecordedUnderTheirOwnSectionsAndFollowedByTheMenus()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            int groupID = AddGroup(connection, "INSPECTORS");
+            // The group's first login records its permissions.
+            PririRixMdiForm firstLogin = MainWindowTests.LogIn(connection, groupID);
+
+            try
+            {
+                GroupFormUnderTest form = Open(new GroupFormUnderTest(), FormNumbers.GroupForm, connection);
+                form.Data.CurrentCriteria = "";
+                form.Data.FillTable();
+                form.Data.BindSource.Position = form.Data.BindSource.Find("GroupID", groupID);
+                form.Edit.OnEditControlDisplayed();
+                BindingSource rows = (BindingSource)Find<DataGridView>(form.Edit, "gridPermissions").DataSource;
+                Dictionary<int, DataRowView> byNumber = rows.Cast<DataRowView>().ToDictionary(row => (int)row["PermissionNumber"]);
+                Assert.Equal(PermissionCategoryConstants.incidentTables, byNumber[(int)FormNumbers.IncidentMasterForm]["PermissionCategory"]);
+                Assert.Equal(PermissionCategoryConstants.inspectionReports, byNumber[(int)FormNumbers.PostedInspectionListReport]["PermissionCategory"]);
+                Assert.Equal(PermissionCategoryConstants.trainingTables, byNumber[(int)FormNumbers.TrainingScheduleForm]["PermissionCategory"]);
+                foreach (FormNumbers number in new[] { FormNumbers.IncidentMasterForm, FormNumbers.InspectionScheduleForm, FormNumbers.TrainingHistoryListReport })
+                    byNumber[(int)number]["Allowed"] = false;
+                Assert.True(form.Edit.SaveRecord());
+                form.Close();
+
+                // Log in again on a connection of its own: a main window disposes its connection.
+                PririRixMdiForm secondLogin = MainWindowTests.LogIn(standIn.Open(connection.InitialCatalog), groupID);
+                foreach (string name in new[] { "incidentFormMenu", "buttonIncidentMasterForm", "inspectionScheduleMenuItem",
+                    "buttonInspectionScheduleForm", "trainingHistoryReportMenuItem" })
+                    Assert.False(MainWindowTests.Item(secondLogin, name).Enabled, name);
+                foreach (string name in new[] { "incidentMasterListMenuItem", "activeInspectionMenuItem", "buttonActiveInspectionForm",
+                    "postedInspectionListMenuItem", "trainingScheduleFormMenuItem", "buttonTrainingScheduleForm" })
+                    Assert.True(MainWindowTests.Item(secondLogin, name).Enabled, name);
+                secondLogin.Dispose();
+            }
+            finally { firstLogin.Dispose(); }
         }
 
         [Fact]

@@ -150,8 +150,8 @@ namespace ElviTec.Core.Shared.SQLCommands.UtilityCommands
             cmdSelectAllowed.Parameters["@PermissionNumber"].Value = _permissionNumber;
             bool b = new bool();
             object o = cmdSelectAllowed.ExecuteScalar();
-            // A missing or unparsable result is treated as not allowed; a new row is inserted only
-            // when a permission name is supplied.
+            // A missing or unparsable result is treated as not allowed, unless a permission name is
+            // supplied: then the row is recorded as allowed, and that is returned.
             if (o != null && bool.TryParse(o.ToString(), out b))
             {
                 return b;
@@ -165,6 +165,7 @@ namespace ElviTec.Core.Shared.SQLCommands.UtilityCommands
                 cmdInsertPermission.Parameters["@PermissionNumber"].Value = _permissionNumber;
                 cmdInsertPermission.Parameters["@PermissionName"].Value = _permissionName;
                 cmdInsertPermission.ExecuteNonQuery();
+                return true;
             }
             b = false;
             return b;
