@@ -55,6 +55,10 @@ namespace ElviTec.Startup
                 pririRixConnection.GroupID = Login(permissionCommands);
                 if (pririRixConnection.GroupID == 0)
                 {
+                    // A refused login frees this workstation, as closing the main window does.
+                    UserCountCommands userCount = new UserCountCommands();
+                    userCount.PririRixConnection = pririRixConnection;
+                    userCount.UserCountCommands_DeleteWorkstationID();
                     MessageBox.Show(MessageText.InvalidUserNamePassword, MessageText.MessageTitle);
                     return;
                 }
@@ -108,13 +112,18 @@ namespace ElviTec.Startup
         }
 
         /// <summary>
-        /// With reminders on, a backup or a compact is due once its number of days has passed.
+        /// With reminders on, a backup or a compact is due once its number of days has passed; the
+        /// reminder is for a group that may open the database maintenance form, as its menu item.
         /// </summary>
         internal static bool MaintenanceDue(ConnectionObject _pririRixConnection)
         {
+            PermissionCommands permissionCommands = new PermissionCommands();
+            permissionCommands.PririRixConnection = _pririRixConnection;
             return _pririRixConnection.ShowReminders &&
                 (_pririRixConnection.LastBackupDate.AddDays(_pririRixConnection.BackupDays) <= DateTime.Now ||
-                 _pririRixConnection.LastCompactDate.AddDays(_pririRixConnection.CompactDays) <= DateTime.Now);
+                 _pririRixConnection.LastCompactDate.AddDays(_pririRixConnection.CompactDays) <= DateTime.Now) &&
+                (_pririRixConnection.GroupID <= 0 || permissionCommands.PermissionsCommand_GetAllowed(
+                    (int)FormNumbers.DatabaseMaintenanceForm, FormNames.DatabaseMaintenanceForm, PermissionCategoryConstants.utilities));
         }
 
         /// <summary>
@@ -167,7 +176,8 @@ namespace ElviTec.Startup
         }
 
         /// <summary>
-        /// The single-workstation check, then the trial. Returns why the start is refused, or null.
+        /// The single-workstation check, then the trial. Returns why the start is refused, or null;
+        /// an ended trial frees this workstation again.
         /// </summary>
         internal static string ValidateStart(ConnectionObject _pririRixConnection)
         {
@@ -179,7 +189,10 @@ namespace ElviTec.Startup
             ValidateDemo validateDemo = new ValidateDemo();
             validateDemo.PririRixConnection = _pririRixConnection;
             if (!validateDemo.IsDemoValid())
-                return "The trial period of this program has ended.";
+            {
+                userCount.UserCountCommands_DeleteWorkstationID();
+                return MessageText.TrialPeriodEnded;
+            }
             return null;
         }
     }

@@ -227,5 +227,11 @@ namespace ElviTec.Core.ResourceFiles {
                 return ResourceManager.GetString("SoftwareKeyUpdated", resourceCulture);
             }
         }
+        
+        public static string TrialPeriodEnded {
+            get {
+                return ResourceManager.GetString("TrialPeriodEnded", resourceCulture);
+            }
+        }
     }
 }

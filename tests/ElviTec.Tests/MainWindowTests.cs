@@ -110,6 +110,26 @@ namespace ElviTec.Tests
         }
 
         [Fact]
+        public void TheMaintenanceReminderFollowsTheGroupsDatabaseMaintenancePermission()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            Assert.Null(Program.ValidateStart(connection));
+            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(
+                "Update SystemControlTable Set LastBackupDate = @Date", connection.SqlConnection);
+            command.Parameters.AddWithValue("@Date", DateTime.Now.AddDays(-400));
+            command.ExecuteNonQuery();
+            connection.LoadSystemControlTable();
+            connection.GroupID = UtilityTests.AddGroup(connection, "NOMAINTENANCE");
+            Assert.True(Program.MaintenanceDue(connection));
+
+            command.CommandText = "Update SecurityPermissionTable Set Allowed = 0 Where GroupID = @GroupID And PermissionNumber = @Number";
+            command.Parameters.AddWithValue("@GroupID", connection.GroupID);
+            command.Parameters.AddWithValue("@Number", (int)FormNumbers.DatabaseMaintenanceForm);
+            command.ExecuteNonQuery();
+            Assert.False(Program.MaintenanceDue(connection));
+        }
+
+        [Fact]
         public void EveryMenuFormOpensInsideTheMainWindow()
         {
             ConnectionObject connection;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
@@ -52,6 +53,18 @@ namespace ElviTec.Tests
             for (int i = employees; i < 40; i++)
                 InsertEmployee(connection, "EMP" + i);
             Assert.False(validateDemo.IsDemoValid());
+        }
+
+        [Fact]
+        public void AnEndedTrialIsRefusedAndFreesTheWorkstation()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            Assert.Null(Program.ValidateStart(connection));
+            for (int i = 0; i < 40; i++)
+                InsertEmployee(connection, "TRIAL" + i);
+
+            Assert.Equal(MessageText.TrialPeriodEnded, Program.ValidateStart(connection));
+            Assert.Equal(0, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
         }
 
         static void InsertEmployee(ConnectionObject _connection, string _code)
