@@ -190,6 +190,21 @@ namespace ElviTec.Tests
         }
 
         [Fact]
+        public void AnEmptyGroupOfAUserIsCheckedWithoutAnErrorDialog()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            UserFormUnderTest form = Open(new UserFormUnderTest(), FormNumbers.UserForm, connection);
+            form.Data.CreateNewRow();
+            form.Edit.Visible = true;
+            form.Edit.Enabled = true;
+            form.Edit.OnEditControlDisplayed();
+            Find<Control>(form.Edit, "textUserCode").Text = "NOGROUP";
+            // Save validates the edit panel first: there is no unknown group to look up for the empty box.
+            MainWindowTests.WithoutDialogs(delegate { form.Edit.ValidateChildren(); });
+            form.Close();
+        }
+
+        [Fact]
         public void AUserOfAGroupLogsInWithItsPasswordOnlyAndIsListed()
         {
             ConnectionObject connection = standIn.NewDatabase();

@@ -16,6 +16,8 @@ namespace ElviTec.DataProviders.Utilities.SecurityGroup
         public SecurityGroupListBoxDataProvider()
         {
             this.selectCommandProvider = new SecurityGroupSelectCommand();
+            // There is no unknown group, so no unknown command is run.
+            this.hasUnknownCode = false;
         }
         public override void SetDataGrid(DataGridView _dg)
         {
