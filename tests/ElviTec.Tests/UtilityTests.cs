@@ -283,6 +283,29 @@ namespace ElviTec.Tests
         }
 
         [Fact]
+        public void ACancelledBackupIsNotReportedAsDone()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            DatabaseMaintenanceForm form = Open(new DatabaseMaintenanceForm(), FormNumbers.DatabaseMaintenanceForm, connection);
+            // A timer cancels the save dialog and keeps the text of any other dialog.
+            List<string> dialogs = new List<string>();
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToArray())
+                {
+                    if (dialog.GetType().DeclaringType != typeof(CommonDialog))
+                        dialogs.Add(string.Join(" | ", new[] { dialog }.Concat(All(dialog)).Select(control => control.Text)));
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try { Find<Button>(form, "buttnBackup").PerformClick(); }
+            finally { timer.Stop(); timer.Dispose(); form.Close(); }
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
         public void AWrongSoftwareKeyIsRefusedAndCleared()
         {
             ConnectionObject connection = standIn.NewDatabase();

@@ -56,7 +56,8 @@ namespace ElviTec.Utilities.Reminders
         {
             try
             {
-                BackupDatabase();
+                if (!BackupDatabase())
+                    return;
                 PririRixConnection.LoadSystemControlTable();
                 SetDateLabels();
 
@@ -76,7 +77,8 @@ namespace ElviTec.Utilities.Reminders
         {
             try
             {
-                BackupDatabase();                                
+                if (!BackupDatabase())
+                    return;
                 ShrinkDatabase();
                 PririRixConnection.LoadSystemControlTable();
                 SetDateLabels();
@@ -115,7 +117,10 @@ namespace ElviTec.Utilities.Reminders
         #endregion
 
         #region Private Methods
-        private void BackupDatabase()
+        /// <summary>
+        /// True when the backup ran; false when the save dialog was cancelled or the backup failed.
+        /// </summary>
+        private bool BackupDatabase()
         {
             try
             {
@@ -140,7 +145,7 @@ namespace ElviTec.Utilities.Reminders
 					_databaseCommands.PririRixConnection = PririRixConnection;
 					_databaseCommands.BackupFileName = saveFileDialog.FileName;
 
-					_databaseCommands.DatabaseCommands_BackupCommand();				
+					return _databaseCommands.DatabaseCommands_BackupCommand();
 				}
             }
 			catch (Exception error)
@@ -151,6 +156,7 @@ namespace ElviTec.Utilities.Reminders
 				errorForm.GenericError("Line #:  162", "DatabaseMaintenanceControl - BackupDatabase", error);
 				errorForm.ShowDialog();		
 			}
+			return false;
         }
 
         private void SetDateLabels()
