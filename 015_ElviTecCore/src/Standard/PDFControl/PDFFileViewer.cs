@@ -6,12 +6,15 @@ namespace ElviTec.Core.Standard.PDFControl
     public class PDFFileViewer
     {
         /// <summary>
-        /// The file is handed to the system shell, so a missing file or a missing viewer throws;
-        /// the callers show that error in their own error form.
+        /// The file is handed to the system shell (outside Windows to xdg-open), so a missing file or
+        /// a missing viewer throws; the callers show that error in their own error form.
         /// </summary>
         public void OpenFile(string fileName)
         {
-            System.Diagnostics.Process.Start(fileName);
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
+                System.Diagnostics.Process.Start(fileName);
+            else
+                System.Diagnostics.Process.Start("xdg-open", "\"" + fileName + "\"");
         }
     }
 }
