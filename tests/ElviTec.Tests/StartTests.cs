@@ -55,6 +55,18 @@ namespace ElviTec.Tests
             Assert.False(validateDemo.IsDemoValid());
         }
 
+        [Fact]
+        public void AnEndedTrialIsRefusedAndFreesTheWorkstation()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            Assert.Null(Program.ValidateStart(connection));
+            for (int i = 0; i < 40; i++)
+                InsertEmployee(connection, "TRIAL" + i);
+
+            Assert.Equal(MessageText.TrialPeriodEnded, Program.ValidateStart(connection));
+            Assert.Equal(0, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
+        }
+
         static void InsertEmployee(ConnectionObject _connection, string _code)
         {
             SqlCommand insert = new SqlCommand("[dbo].[EmployeeInsert]", _connection.SqlConnection, _connection.SqlTransaction);

@@ -15,6 +15,7 @@ using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
 using ElviTec.Core.Standard;
 using ElviTec.Core.Standard.EditControl;
 using ElviTec.Core.Standard.StandardReports;
+using ElviTec.Core.SWMdiForm;
 using ElviTec.DataProviders.Utilities.SecurityGroup;
 using ElviTec.Utilities;
 using ElviTec.Utilities.Reminders;
@@ -70,7 +71,7 @@ namespace ElviTec.Tests
                 _data.CommitSQLTransaction();
         }
 
-        static int AddGroup(ConnectionObject _connection, string _code)
+        internal static int AddGroup(ConnectionObject _connection, string _code)
         {
             SecurityGroupFormDataProvider data = new SecurityGroupFormDataProvider();
             data.InitializeFormDataProvider(_connection, FormNumbers.GroupForm);
@@ -151,6 +152,59 @@ namespace ElviTec.Tests
         }
 
         [Fact]
+        public void IncidentInspectionAndTrainingPermissionsAreRecordedUnderTheirOwnSectionsAndFollowedByTheMenus()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            int groupID = AddGroup(connection, "INSPECTORS");
+            // The group's first login records its permissions.
+            PririRixMdiForm firstLogin = MainWindowTests.LogIn(connection, groupID);
+
+            try
+            {
+                GroupFormUnderTest form = Open(new GroupFormUnderTest(), FormNumbers.GroupForm, connection);
+                form.Data.CurrentCriteria = "";
+                form.Data.FillTable();
+                form.Data.BindSource.Position = form.Data.BindSource.Find("GroupID", groupID);
+                form.Edit.OnEditControlDisplayed();
+                BindingSource rows = (BindingSource)Find<DataGridView>(form.Edit, "gridPermissions").DataSource;
+                Dictionary<int, DataRowView> byNumber = rows.Cast<DataRowView>().ToDictionary(row => (int)row["PermissionNumber"]);
+                Assert.Equal(PermissionCategoryConstants.incidentTables, byNumber[(int)FormNumbers.IncidentMasterForm]["PermissionCategory"]);
+                Assert.Equal(PermissionCategoryConstants.inspectionReports, byNumber[(int)FormNumbers.PostedInspectionListReport]["PermissionCategory"]);
+                Assert.Equal(PermissionCategoryConstants.trainingTables, byNumber[(int)FormNumbers.TrainingScheduleForm]["PermissionCategory"]);
+                foreach (FormNumbers number in new[] { FormNumbers.IncidentMasterForm, FormNumbers.InspectionScheduleForm, FormNumbers.TrainingHistoryListReport })
+                    byNumber[(int)number]["Allowed"] = false;
+                Assert.True(form.Edit.SaveRecord());
+                form.Close();
+
+                // Log in again on a connection of its own: a main window disposes its connection.
+                PririRixMdiForm secondLogin = MainWindowTests.LogIn(standIn.Open(connection.InitialCatalog), groupID);
+                foreach (string name in new[] { "incidentFormMenu", "buttonIncidentMasterForm", "inspectionScheduleMenuItem",
+                    "buttonInspectionScheduleForm", "trainingHistoryReportMenuItem" })
+                    Assert.False(MainWindowTests.Item(secondLogin, name).Enabled, name);
+                foreach (string name in new[] { "incidentMasterListMenuItem", "activeInspectionMenuItem", "buttonActiveInspectionForm",
+                    "postedInspectionListMenuItem", "trainingScheduleFormMenuItem", "buttonTrainingScheduleForm" })
+                    Assert.True(MainWindowTests.Item(secondLogin, name).Enabled, name);
+                secondLogin.Dispose();
+            }
+            finally { firstLogin.Dispose(); }
+        }
+
+        [Fact]
+        public void AnEmptyGroupOfAUserIsCheckedWithoutAnErrorDialog()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            UserFormUnderTest form = Open(new UserFormUnderTest(), FormNumbers.UserForm, connection);
+            form.Data.CreateNewRow();
+            form.Edit.Visible = true;
+            form.Edit.Enabled = true;
+            form.Edit.OnEditControlDisplayed();
+            Find<Control>(form.Edit, "textUserCode").Text = "NOGROUP";
+            // Save validates the edit panel first: there is no unknown group to look up for the empty box.
+            MainWindowTests.WithoutDialogs(delegate { form.Edit.ValidateChildren(); });
+            form.Close();
+        }
+
+        [Fact]
         public void AUserOfAGroupLogsInWithItsPasswordOnlyAndIsListed()
         {
             ConnectionObject connection = standIn.NewDatabase();
@@ -226,6 +280,29 @@ namespace ElviTec.Tests
             connection.LoadSystemControlTable();
             Assert.True((DateTime.Now - connection.LastBackupDate).Duration() < TimeSpan.FromMinutes(5));
             Assert.True((DateTime.Now - connection.LastCompactDate).Duration() < TimeSpan.FromMinutes(5));
+        }
+
+        [Fact]
+        public void ACancelledBackupIsNotReportedAsDone()
+        {
+            ConnectionObject connection = standIn.NewDatabase();
+            DatabaseMaintenanceForm form = Open(new DatabaseMaintenanceForm(), FormNumbers.DatabaseMaintenanceForm, connection);
+            // A timer cancels the save dialog and keeps the text of any other dialog.
+            List<string> dialogs = new List<string>();
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToArray())
+                {
+                    if (dialog.GetType().DeclaringType != typeof(CommonDialog))
+                        dialogs.Add(string.Join(" | ", new[] { dialog }.Concat(All(dialog)).Select(control => control.Text)));
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try { Find<Button>(form, "buttnBackup").PerformClick(); }
+            finally { timer.Stop(); timer.Dispose(); form.Close(); }
+            Assert.Empty(dialogs);
         }
 
         [Fact]
