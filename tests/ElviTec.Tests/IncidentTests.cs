@@ -132,8 +132,12 @@ namespace ElviTec.Tests
         public void AnInvestigationTeamMember()
         {
             IncidentMasterForm form = OpenWithIncident(standIn.NewDatabase());
-            FormDataProvider team = AddOnTab(form, "tabInvestigationTeam", "investigationTeamControl", Employee);
+            FormDataProvider team = AddOnTab(form, "tabInvestigationTeam", "investigationTeamControl",
+                (row, edit) => { Employee(row, edit); Type(edit, "textStatement", "FLOOR WAS WET"); });
             Assert.Equal(1, team.RowCount);
+            Assert.Equal(Get<FormDataProvider>(form, "FormData").PrimaryKey, (int)team.CurrentRow["IncidentMasterID"]);
+            Assert.Equal(1, (int)team.CurrentRow["EmployeeID"]);
+            Assert.Equal("FLOOR WAS WET", team.CurrentRow["InvestigatorStatement"]);
             form.Close();
         }
 

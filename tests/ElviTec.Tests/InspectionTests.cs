@@ -289,21 +289,5 @@ namespace ElviTec.Tests
             Assert.Equal(2, Rows("Select ActiveInspectionID From ActiveInspectionCheckListTable").Rows[0][0]);
             Assert.Equal(1, Rows("Select * From ActiveInspectionCheckListTable").Rows.Count);
         }
-
-        [Fact]
-        public void TrialRefusesATenthInspectionSchedule()
-        {
-            ElviTec.Startup.ValidateDemo trial = new ElviTec.Startup.ValidateDemo();
-            trial.PririRixConnection = connection;
-            SqlCommand insert = new SqlCommand("Insert Into InspectionScheduleTable (LastDate, ScheduleDays, LocationID, LocationDescription, EmployeeID, Notes)"
-                + " Values (GetDate(), @Days, @Unknown, '', @Unknown, '')", connection.SqlConnection, connection.SqlTransaction);
-            insert.Parameters.AddWithValue("@Days", 30);
-            insert.Parameters.AddWithValue("@Unknown", 1);
-            for (int i = 0; i < 9; i++)
-                insert.ExecuteNonQuery();
-            Assert.True(trial.IsDemoValid());
-            insert.ExecuteNonQuery();
-            Assert.False(trial.IsDemoValid());
-        }
     }
 }

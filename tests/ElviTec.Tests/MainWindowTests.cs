@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
 using ElviTec.Core.Standard;
+using ElviTec.Core.Standard.StandardReports;
 using ElviTec.Core.SWMdiForm;
 using ElviTec.Startup;
 using Xunit;
@@ -42,6 +44,11 @@ namespace ElviTec.Tests
             try { _action(); }
             finally { timer.Stop(); timer.Dispose(); }
             Assert.Empty(dialogs);
+        }
+
+        static IEnumerable<Control> Controls(Control _control)
+        {
+            return _control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Controls(child)));
         }
 
         static IEnumerable<string> AllTexts(Control _control)
@@ -117,7 +124,19 @@ namespace ElviTec.Tests
                     foreach (FormNumbers report in reports)
                         mdiForm.CreateNewReportForm(report);
                 });
-                Assert.Equal(reports.Length, mdiForm.MdiChildren.Length);
+                StandardForm[] children = mdiForm.MdiChildren.Cast<StandardForm>().ToArray();
+                Assert.Equal(reports, children.Select(child => child.FormNumber).ToArray());
+
+                // A new database holds only the UNKNOWN master codes: each of their lists (the eighth to
+                // thirteenth and the last two) previews that row.
+                foreach (StandardForm child in children.Skip(7).Take(6).Concat(children.Skip(18)))
+                {
+                    WithoutDialogs(delegate { child.Controls.OfType<ToolStrip>().Single().Items["toolStripPreviewButton"].PerformClick(); });
+                    ReportViewer viewer = Application.OpenForms.OfType<ReportViewer>().Last();
+                    DataTable rows = (DataTable)Controls(viewer).OfType<DataGridView>().Single().DataSource;
+                    Assert.Equal("UNKNOWN", rows.Rows.Cast<DataRow>().Single()[1]);
+                    viewer.Close();
+                }
             }
             finally { mdiForm.Dispose(); }
         }

@@ -37,6 +37,7 @@ namespace ElviTec.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar(connection, "Select Count(*) From SystemControlTable")));
         }
 
+        /// <summary>The trial's record limits are strict: 39 employees pass, the 40th ends it (the other counts alike).</summary>
         [Fact]
         public void TrialPassesOnANewDatabaseAndFailsAtFortyEmployees()
         {
@@ -49,8 +50,10 @@ namespace ElviTec.Tests
             Assert.True((DateTime.Now - stamped).Duration() < TimeSpan.FromMinutes(5));
 
             int employees = Convert.ToInt32(Scalar(connection, "Select Count(EmployeeID) From EmployeeMasterTable"));
-            for (int i = employees; i < 40; i++)
+            for (int i = employees; i < 39; i++)
                 InsertEmployee(connection, "EMP" + i);
+            Assert.True(validateDemo.IsDemoValid());
+            InsertEmployee(connection, "EMP39");
             Assert.False(validateDemo.IsDemoValid());
         }
 

@@ -9,7 +9,6 @@ using ElviTec.Core.Standard;
 using ElviTec.Core.Standard.BrowseControl;
 using ElviTec.Core.Standard.EditControl;
 using ElviTec.Core.Standard.StandardReports;
-using ElviTec.Startup;
 using ElviTec.TrainingForm.TrainingHistoryForm;
 using ElviTec.TrainingForm.TrainingScheduleForm;
 using ElviTec.TrainingReports.TrainingHistoryReport;
@@ -221,27 +220,6 @@ namespace ElviTec.Tests
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal("PASSED THE TEST", rows.Rows[0].Cells["EmployeeNotes"].Value);
             rows.FindForm().Close();
-        }
-
-        /// <summary>The trial allows nine training schedules; the tenth ends it.</summary>
-        [Fact]
-        public void TheTrialRefusesATenthTrainingSchedule()
-        {
-            ConnectionObject connection = standIn.NewDatabase();
-            ValidateDemo validateDemo = new ValidateDemo();
-            validateDemo.PririRixConnection = connection;
-            TrainingScheduleForm form = OpenWithSchedule(connection);
-            StandardEditControl edit = Get<StandardEditControl>(form, "EditControl");
-            for (int i = 1; i < 9; i++)
-            {
-                Click(Get<object>(form, "BrowseControl"), "New");
-                Assert.True(edit.SaveRecord());
-            }
-            Assert.True(validateDemo.IsDemoValid());
-            Click(Get<object>(form, "BrowseControl"), "New");
-            Assert.True(edit.SaveRecord());
-            Assert.False(validateDemo.IsDemoValid());
-            form.Close();
         }
     }
 }

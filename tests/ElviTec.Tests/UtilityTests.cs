@@ -21,6 +21,7 @@ using ElviTec.Utilities.Reminders;
 using ElviTec.Utilities.SecurityForms.GroupCodeForm;
 using ElviTec.Utilities.SecurityForms.SecurityUserForm;
 using ElviTec.Utilities.SystemControlTable;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace ElviTec.Tests
@@ -212,6 +213,7 @@ namespace ElviTec.Tests
             // The backup and shrink procedures name the program's own catalog.
             ConnectionObject connection = standIn.Open("ElviTec");
             ElviTec.Startup.Program.PrepareDatabase(connection);
+            int groupID = AddGroup(connection, "BACKED UP");
             DatabaseMaintenanceForm form = Open(new DatabaseMaintenanceForm(), FormNumbers.DatabaseMaintenanceForm, connection);
             Assert.Equal(FormNames.DatabaseMaintenanceForm, form.Text);
 
@@ -221,7 +223,14 @@ namespace ElviTec.Tests
             commands.DatabaseCommands_ShrinkDatabase();
             form.Close();
 
-            Assert.True(new FileInfo(backup).Length > 0);
+            // The backup is a copy of the database: it holds the row written before it.
+            using (SqliteConnection copy = new SqliteConnection("Data Source=" + backup))
+            {
+                copy.Open();
+                SqliteCommand select = new SqliteCommand("Select GroupCode From SecurityGroupTable Where GroupID = @GroupID", copy);
+                select.Parameters.AddWithValue("@GroupID", groupID);
+                Assert.Equal("BACKED UP", select.ExecuteScalar());
+            }
             File.Delete(backup);
             connection.LoadSystemControlTable();
             Assert.True((DateTime.Now - connection.LastBackupDate).Duration() < TimeSpan.FromMinutes(5));
@@ -259,8 +268,7 @@ namespace ElviTec.Tests
             Assert.Equal(FormNames.AboutPririRixForm, form.Text);
             Assert.Equal(attributes.Copyright, Find<Label>(form, "lblCopyRight").Text);
 
-            new HelpSystemClass().ShowHelp(form, "");
-            Assert.Empty(Application.OpenForms.OfType<ErrorMessageForm>());
+            MainWindowTests.WithoutDialogs(delegate { new HelpSystemClass().ShowHelp(form, ""); });
             form.Close();
         }
     }
