@@ -6,8 +6,7 @@ namespace ElviTec.Startup
     /// <summary>
     /// Runs the table updates of SWUpdateDB, the same steps and order as UpdateDBClass but without
     /// its progress bar. Each step checks the database before it alters it, so a database already
-    /// in the updated shape is left as it is; a database created without InsuranceCompanyTable
-    /// gets it here.
+    /// in the updated shape is left as it is.
     /// </summary>
     class UpdateDemo
     {

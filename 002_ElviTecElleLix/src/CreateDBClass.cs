@@ -25,8 +25,8 @@ namespace ElviTec.ElleLix
         public bool RunUpdate(ProgressBar _pbBar, Label _label)
         {
             pbBar = _pbBar;
-            // Maximum 120 with Step 2 gives room for 60 steps; the stages below perform 35, so the
-            // bar stops at 70 out of 120.
+            // Maximum 120 with Step 2 gives room for 60 steps; the stages below perform 36, so the
+            // bar stops at 72 out of 120.
             pbBar.Maximum = 120;
             pbBar.Step = 2;
             pbBar.Value = 0;

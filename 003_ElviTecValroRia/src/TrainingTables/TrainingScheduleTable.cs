@@ -486,7 +486,7 @@ namespace ElviTec.ValroRia.TrainingTables
 
             sqlCommand = new SqlCommand();
             sqlCommand.Connection = SQLConnection;
-            // BETWEEN includes both ends. @FirstCode 5 and @LastCode 7 return classes 5, 6 and 7.
+            // BETWEEN includes both ends. @FirstCode 5 and @LastCode 7 return schedules 5, 6 and 7.
             // If @FirstCode is greater than @LastCode, no rows are returned.
             sqlCommand.CommandText = @"
 

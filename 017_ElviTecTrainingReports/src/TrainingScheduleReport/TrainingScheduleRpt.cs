@@ -39,8 +39,8 @@ public partial class TrainingScheduleRpt : ElviTec.Core.Standard.StandardReports
 		this.Text = ReportNames.TrainingScheduleList;
 
 		this.listBoxFirst.InitializeControl(this.PririRixConnection, Constants.FormNumbers.TrainingTypeListRpt);
-		// The default range runs from the first training type to the last, so a dialog left
-		// untouched reports every code.
+		// The default range runs from the first training schedule to the last, so a dialog left
+		// untouched reports every schedule.
 		this.listBoxFirst.MoveFirstRecord();
 		this.listBoxLast.InitializeControl(this.PririRixConnection, Constants.FormNumbers.TrainingTypeListRpt);
 		this.listBoxLast.MoveLastRecord();
