@@ -25,7 +25,6 @@ namespace ElviTec.ValroRia.IncidentTables
             CreateLastCommand += IncidentMasterTable_LastCommand;
             CreateTypingCommand += IncidentMasterTable_TypingCommand;
             CreateValidateCommand += IncidentMasterTable_ValidateCommand;
-            CreateUnknownCommand += IncidentMasterTable_UnknownCommand;
             CreateReportCommands += IncidentMasterTable_CreateReportCommands;
         }
 
@@ -734,39 +733,6 @@ namespace ElviTec.ValroRia.IncidentTables
             sqlCommand.CommandTimeout = 800;
 
 
-            sqlCommand.ExecuteNonQuery();
-        }
-
-        private void IncidentMasterTable_UnknownCommand(object sender, System.EventArgs e)
-        {
-            sqlCommand = new System.Data.SqlClient.SqlCommand();
-            sqlCommand.Connection = SQLConnection;
-            // The ID is the code here and no row is kept as an UNKNOWN placeholder. Identities
-            // start at 1, so with the default @Code of 0 no row comes back and the list box falls
-            // back to its normal lookup.
-            sqlCommand.CommandText = @"
-
-                CREATE PROCEDURE [dbo].[IncidentMasterTable_UnknownRecord] 
-
-                @Code int = 0 
-
-                WITH ENCRYPTION AS 
-
-                BEGIN 
-                SET NOCOUNT OFF; 
-
-
-                Select Top 1 
-                [IncidentMasterTable].[IncidentMasterID], 
-                [IncidentMasterTable].[IncidentMasterID] 
-                From [dbo].[IncidentMasterTable] 
-                Where ([IncidentMasterTable].[IncidentMasterID] = @Code) 
-                Order By [IncidentMasterTable].[IncidentMasterID] ASC; 
-
-                END;
-                ";
-
-            sqlCommand.CommandTimeout = 800;
             sqlCommand.ExecuteNonQuery();
         }
 

@@ -850,41 +850,6 @@ namespace ElviTec.ValroRia.InspectionTables
 
             };
 
-            CreateUnknownCommand += (sender, e) =>
-            {
-
-                sqlCommand = new System.Data.SqlClient.SqlCommand();
-                sqlCommand.Connection = SQLConnection;
-                // The ID is the code here and no row is kept as an UNKNOWN placeholder. Identities
-                // start at 1, so with the default @Code of 0 no row comes back and the list box falls
-                // back to its normal lookup.
-                sqlCommand.CommandText = @"
-
-                CREATE PROCEDURE [dbo].[ActiveInspectionTable_UnknownRecord] 
-
-                @Code int = 0 
-
-                WITH ENCRYPTION AS 
-
-                BEGIN 
-                SET NOCOUNT OFF; 
-
-
-                Select Top 1 
-                [ActiveInspectionTable].[ActiveInspectionID], 
-                [ActiveInspectionTable].[ActiveInspectionID] 
-                From [dbo].[ActiveInspectionTable] 
-                Where ([ActiveInspectionTable].[ActiveInspectionID] = @Code) 
-                Order By [ActiveInspectionTable].[ActiveInspectionID] ASC; 
-
-                END;
-                ";
-
-                sqlCommand.CommandTimeout = 800;
-                sqlCommand.ExecuteNonQuery();
-
-            };
-
 
 
 

@@ -25,7 +25,6 @@ namespace ElviTec.ValroRia.InspectionTables
             CreateLastCommand += InspectionScheduleTable_LastCommand;
             CreateTypingCommand += InspectionScheduleTable_TypingCommand;
             CreateValidateCommand += InspectionScheduleTable_ValidateCommand;
-            CreateUnknownCommand += InspectionScheduleTable_UnknownCommand;
             CreateReportCommands += InspectionScheduleTable_CreateReportCommands;
             CreateSpecialCommands += InspectionScheduleTable_CreateSpecialCommands;
         }
@@ -748,39 +747,6 @@ namespace ElviTec.ValroRia.InspectionTables
         sqlCommand.ExecuteNonQuery();
         }
         #endregion
-
-        void InspectionScheduleTable_UnknownCommand(object sender, EventArgs e)
-        {
-            sqlCommand = new System.Data.SqlClient.SqlCommand();
-            sqlCommand.Connection = SQLConnection;
-            // The ID is the code here and no row is kept as an UNKNOWN placeholder. Identities
-            // start at 1, so with the default @Code of 0 no row comes back and the list box falls
-            // back to its normal lookup.
-            sqlCommand.CommandText = @"
-
-                CREATE PROCEDURE [dbo].[InspectionScheduleTable_UnknownRecord] 
-
-                @Code int = 0 
-
-                WITH ENCRYPTION AS 
-
-                BEGIN 
-                SET NOCOUNT OFF; 
-
-
-                Select Top 1 
-                [InspectionScheduleTable].[InspectionScheduleID], 
-                [InspectionScheduleTable].[InspectionScheduleID] 
-                From [dbo].[InspectionScheduleTable] 
-                Where ([InspectionScheduleTable].[InspectionScheduleID] = @Code) 
-                Order By [InspectionScheduleTable].[InspectionScheduleID] ASC; 
-
-                END;
-                ";
-
-            sqlCommand.CommandTimeout = 800;
-            sqlCommand.ExecuteNonQuery();
-        }
 
     }
 }

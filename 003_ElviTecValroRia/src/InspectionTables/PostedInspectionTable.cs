@@ -25,7 +25,6 @@ namespace ElviTec.ValroRia.InspectionTables
             CreateLastCommand +=new EventHandler(PostedInspectionTable_LastCommand);
             CreateTypingCommand += new EventHandler(PostedInspectionTable_TypingCommand);
             CreateValidateCommand += new EventHandler(PostedInspectionTable_ValidateCommand);
-            CreateUnknownCommand += new EventHandler(PostedInspectionTable_UnknownCommand);
             CreateReportCommands +=new EventHandler(PostedInspectionTable_CreateReportCommands);
 
         }
@@ -689,39 +688,6 @@ namespace ElviTec.ValroRia.InspectionTables
 
 
         }
-        private void PostedInspectionTable_UnknownCommand(object sender, EventArgs e)
-        {
-            sqlCommand = new System.Data.SqlClient.SqlCommand();
-            sqlCommand.Connection = SQLConnection;
-            // The ID is the code here and no row is kept as an UNKNOWN placeholder. Identities
-            // start at 1, so with the default @Code of 0 no row comes back and the list box falls
-            // back to its normal lookup.
-            sqlCommand.CommandText = @"
-
-                CREATE PROCEDURE [dbo].[PostedInspectionTable_UnknownRecord] 
-
-                @Code int = 0 
-
-                WITH ENCRYPTION AS 
-
-                BEGIN 
-                SET NOCOUNT OFF; 
-
-
-                Select Top 1 
-                [PostedInspectionTable].[PostedInspectionID], 
-                [PostedInspectionTable].[PostedInspectionID] 
-                From [dbo].[PostedInspectionTable] 
-                Where ([PostedInspectionTable].[PostedInspectionID] = @Code) 
-                Order By [PostedInspectionTable].[PostedInspectionID] ASC; 
-
-                END;
-                ";
-
-            sqlCommand.CommandTimeout = 800;
-            sqlCommand.ExecuteNonQuery();
-        }
-
 
 
 

@@ -27,7 +27,6 @@ namespace ElviTec.ValroRia.TrainingTables
             CreateLastCommand += new System.EventHandler(TrainingScheduleTable_LastCommand);
             CreateTypingCommand += new System.EventHandler(TrainingScheduleTable_TypingCommand);
             CreateValidateCommand += new System.EventHandler(TrainingScheduleTable_ValidateCommand);
-            CreateUnknownCommand += new System.EventHandler(TrainingScheduleTable_UnknownCommand);
 
             CreateReportCommands += new System.EventHandler(TrainingScheduleTable_CreateReportCommands);
             CreateSpecialCommands += new System.EventHandler(TrainingScheduleTable_CreateSpecialCommands);
@@ -838,39 +837,6 @@ namespace ElviTec.ValroRia.TrainingTables
 
                 END;
                 ";
-            sqlCommand.CommandTimeout = 800;
-            sqlCommand.ExecuteNonQuery();
-        }
-
-        private void TrainingScheduleTable_UnknownCommand(object sender, EventArgs e)
-        {
-            sqlCommand = new System.Data.SqlClient.SqlCommand();
-            sqlCommand.Connection = SQLConnection;
-            // The ID is the code here and no row is kept as an UNKNOWN placeholder. Identities
-            // start at 1, so with the default @Code of 0 no row comes back and the list box falls
-            // back to its normal lookup.
-            sqlCommand.CommandText = @"
-
-                CREATE PROCEDURE [dbo].[TrainingScheduleTable_UnknownRecord] 
-
-                @Code int = 0 
-
-                WITH ENCRYPTION AS 
-
-                BEGIN 
-                SET NOCOUNT OFF; 
-
-
-                Select Top 1 
-                [TrainingScheduleTable].[TrainingScheduleID], 
-                [TrainingScheduleTable].[TrainingScheduleID] 
-                From [dbo].[TrainingScheduleTable] 
-                Where ([TrainingScheduleTable].[TrainingScheduleID] = @Code) 
-                Order By [TrainingScheduleTable].[TrainingScheduleID] ASC; 
-
-                END;
-                ";
-
             sqlCommand.CommandTimeout = 800;
             sqlCommand.ExecuteNonQuery();
         }

@@ -14,7 +14,7 @@ namespace ElviTec.NorsaLia.IncidentTables
 		/// </summary>
 		public IncidentMasterTable()
 		{
-			// This class subscribes to no GetID, ID or InsertFromLookup drop events, so
+			// This class subscribes to no GetID, ID, Unknown or InsertFromLookup drop events, so
 			// raising them does nothing for this table.
 			DropSelectCommand +=new EventHandler(IncidentMasterTable_DropSelectCommand);
 			DropUpdateCommand +=new EventHandler(IncidentMasterTable_DropUpdateCommand);
@@ -26,7 +26,6 @@ namespace ElviTec.NorsaLia.IncidentTables
 			DropLastCommand += new EventHandler(IncidentMasterTable_LastCommand);
 			DropTypingCommand += new EventHandler(IncidentMasterTable_TypingCommand);
 			DropValidateCommand += new EventHandler(IncidentMasterTable_ValidateCommand);
-			DropUnknownCommand += new EventHandler(IncidentMasterTable_UnknownCommand);
 			DropReportCommands += new EventHandler(IncidentMasterTable_DropReportCommands);
 			
 		}
@@ -171,17 +170,6 @@ namespace ElviTec.NorsaLia.IncidentTables
 			sqlCommand.CommandText = @"IF EXISTS 
                 (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[IncidentMasterTable_ValidateRecord]'))
                 DROP PROCEDURE [dbo].[IncidentMasterTable_ValidateRecord];";
-			sqlCommand.CommandTimeout = 800;
-			sqlCommand.ExecuteNonQuery();
-		}
-
-		private void IncidentMasterTable_UnknownCommand(object sender, EventArgs e)
-		{
-			sqlCommand = new System.Data.SqlClient.SqlCommand();
-			sqlCommand.Connection = SQLConnection;
-			sqlCommand.CommandText = @"IF EXISTS 
-                (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[IncidentMasterTable_UnknownRecord]'))
-                DROP PROCEDURE [dbo].[IncidentMasterTable_UnknownRecord];";
 			sqlCommand.CommandTimeout = 800;
 			sqlCommand.ExecuteNonQuery();
 		}

@@ -22,7 +22,6 @@ namespace ElviTec.NorsaLia.InspectionTables
 			DropLastCommand += new EventHandler(ActiveInspectionTable_LastCommand);
 			DropTypingCommand += new EventHandler(ActiveInspectionTable_TypingCommand);
 			DropValidateCommand += new EventHandler(ActiveInspectionTable_ValidateCommand);
-			DropUnknownCommand += new EventHandler(ActiveInspectionTable_UnknownCommand);
 			DropReportCommands += new EventHandler(ActiveInspectionTable_DropReportCommands);
 			DropSpecialCommands += new EventHandler(ActiveInspectionTable_DropSpecialCommands);
 		}
@@ -244,18 +243,6 @@ namespace ElviTec.NorsaLia.InspectionTables
 			sqlCommand.CommandText = "IF EXISTS " +
 				 "(SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[ActiveInspectionTable_ValidateRecord]'))" +
 				 "DROP PROCEDURE [dbo].[ActiveInspectionTable_ValidateRecord];"; 
-			sqlCommand.CommandTimeout = 800;
-			sqlCommand.ExecuteNonQuery();      
-		}
-
-		void ActiveInspectionTable_UnknownCommand(object sender, EventArgs e)
-		{
-			// Drop The Unknown Record Stored Procedures
-			sqlCommand = new SqlCommand();
-			sqlCommand.Connection = SQLConnection;
-			sqlCommand.CommandText = "IF EXISTS " +
-				 "(SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[ActiveInspectionTable_UnknownRecord]'))" +
-				 "DROP PROCEDURE [dbo].[ActiveInspectionTable_UnknownRecord];"; 
 			sqlCommand.CommandTimeout = 800;
 			sqlCommand.ExecuteNonQuery();      
 		}

@@ -16,7 +16,7 @@ namespace ElviTec.NorsaLia.InspectionTables {
         Description:  Constructor for class. Establishes basic event handlers.
         ======================================================================*/
         public InspectionScheduleTable() {
-            // Only thirteen groups are subscribed here. The GetID, ID and InsertFromLookup
+            // Only twelve groups are subscribed here. The GetID, ID, Unknown and InsertFromLookup
             // events get no handler, so raising them drops nothing for this table.
             DropSelectCommand    += new EventHandler(InspectionScheduleTable_DropSelectCommand);
             DropUpdateCommand    += new EventHandler(InspectionScheduleTable_DropUpdateCommand);
@@ -28,7 +28,6 @@ namespace ElviTec.NorsaLia.InspectionTables {
             DropLastCommand      += new EventHandler(InspectionScheduleTable_LastCommand);
             DropTypingCommand    += new EventHandler(InspectionScheduleTable_TypingCommand);
             DropValidateCommand  += new EventHandler(InspectionScheduleTable_ValidateCommand);
-            DropUnknownCommand   += new EventHandler(InspectionScheduleTable_UnknownCommand);
             DropReportCommands   += new EventHandler(InspectionScheduleTable_DropReportCommands);
             DropSpecialCommands  += new EventHandler(InspectionScheduleTable_DropSpecialCommands);
         }
@@ -255,20 +254,6 @@ namespace ElviTec.NorsaLia.InspectionTables {
             sqlCommand.CommandText = "IF EXISTS " +
                                           "(SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[InspectionScheduleTable_ValidateRecord]'))" +
                                            "DROP PROCEDURE [dbo].[InspectionScheduleTable_ValidateRecord];";
-            sqlCommand.CommandTimeout = 800;
-            sqlCommand.ExecuteNonQuery();        
-        }
-
-        /// <summary>
-        /// Drops the unknown record procedure.
-        /// </summary>
-        private void InspectionScheduleTable_UnknownCommand(object sender, System.EventArgs e) {
-            sqlCommand             = new SqlCommand();
-            sqlCommand.Connection  = SQLConnection;
-            
-            sqlCommand.CommandText = "IF EXISTS " +
-                                          "(SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[InspectionScheduleTable_UnknownRecord]'))" +
-                                           "DROP PROCEDURE [dbo].[InspectionScheduleTable_UnknownRecord];";
             sqlCommand.CommandTimeout = 800;
             sqlCommand.ExecuteNonQuery();        
         }

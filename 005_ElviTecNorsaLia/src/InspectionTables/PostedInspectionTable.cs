@@ -24,7 +24,6 @@ namespace ElviTec.NorsaLia.InspectionTables
             DropLastCommand += PostedInspectionTable_LastCommand;
             DropTypingCommand += PostedInspectionTable_TypingCommand;
             DropValidateCommand += PostedInspectionTable_ValidateCommand;
-            DropUnknownCommand += PostedInspectionTable_UnknownCommand;
             DropReportCommands += PostedInspectionTable_DropReportCommands;
             DropSpecialCommands += PostedInspectionTable_DropSpecialCommands;
         }
@@ -221,17 +220,6 @@ namespace ElviTec.NorsaLia.InspectionTables
             sqlCommand.CommandText = @"IF EXISTS 
                 (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[PostedInspectionTable_ValidateRecord]'))
                 DROP PROCEDURE [dbo].[PostedInspectionTable_ValidateRecord];";
-            sqlCommand.CommandTimeout = 800;
-            sqlCommand.ExecuteNonQuery();
-        }
-
-        private void PostedInspectionTable_UnknownCommand(object sender, EventArgs e)
-        {
-            sqlCommand = new System.Data.SqlClient.SqlCommand();
-            sqlCommand.Connection = SQLConnection;
-            sqlCommand.CommandText = @"IF EXISTS 
-                (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[PostedInspectionTable_UnknownRecord]'))
-                DROP PROCEDURE [dbo].[PostedInspectionTable_UnknownRecord];";
             sqlCommand.CommandTimeout = 800;
             sqlCommand.ExecuteNonQuery();
         }

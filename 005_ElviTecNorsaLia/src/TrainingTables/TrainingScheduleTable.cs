@@ -26,7 +26,6 @@ namespace ElviTec.NorsaLia.TrainingTables
             DropLastCommand += TrainingScheduleTable_LastCommand;
             DropTypingCommand += TrainingScheduleTable_TypingCommand;
             DropValidateCommand += TrainingScheduleTable_ValidateCommand;
-            DropUnknownCommand += TrainingScheduleTable_UnknownCommand;
             DropReportCommands += TrainingScheduleTable_DropReportCommands;
             DropSpecialCommands += TrainingScheduleTable_DropSpecialCommands;
         }
@@ -226,18 +225,6 @@ namespace ElviTec.NorsaLia.TrainingTables
             sqlCommand.CommandText = @"IF EXISTS 
                 (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[TrainingScheduleTable_ValidateRecord]'))
                 DROP PROCEDURE [dbo].[TrainingScheduleTable_ValidateRecord];";
-            sqlCommand.CommandTimeout = 800;
-
-            sqlCommand.ExecuteNonQuery();
-        }
-
-        private void TrainingScheduleTable_UnknownCommand(object sender, EventArgs e)
-        {
-            sqlCommand = new SqlCommand();
-            sqlCommand.Connection = SQLConnection;
-            sqlCommand.CommandText = @"IF EXISTS 
-                (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[TrainingScheduleTable_UnknownRecord]'))
-                DROP PROCEDURE [dbo].[TrainingScheduleTable_UnknownRecord];";
             sqlCommand.CommandTimeout = 800;
 
             sqlCommand.ExecuteNonQuery();
