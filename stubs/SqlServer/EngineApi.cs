@@ -5,18 +5,18 @@ using System.Collections.Generic;
 
 namespace SqlServerStandIn
 {
-    public enum SqlType { Int, BigInt, SmallInt, TinyInt, Bit, VarChar, NVarChar, Char, NChar, Text, NText, DateTime, Decimal, Float, Money, VarBinary, Image, UniqueIdentifier }
+    public enum SqlType { Int, Bit, VarChar, NVarChar, Text, DateTime }
 
-    public sealed class Column { public string Name; public SqlType Type; public int Length; /* chars for (n)varchar/char, -1 for max */ public byte Precision, Scale; public bool Nullable = true; }
+    public sealed class Column { public string Name; public SqlType Type; public int Length; /* chars for (n)varchar, -1 for max */ public byte Precision; public bool Nullable = true; }
 
-    // values: null/DBNull, int, long, short, byte, bool, string, DateTime, decimal, double, byte[], Guid — matching the Column's type
+    // values: null/DBNull, int, bool, string, DateTime — matching the Column's type
     public sealed class ResultSet { public List<Column> Columns = new(); public List<object[]> Rows = new(); }
 
     public enum DoneKind { Select, Insert, Update, Delete, Other }
 
     public sealed class StatementResult { public ResultSet Rows; /* null when the statement returns no rows */ public long RowCount; public bool HasCount; public DoneKind Kind; }
 
-    public sealed class Param { public string Name; /* with @ */ public SqlType Type; public object Value; /* null = NULL */ public bool IsOutput; }
+    public sealed class Param { public string Name; /* with @ */ public SqlType Type; public object Value; /* null = NULL */ }
 
     public sealed class SqlErrorException : Exception
     {
@@ -32,7 +32,7 @@ namespace SqlServerStandIn
         public Engine(string dataFolder) { Init(dataFolder); }
         public Session Open(string database) => OpenCore(database);   // one SQLite file per catalog name in dataFolder, created if missing
         public List<StatementResult> ExecuteBatch(Session s, string sql, IReadOnlyList<Param> parameters) => BatchCore(s, sql, parameters); // a SQL batch (no params) or sp_executesql (params)
-        public List<StatementResult> ExecuteProcedure(Session s, string name, IReadOnlyList<Param> parameters, out int returnStatus) => ProcedureCore(s, name, parameters, out returnStatus);
+        public List<StatementResult> ExecuteProcedure(Session s, string name, IReadOnlyList<Param> parameters) => ProcedureCore(s, name, parameters);
         public void BeginTransaction(Session s) => BeginCore(s);
         public void Commit(Session s) => CommitCore(s);
         public void Rollback(Session s) => RollbackCore(s);

@@ -28,7 +28,7 @@ namespace SqlServerStandIn
 
     sealed class St
     {
-        public Db Db; public SqliteConnection Con; public bool NoCount; public object Identity; public long RowCount;
+        public Db Db; public SqliteConnection Con; public bool NoCount; public object Identity;
     }
 
     public sealed partial class Engine
@@ -42,7 +42,6 @@ namespace SqlServerStandIn
 
         Session OpenCore(string database)
         {
-            if (string.IsNullOrEmpty(database)) database = "master";
             if (database.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) throw new SqlErrorException(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.");
             Db db;
             lock (dbs)
@@ -56,7 +55,7 @@ namespace SqlServerStandIn
             {
                 Run(st.Con, "PRAGMA journal_mode=WAL;");
                 Run(st.Con, @"CREATE TABLE IF NOT EXISTS __ss_objects(id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT NOT NULL COLLATE SSCI UNIQUE, type TEXT NOT NULL, parent TEXT COLLATE SSCI, body TEXT);
-                    CREATE TABLE IF NOT EXISTS __ss_columns(tbl TEXT NOT NULL COLLATE SSCI, ord INTEGER, name TEXT NOT NULL COLLATE SSCI, type TEXT, len INTEGER, prec INTEGER, scale INTEGER, nullable INTEGER, ident INTEGER);");
+                    CREATE TABLE IF NOT EXISTS __ss_columns(tbl TEXT NOT NULL COLLATE SSCI, ord INTEGER, name TEXT NOT NULL COLLATE SSCI, type TEXT, len INTEGER, prec INTEGER, nullable INTEGER, ident INTEGER);");
                 LoadCatalog(st);
             }
             return new Session { Database = database, EngineState = st };
@@ -72,20 +71,12 @@ namespace SqlServerStandIn
             con.CreateCollation("SSCI", (a, b) => Ci.Compare(a.TrimEnd(' '), b.TrimEnd(' '), CompareOptions.IgnoreCase));
             con.CreateFunction("ss_dt", (object v) => v == null ? null : Canon(ToDate(v)), true);
             con.CreateFunction("ss_dateadd", (string part, object n, object d) => d == null || n == null ? null : Canon(DateAdd(part, Convert.ToDouble(n, CultureInfo.InvariantCulture), ToDate(d))), true);
-            con.CreateFunction("ss_datediff", (string part, object a, object b) => a == null || b == null ? (object)null : DateDiff(part, ToDate(a), ToDate(b)), true);
-            con.CreateFunction("ss_datename", (string part, object d) => d == null ? null : DateName(part, ToDate(d)), true);
-            con.CreateFunction("ss_datepart", (string part, object d) => d == null ? (object)null : (long)DatePart(part, ToDate(d)), true);
-            con.CreateFunction("ss_space", (object n) => n == null ? null : new string(' ', Math.Max(0, Convert.ToInt32(n, CultureInfo.InvariantCulture))), true);
-            con.CreateFunction("ss_right", (string s, object n) => s == null || n == null ? null : s.Substring(Math.Max(0, s.Length - Convert.ToInt32(n, CultureInfo.InvariantCulture))), true);
-            con.CreateFunction("ss_replace", (string s, string a, string b) => s == null || a == null || b == null ? null : a.Length == 0 ? s : s.Replace(a, b, StringComparison.OrdinalIgnoreCase), true);
-            con.CreateFunction("ss_add", (object a, object b) => a == null || b == null ? null : a is string || b is string ? (object)(Str(a) + Str(b)) : a is long x && b is long y ? x + y : (object)(Convert.ToDouble(a, CultureInfo.InvariantCulture) + Convert.ToDouble(b, CultureInfo.InvariantCulture)), true);
             con.CreateFunction("ss_now", () => Canon(DateTime.Now), false);
-            con.CreateFunction("ss_newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
             Run(con, "PRAGMA foreign_keys=ON;");
             return con;
         }
 
-        static string Str(object o) => o is double d ? d.ToString(CultureInfo.InvariantCulture) : Convert.ToString(o, CultureInfo.InvariantCulture);
+        static string Str(object o) => Convert.ToString(o, CultureInfo.InvariantCulture);
 
         internal static void Run(SqliteConnection con, string sql, Dictionary<string, object> ps = null)
         {
@@ -98,24 +89,20 @@ namespace SqlServerStandIn
             foreach (var kv in ps) cmd.Parameters.AddWithValue(kv.Key, ToSqlite(kv.Value));
         }
 
-        internal static object ToSqlite(object v) => v switch
-        {
-            null => DBNull.Value, DBNull => DBNull.Value, DateTime d => Canon(d), bool b => b ? 1L : 0L, Guid g => g.ToString().ToUpperInvariant(),
-            decimal m => (double)m, int i => (long)i, short s => (long)s, byte b => (long)b, float f => (double)f, _ => v
-        };
+        internal static object ToSqlite(object v) => v switch { null => DBNull.Value, DateTime d => Canon(d), bool b => b ? 1L : 0L, int i => (long)i, _ => v };
 
         internal static void LoadCatalog(St st)
         {
             var db = st.Db; db.Procs.Clear();
             var tables = new Dictionary<string, TableInfo>(StringComparer.OrdinalIgnoreCase);
             using var cmd = st.Con.CreateCommand();
-            cmd.CommandText = "SELECT o.name, c.name, c.type, c.len, c.prec, c.scale, c.nullable, c.ident FROM __ss_objects o JOIN __ss_columns c ON c.tbl = o.name WHERE o.type = 'U' ORDER BY o.name, c.ord";
+            cmd.CommandText = "SELECT o.name, c.name, c.type, c.len, c.prec, c.nullable, c.ident FROM __ss_objects o JOIN __ss_columns c ON c.tbl = o.name WHERE o.type = 'U' ORDER BY o.name, c.ord";
             using var r = cmd.ExecuteReader();
             while (r.Read())
             {
                 if (!tables.TryGetValue(r.GetString(0), out var t)) tables[r.GetString(0)] = t = new TableInfo { Name = r.GetString(0) };
-                var c = new Column { Name = r.GetString(1), Type = Enum.Parse<SqlType>(r.GetString(2)), Length = r.GetInt32(3), Precision = (byte)(r.GetString(2) is "VarChar" or "NVarChar" or "Char" or "NChar" or "Text" or "NText" or "VarBinary" or "Image" or "UniqueIdentifier" ? 0 : r.GetInt32(4)), Scale = (byte)r.GetInt32(5), Nullable = r.GetInt32(6) != 0 };
-                t.Cols.Add(c); if (r.GetInt32(7) != 0) t.Identity = c.Name;
+                var c = new Column { Name = r.GetString(1), Type = Enum.Parse<SqlType>(r.GetString(2)), Length = r.GetInt32(3), Precision = (byte)(r.GetString(2) is "VarChar" or "NVarChar" or "Text" ? 0 : r.GetInt32(4)), Nullable = r.GetInt32(5) != 0 };
+                t.Cols.Add(c); if (r.GetInt32(6) != 0) t.Identity = c.Name;
             }
             foreach (var k in db.Tables.Keys.Except(tables.Keys, StringComparer.OrdinalIgnoreCase).ToList()) db.Tables.TryRemove(k, out _);
             foreach (var kv in tables) db.Tables[kv.Key] = kv.Value;
@@ -129,10 +116,10 @@ namespace SqlServerStandIn
             try { return new Exec(this, st, s).Batch(sql, ps); } finally { s.InTransaction = !st.Con.AutoCommit(); }
         }
 
-        List<StatementResult> ProcedureCore(Session s, string name, IReadOnlyList<Param> ps, out int rs)
+        List<StatementResult> ProcedureCore(Session s, string name, IReadOnlyList<Param> ps)
         {
             var st = S(s);
-            try { return new Exec(this, st, s).Rpc(name, ps, out rs); } finally { s.InTransaction = !st.Con.AutoCommit(); }
+            try { return new Exec(this, st, s).Rpc(name, ps); } finally { s.InTransaction = !st.Con.AutoCommit(); }
         }
 
         void BeginCore(Session s) { var st = S(s); if (st.Con.AutoCommit()) Run(st.Con, "BEGIN"); s.InTransaction = true; }
@@ -171,42 +158,9 @@ namespace SqlServerStandIn
             }
             throw new SqlErrorException(241, "Conversion failed when converting date and/or time from character string.");
         }
-        static string Part(string p) => p.ToLowerInvariant() switch
-        {
-            "yy" or "yyyy" or "year" => "year", "qq" or "q" or "quarter" => "quarter", "mm" or "m" or "month" => "month", "dy" or "y" or "dayofyear" => "dayofyear",
-            "dd" or "d" or "day" => "day", "wk" or "ww" or "week" => "week", "dw" or "w" or "weekday" => "weekday", "hh" or "hour" => "hour",
-            "mi" or "n" or "minute" => "minute", "ss" or "s" or "second" => "second", "ms" or "millisecond" => "millisecond",
-            _ => throw new SqlErrorException(155, $"'{p}' is not a recognized datepart option.")
-        };
-        static DateTime DateAdd(string p, double n, DateTime d)
-        {
-            int i = (int)Math.Truncate(n);
-            return Part(p) switch
-            {
-                "year" => d.AddYears(i), "quarter" => d.AddMonths(3 * i), "month" => d.AddMonths(i), "dayofyear" or "day" or "weekday" => d.AddDays(i),
-                "week" => d.AddDays(7 * i), "hour" => d.AddHours(i), "minute" => d.AddMinutes(i), "second" => d.AddSeconds(i), _ => d.AddMilliseconds(i)
-            };
-        }
-        static long DateDiff(string p, DateTime a, DateTime b) => Part(p) switch
-        {
-            "year" => b.Year - a.Year, "quarter" => (b.Year - a.Year) * 4 + (b.Month - 1) / 3 - (a.Month - 1) / 3, "month" => (b.Year - a.Year) * 12 + b.Month - a.Month,
-            "week" => (long)((b.Date.AddDays(-(int)b.DayOfWeek) - a.Date.AddDays(-(int)a.DayOfWeek)).TotalDays / 7),
-            "hour" => (long)((b.Date.AddHours(b.Hour) - a.Date.AddHours(a.Hour)).TotalHours),
-            "minute" => (long)((b.Date.AddHours(b.Hour).AddMinutes(b.Minute) - a.Date.AddHours(a.Hour).AddMinutes(a.Minute)).TotalMinutes),
-            "second" => (long)(b.AddMilliseconds(-b.Millisecond) - a.AddMilliseconds(-a.Millisecond)).TotalSeconds, "millisecond" => (long)(b - a).TotalMilliseconds,
-            _ => (long)(b.Date - a.Date).TotalDays
-        };
-        static int DatePart(string p, DateTime d) => Part(p) switch
-        {
-            "year" => d.Year, "quarter" => (d.Month - 1) / 3 + 1, "month" => d.Month, "dayofyear" => d.DayOfYear, "day" => d.Day,
-            "week" => CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday), "weekday" => (int)d.DayOfWeek + 1,
-            "hour" => d.Hour, "minute" => d.Minute, "second" => d.Second, _ => d.Millisecond
-        };
-        static string DateName(string p, DateTime d) => Part(p) switch
-        {
-            "month" => d.ToString("MMMM", CultureInfo.InvariantCulture), "weekday" => d.ToString("dddd", CultureInfo.InvariantCulture),
-            var x => DatePart(x, d).ToString(CultureInfo.InvariantCulture)
-        };
+        // DATEADD: the program adds days only.
+        static DateTime DateAdd(string p, double n, DateTime d) =>
+            p.ToLowerInvariant() is "dd" or "d" or "day" ? d.AddDays((int)Math.Truncate(n)) : throw new SqlErrorException(155, $"'{p}' is not a recognized datepart option.");
 
         // ---- values read from SQLite, converted to the CLR type of the declared column type
         internal static object ToClr(object v, Column c)
@@ -218,17 +172,9 @@ namespace SqlServerStandIn
                 switch (c.Type)
                 {
                     case SqlType.Int: return Convert.ToInt32(v is string s0 ? decimal.Parse(s0, ci) : v, ci);
-                    case SqlType.BigInt: return Convert.ToInt64(v, ci);
-                    case SqlType.SmallInt: return Convert.ToInt16(v, ci);
-                    case SqlType.TinyInt: return Convert.ToByte(v, ci);
-                    case SqlType.Bit: return v is string sb ? (sb.Equals("true", StringComparison.OrdinalIgnoreCase) || sb != "0" && !sb.Equals("false", StringComparison.OrdinalIgnoreCase)) : Convert.ToDouble(v, ci) != 0;
+                    case SqlType.Bit: return Convert.ToDouble(v, ci) != 0;
                     case SqlType.DateTime: return ToDate(v);
-                    case SqlType.Decimal: case SqlType.Money: return Math.Round(Convert.ToDecimal(v, ci), c.Scale);
-                    case SqlType.Float: return Convert.ToDouble(v, ci);
-                    case SqlType.VarBinary: case SqlType.Image: return v is byte[] ? v : System.Text.Encoding.UTF8.GetBytes(Str(v));
-                    case SqlType.UniqueIdentifier: return v is Guid ? v : Guid.Parse(Str(v));
-                    case SqlType.Char: case SqlType.NChar: var p = Str(v); return c.Length > 0 && p.Length < c.Length ? p.PadRight(c.Length) : p;
-                    default: return v is byte[] bs ? System.Text.Encoding.UTF8.GetString(bs) : Str(v);
+                    default: return Str(v);
                 }
             }
             catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)

@@ -18,8 +18,6 @@ namespace SqlServerStandIn
         public ushort UShort() { Pos += 2; return BitConverter.ToUInt16(b, Pos - 2); }
         public int Int() { Pos += 4; return BitConverter.ToInt32(b, Pos - 4); }
         public uint UInt() { Pos += 4; return BitConverter.ToUInt32(b, Pos - 4); }
-        public long Long() { Pos += 8; return BitConverter.ToInt64(b, Pos - 8); }
-        public ulong ULong() { Pos += 8; return BitConverter.ToUInt64(b, Pos - 8); }
         public byte[] Bytes(int n) { var r = new byte[n]; Buffer.BlockCopy(b, Pos, r, 0, n); Pos += n; return r; }
         public string UStr(int chars) { Pos += chars * 2; return Encoding.Unicode.GetString(b, Pos - chars * 2, chars * 2); }
         public string BVarChar() => UStr(Byte());
