@@ -186,6 +186,19 @@ namespace ElviTec.Tests
             Assert.Equal("EXITS CLEAR", item.Rows[0]["ItemDescription"]);
         }
 
+        /// <summary>Edit, typing and Save on a schedule this form has already saved: the typed notes are stored.</summary>
+        [Fact]
+        public void EditOfASavedScheduleStoresTheTypedNotes()
+        {
+            StandardForm form = Schedule("FIRE EXITS");
+            object edit = Get(form, "EditControl");
+            Run(Get(form, "BrowseControl"), "browseContextMenu_EditMenuItemClickEvent");
+            ((Control)Get(edit, "textNotes")).Text = "EXITS BLOCKED";
+            Run(edit, "editContextMenuControl1_SaveMenuItemClickEvent");
+
+            Assert.Equal("EXITS BLOCKED", Rows("Select Notes From InspectionScheduleTable").Rows[0][0]);
+        }
+
         [Fact]
         public void ActiveInspectionIsCreatedFromTheScheduleWithItsCheckList()
         {

@@ -220,6 +220,8 @@ namespace ElviTec.Core.DataProvider
 			addingRecord = false;
 			SqlDataTable.GetChanges();
 			GetCurrentRow();
+			// A save ends the row's edit; without a new one each box written reloads the others.
+			CurrentRow.BeginEdit();
 
 			editMode = EditModesEnum.editMode;
 		}
