@@ -244,6 +244,9 @@ namespace ElviTec.Core.DataProvider
 			SqlDataTable.RejectChanges();
 			BindCurrentRow();
 			DataRowBind.ResetBindings(false);
+
+			if (RecordCountChanged != null)
+			{ RecordCountChanged(this, new RecordCountChangeEventArgs(BindSource.Count, BindSource.Position)); }
 			editMode = EditModesEnum.browseMode;
 		}
 
