@@ -176,7 +176,9 @@ namespace ElviTec.Tests
         [Fact]
         public void ScheduleIsSavedWithItsCheckListItem()
         {
-            Schedule("FIRE EXITS");
+            StandardForm form = Schedule("FIRE EXITS");
+            DataGridView items = (DataGridView)Get(Get(Get(Get(form, "EditControl"), "InspectionCheckListControl"), "browseControl"), "dataGridControl");
+            Assert.Equal("EXITS CLEAR", items.Rows[0].Cells["ItemDescription"].Value);
 
             DataTable schedule = Rows("Select ScheduleDays, Notes From InspectionScheduleTable");
             Assert.Equal(30, schedule.Rows[0]["ScheduleDays"]);

@@ -37,9 +37,7 @@ namespace ElviTec.DataProviders.ActiveInspectionTables.ActiveInspectionCheckList
             t.Columns.Add(c3);
 
             var c4 = new DataColumn();
-            // The column name is spelled "ItemDescripton" and must match the query result exactly;
-            // the grid column comes from ItemDescription.
-            c4.ColumnName = "ItemDescripton";
+            c4.ColumnName = "ItemDescription";
             c4.DataType = typeof(string);
             c4.DefaultValue = "";
             t.Columns.Add(c4);

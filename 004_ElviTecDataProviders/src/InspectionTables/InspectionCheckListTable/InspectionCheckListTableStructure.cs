@@ -39,10 +39,8 @@ namespace ElviTec.DataProviders.InspectionTables.InspectionCheckListTable {
             dc.DefaultValue = (int)0;
             _t.Columns.Add(dc);
 
-            // The column name is spelled "ItemDescripton" and must match the data source exactly,
-            // while the grid column comes from ItemDescription.
             dc = new DataColumn();
-            dc.ColumnName = "ItemDescripton";
+            dc.ColumnName = "ItemDescription";
             dc.DataType = typeof(string);
             dc.DefaultValue = (string)String.Empty;
             _t.Columns.Add(dc);

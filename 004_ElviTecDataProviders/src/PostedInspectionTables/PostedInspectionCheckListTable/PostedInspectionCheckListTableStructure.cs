@@ -40,9 +40,7 @@ namespace ElviTec.DataProviders.PostedInspectionTables.PostedInspectionCheckList
             local_Table.Columns.Add(local_Column);
 
             local_Column = new DataColumn();
-            // The column name is spelled this way on purpose here; it must match the name the data
-            // source and grid columns use.
-            local_Column.ColumnName = "ItemDescripton";
+            local_Column.ColumnName = "ItemDescription";
             local_Column.DataType = Type.GetType("System.String");
             local_Column.DefaultValue = "";
             local_Table.Columns.Add(local_Column);
