@@ -48,21 +48,8 @@ namespace ElviTec.Startup
             }
 
             pririRixConnection.LoadSystemControlTable();
-            PermissionCommands permissionCommands = new PermissionCommands();
-            permissionCommands.PririRixConnection = pririRixConnection;
-            if (permissionCommands.PermissionCommands_HasSecurity())
-            {
-                pririRixConnection.GroupID = Login(permissionCommands);
-                if (pririRixConnection.GroupID == 0)
-                {
-                    // A refused login frees this workstation, as closing the main window does.
-                    UserCountCommands userCount = new UserCountCommands();
-                    userCount.PririRixConnection = pririRixConnection;
-                    userCount.UserCountCommands_DeleteWorkstationID();
-                    MessageBox.Show(MessageText.InvalidUserNamePassword, MessageText.MessageTitle);
-                    return;
-                }
-            }
+            if (!LogIn(pririRixConnection))
+                return;
 
             PririRixMdiForm mdiForm = new PririRixMdiForm();
             mdiForm.MDIFormTitle = FormNames.PririRixLiteMdiForm;
@@ -73,7 +60,32 @@ namespace ElviTec.Startup
         }
 
         /// <summary>
-        /// Asks for a user name and password; returns the user's group, or 0 when refused or cancelled.
+        /// When users must log in, sets the connection's group from the login. A refused or
+        /// cancelled login frees this workstation, as closing the main window does; only a refusal
+        /// says so. Returns whether the start goes on.
+        /// </summary>
+        internal static bool LogIn(ConnectionObject _pririRixConnection)
+        {
+            PermissionCommands permissionCommands = new PermissionCommands();
+            permissionCommands.PririRixConnection = _pririRixConnection;
+            if (!permissionCommands.PermissionCommands_HasSecurity())
+                return true;
+
+            _pririRixConnection.GroupID = Login(permissionCommands);
+            if (_pririRixConnection.GroupID > 0)
+                return true;
+
+            UserCountCommands userCount = new UserCountCommands();
+            userCount.PririRixConnection = _pririRixConnection;
+            userCount.UserCountCommands_DeleteWorkstationID();
+            if (_pririRixConnection.GroupID == 0)
+                MessageBox.Show(MessageText.InvalidUserNamePassword, MessageText.MessageTitle);
+            return false;
+        }
+
+        /// <summary>
+        /// Asks for a user name and password; returns the user's group, 0 when refused, or -1 when
+        /// cancelled.
         /// </summary>
         static int Login(PermissionCommands _permissionCommands)
         {
@@ -106,7 +118,7 @@ namespace ElviTec.Startup
                 loginForm.AcceptButton = ok;
                 loginForm.CancelButton = cancel;
                 if (loginForm.ShowDialog() != DialogResult.OK)
-                    return 0;
+                    return -1;
                 return _permissionCommands.PermissionCommands_ValidateUser(userName.Text, password.Text);
             }
         }

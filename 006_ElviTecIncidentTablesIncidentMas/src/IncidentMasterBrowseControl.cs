@@ -43,8 +43,8 @@ namespace ElviTec.IncidentTables.IncidentMasterForm
             CloseIncidentForm x;
 
             // NORMAL_STATUS means an open incident, so the button closes it. Any other mode, such
-            // as the CLOSED_RECORD set below, reopens it instead.
-            if (BrowseControlMode == Constants.ControlModeEnum.NORMAL_STATUS)
+            // as the CLOSED_RECORD that the record count handler below records, reopens it instead.
+            if (FormData.FormControlMode == Constants.ControlModeEnum.NORMAL_STATUS)
             {
                 x = new CloseIncidentForm();
                 x.ShowDialog();
@@ -74,6 +74,8 @@ namespace ElviTec.IncidentTables.IncidentMasterForm
                     FormData.CurrentRow["CompletedByTitle"] = "";
                     FormData.CurrentRow["CompletedByPhone"] = "";
 
+                    // The reopened incident is open again; UpdateTable writes nothing in CLOSED_RECORD.
+                    FormData.FormControlMode = Constants.ControlModeEnum.NORMAL_STATUS;
                     FormData.UpdateTable();
                 }
             }

@@ -791,9 +791,9 @@ namespace ElviTec.IncidentTables.IncidentMasterForm
         private void tabIncident_Selecting(object sender, TabControlCancelEventArgs e)
         {
             tabIncident.Focus();
-            // The boxes write their bindings on validation, before the switch may save the row.
-            if (!this.ValidateChildren())
-                e.Cancel = true;
+			// The boxes write their bindings on validation, before the switch may save the row.
+			if (!this.ValidateChildren())
+				e.Cancel = true;
 			else if (!this.injuredEmployeesControl.SaveCurrentInfo())
 				e.Cancel = true;
 			else if (!this.incidentPDFControl.SaveCurrentInfo())

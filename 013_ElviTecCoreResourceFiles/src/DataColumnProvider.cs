@@ -941,7 +941,7 @@ namespace ElviTec.Core.ResourceFiles
         public DataGridViewTextBoxColumn PDFType(bool frozen)
         {
             CreateTextColumn(frozen);
-            this.textColumn.HeaderText = DataColumns.FileName;
+            this.textColumn.HeaderText = DataColumns.PDFType;
             this.textColumn.DataPropertyName = "PDFType";
             this.textColumn.Name = "PDFType";
             return textColumn;

@@ -37,7 +37,9 @@ namespace ElviTec.ValroRia.Utilities
                 , [SecurityUserTable].[UserName] 
                 , [SecurityUserTable].[Password] 
                 , [SecurityUserTable].[GroupID] 
+                , [SecurityGroupTable].[GroupCode] 
                 FROM dbo.[SecurityUserTable] 
+                INNER JOIN [dbo].[SecurityGroupTable] ON [SecurityUserTable].[GroupID] = [SecurityGroupTable].[GroupID] 
 
                 ";
             }

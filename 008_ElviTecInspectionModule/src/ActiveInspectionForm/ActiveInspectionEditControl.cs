@@ -78,10 +78,12 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm {
         /// while any child control holds unsaved changes that fail to save.
         /// </summary>
         private void tabIncident_Selecting(object sender, TabControlCancelEventArgs e) {
-            // ValidateChildren writes the boxes' pending bound edits into the row first.
+            // Focus is moved for the same reason as on a tab change: pending bound edits are
+            // validated first.
             tabActiveInspectionControl.Focus();
             // The else-if chain stops at the first child that fails, so the later children are not
-            // asked to save on that attempt.
+            // asked to save on that attempt. ValidateChildren writes the boxes' pending bound edits
+            // into the row first.
             if (!ValidateChildren()) {
                 e.Cancel = true;
 

@@ -158,10 +158,10 @@ namespace ElviTec.InspectionReports.ActiveInspectionReport
             comboReportLevel.Items.Add(ReportLabels.Detail.ToUpper());
             comboReportLevel.SelectedIndex = 0;
             // The first box starts on the first record and the last box on the last, so the
-            // default range covers every schedule.
-            listBoxFirst.InitializeControl(PririRixConnection, ElviTec.Core.Shared.Constants.FormNumbers.SearchInspectionSchedule);
+            // default range covers every active inspection.
+            listBoxFirst.InitializeControl(PririRixConnection, ElviTec.Core.Shared.Constants.FormNumbers.ActiveInspectionForm);
             listBoxFirst.MoveFirstRecord();
-            listBoxLast.InitializeControl(PririRixConnection, ElviTec.Core.Shared.Constants.FormNumbers.SearchInspectionSchedule);
+            listBoxLast.InitializeControl(PririRixConnection, ElviTec.Core.Shared.Constants.FormNumbers.ActiveInspectionForm);
             listBoxLast.MoveLastRecord();
             listBoxFirst.HasShortCutKey = false;
             listBoxLast.HasShortCutKey = false;

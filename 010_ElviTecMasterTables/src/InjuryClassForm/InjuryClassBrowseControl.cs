@@ -65,8 +65,8 @@ namespace ElviTec.MasterTables.InjuryClassForm
 		private void InjuryClassBrowseControl_SpecialDeleteCommand(object sender, System.EventArgs e)
 		{
 
-			// The delete dialog gets this table's form number and data provider, and runs modal
-			// over the parent form.
+			// The delete dialog gets this table's form number, data provider, and the current row's
+			// key and code, and runs modal over the parent form.
 			DeleteCodeForm frmDelete = new DeleteCodeForm(this.FormNumber);
 			frmDelete.DataProvider = this.FormData;
 			frmDelete.PrimaryKey = this.FormData.PrimaryKey;

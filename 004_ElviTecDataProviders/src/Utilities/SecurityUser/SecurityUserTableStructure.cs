@@ -47,6 +47,13 @@ namespace ElviTec.DataProviders.Utilities.SecurityUser
 			column.DefaultValue = 0;
 			_table.Columns.Add(column);
 
+			// The group's code, which the select joins in for the list grid.
+			column = new DataColumn();
+			column.ColumnName = "GroupCode";
+			column.DataType = typeof(string);
+			column.DefaultValue = "";
+			_table.Columns.Add(column);
+
 			_table.TableName = "SecurityUserTable";
 			return _table;
 		}
@@ -81,7 +88,7 @@ namespace ElviTec.DataProviders.Utilities.SecurityUser
 		public override void SetDataGrid(DataGridView _dg)
 		{
 			DataColumnProvider columns = new DataColumnProvider();
-			// Shows GroupCode, which is not a column of this table, while GroupID stays hidden.
+			// Shows GroupCode, which the select joins in, while GroupID stays hidden.
 			_dg.Columns.Add(columns.UserCode(true));
 			_dg.Columns.Add(columns.UserName(true));
 			_dg.Columns.Add(columns.GroupCode(true));
