@@ -203,10 +203,6 @@ namespace SqlServerStandIn
                     if (m.Contains("length(")) return new SqlErrorException(8152, "String or binary data would be truncated.") { State = 14 };
                     var ck = m.Contains(": ") ? m.Substring(m.LastIndexOf(": ", StringComparison.Ordinal) + 2) : "";
                     return new SqlErrorException(547, $"The {verb} statement conflicted with the CHECK constraint \"{ck}\". The conflict occurred in database \"{db}\", table \"{Obj(table)}\".");
-                case 1555: case 2067:
-                    var pk = Scalar(st.Con, "SELECT name FROM __ss_objects WHERE parent = @t AND type = @k ORDER BY id LIMIT 1", new() { ["@t"] = table, ["@k"] = e.SqliteExtendedErrorCode == 1555 ? "PK" : "UQ" }) as string;
-                    if (pk != null) return new SqlErrorException(2627, $"Violation of {(e.SqliteExtendedErrorCode == 1555 ? "PRIMARY KEY" : "UNIQUE KEY")} constraint '{pk}'. Cannot insert duplicate key in object '{Obj(table)}'.");
-                    return new SqlErrorException(2601, $"Cannot insert duplicate key row in object '{Obj(table)}' with unique index.");
                 case 1299:
                     var col = m.Contains('.') ? m.Substring(m.LastIndexOf('.') + 1) : m;
                     return new SqlErrorException(515, $"Cannot insert the value NULL into column '{col}', table '{db}.dbo.{table}'; column does not allow nulls. {verb} fails.");
