@@ -416,6 +416,10 @@ namespace ElviTec.Core.Standard.BrowseControl
             toolStripLabelSortOrder.Text = ElviTec.Core.ResourceFiles.FormLabels.SortOrder;
             toolStripLabelTypeSearch.Text = ElviTec.Core.ResourceFiles.FormLabels.TypeSearch;
             toolStripLabelMaxRecords.Text = ElviTec.Core.ResourceFiles.FormLabels.MaxRecords;
+            toolStripMoveFirst.ToolTipText = ElviTec.Core.ResourceFiles.ButtonLabels.FirstTip;
+            toolStripMovePrevious.ToolTipText = ElviTec.Core.ResourceFiles.ButtonLabels.PreviousTip;
+            toolStripMoveNext.ToolTipText = ElviTec.Core.ResourceFiles.ButtonLabels.NextTip;
+            toolStripMoveLast.ToolTipText = ElviTec.Core.ResourceFiles.ButtonLabels.LastTip;
 
             // This is so the combo boxes do not have the horizontal scroll bar
             toolStripBottomLabel.Text = " ";
