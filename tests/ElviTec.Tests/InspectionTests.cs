@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.Shared;
-using ElviTec.Core.Shared.SQLCommands.InspectionTables;
 using ElviTec.Core.Standard;
 using ElviTec.Core.Standard.StandardReports;
 using ElviTec.Core.SWMdiForm;
@@ -18,8 +17,7 @@ namespace ElviTec.Tests
 {
     /// <summary>
     /// The inspection jobs (parts 008, 009) as the main window opens them, driven through the forms'
-    /// own browse and edit handlers. The create and post dialogs are not shown: the tests take the
-    /// steps their browse controls take once the dialog answers Yes.
+    /// own browse and edit handlers, typing into their boxes and answering their dialogs through the dialogs' controls.
     /// </summary>
     [Collection("StandIn")]
     public class InspectionTests : IDisposable
@@ -33,8 +31,10 @@ namespace ElviTec.Tests
             mdiForm = MainWindowTests.MainWindow(_standIn, out connection);
         }
 
+        public void Dispose() { CloseWindows(); }
+
         /// <summary>Closes the windows, so none is left for the finalizer (Mono's ToolStrip fails there).</summary>
-        public void Dispose()
+        public static void CloseWindows()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.MdiParent == null).ToList())
                 form.Dispose();
@@ -59,7 +59,7 @@ namespace ElviTec.Tests
         }
 
         /// <summary>Runs a private handler of a browse or edit control, as its button would.</summary>
-        static void Run(object _owner, string _method)
+        public static void Run(object _owner, string _method)
         {
             for (Type t = _owner.GetType(); t != null; t = t.BaseType)
             {
@@ -77,16 +77,48 @@ namespace ElviTec.Tests
             throw new MissingMethodException(_method);
         }
 
-        /// <summary>Types values into an edit control's fields and lets their bindings write them to the row.</summary>
-        static void Type(object _edit, params object[] _fieldsAndValues)
+        /// <summary>Types values into an edit control's boxes (Text, PrimaryKey, Value, Checked); its Save validates them into the row.</summary>
+        public static void Type(object _edit, params object[] _fieldsAndValues)
         {
             for (int i = 0; i < _fieldsAndValues.Length; i += 2)
             {
                 Control control = (Control)Get(_edit, (string)_fieldsAndValues[i]);
-                Binding binding = control.DataBindings[0];
-                control.GetType().GetProperty(binding.PropertyName).SetValue(control, _fieldsAndValues[i + 1]);
-                binding.WriteValue();
+                control.GetType().GetProperty(control.DataBindings[0].PropertyName).SetValue(control, _fieldsAndValues[i + 1]);
             }
+        }
+
+        /// <summary>
+        /// Presses a browse list's first special button on its tool strip and answers the dialog it
+        /// opens (named by its type) through the dialog's own controls; any other dialog fails the test.
+        /// </summary>
+        public static void Special(object _browse, string _dialog, Action<Form> _answer)
+        {
+            ToolStripButton button = (ToolStripButton)Get(Get(_browse, "browseToolStripControl"), "toolStripSpecialButton1");
+            Assert.True(button.Enabled);
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            List<Form> shown = new List<Form>();
+            List<string> wrong = new List<string>();
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && !shown.Contains(f)).ToArray())
+                {
+                    shown.Add(dialog);
+                    try { if (dialog.GetType().Name == _dialog) _answer(dialog); else throw new Exception(string.Join(" | ", All(dialog).Select(c => c.Text))); }
+                    catch (Exception e) { wrong.Add(dialog.GetType().Name + ": " + e.Message); dialog.Close(); }
+                }
+            };
+            timer.Start();
+            try { button.PerformClick(); Application.DoEvents(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Empty(wrong);
+            Assert.Equal(new[] { _dialog }, shown.Select(f => f.GetType().Name).ToArray());
+        }
+
+        /// <summary>Clicks a dialog's button: a form's by its field name, a message box's by its text.</summary>
+        public static void Click(Form _dialog, string _button)
+        {
+            (_dialog is StandardForm ? (Button)Get(_dialog, _button) : All(_dialog).OfType<Button>().Single(b => b.Text == _button)).PerformClick();
         }
 
         /// <summary>Opens a form from the main window's menu.</summary>
@@ -96,7 +128,7 @@ namespace ElviTec.Tests
             return (StandardForm)mdiForm.MdiChildren.Last();
         }
 
-        static void Tab(object _edit, string _tabControl, string _tab)
+        public static void Tab(object _edit, string _tabControl, string _tab)
         {
             MainWindowTests.WithoutDialogs(delegate { ((TabControl)Get(_edit, _tabControl)).SelectedTab = (TabPage)Get(_edit, _tab); });
         }
@@ -133,17 +165,10 @@ namespace ElviTec.Tests
             return form;
         }
 
-        /// <summary>What the schedule browse's Create Active Inspection button does on Yes.</summary>
+        /// <summary>The schedule list's Create Active Inspection button, answered with the dialog's Create button.</summary>
         static void CreateActive(StandardForm _scheduleForm)
         {
-            FormDataProvider data = (FormDataProvider)Get(_scheduleForm, "FormData");
-            data.CreateSQLTransaction();
-            InspectionScheduleCommands commands = new InspectionScheduleCommands();
-            commands.PririRixConnection = data.PririRixConnection;
-            commands.CreateActiveInspection(Convert.ToInt32(data.CurrentRow["InspectionScheduleID"]));
-            data.CurrentRow["LastDate"] = DateTime.Now;
-            data.UpdateTable();
-            data.CommitSQLTransaction();
+            Special(Get(_scheduleForm, "BrowseControl"), "CreateActiveInspectionForm", dialog => Click(dialog, "buttonCreateActiveInspection"));
         }
 
         /// <summary>The active inspection form with its list filled (a search with empty criteria).</summary>
@@ -161,16 +186,14 @@ namespace ElviTec.Tests
             return form;
         }
 
-        /// <summary>What the active browse's Post Active Inspection button does on Yes.</summary>
+        /// <summary>The active list's Post Active Inspection button, answered with the completion date and the dialog's Post button.</summary>
         static void Post(StandardForm _activeForm, DateTime _completed)
         {
-            FormDataProvider data = (FormDataProvider)Get(_activeForm, "FormData");
-            data.CreateSQLTransaction();
-            ActiveInspectionCommands commands = new ActiveInspectionCommands();
-            commands.PririRixConnection = data.PririRixConnection;
-            commands.PostActiveInspection(Convert.ToInt32(data.CurrentRow["ActiveInspectionID"]), _completed);
-            data.DeleteRow();
-            data.CommitSQLTransaction();
+            Special(Get(_activeForm, "BrowseControl"), "PostActiveInspectionForm", dialog =>
+            {
+                ((ElviTec.Core.Controls.DateTimeStandard)Get(dialog, "dateTimeCompleted")).DateValue = _completed;
+                Click(dialog, "buttonPostActiveInspection");
+            });
         }
 
         [Fact]
@@ -207,6 +230,7 @@ namespace ElviTec.Tests
             CreateActive(Schedule("FIRE EXITS"));
 
             DataTable active = Rows("Select InspectionScheduleID, InspectionStatus, Notes From ActiveInspectionTable");
+            Assert.Equal(1, active.Rows[0]["InspectionScheduleID"]);
             Assert.Equal("OPEN", active.Rows[0]["InspectionStatus"]);
             Assert.Equal("FIRE EXITS", active.Rows[0]["Notes"]);
             DataTable items = Rows("Select ItemDescription, Passed From ActiveInspectionCheckListTable");
@@ -214,10 +238,12 @@ namespace ElviTec.Tests
             Assert.Equal(true, items.Rows[0]["Passed"]);
         }
 
-        /// <summary>An active inspection made from a schedule, with a row entered on each of its tabs; the form stays open.</summary>
-        StandardForm ActiveWithTabs()
+        /// <summary>Active inspections made from one schedule; the first is edited with a row on each of its tabs. The form stays open.</summary>
+        StandardForm ActiveWithTabs(int _inspections)
         {
-            CreateActive(Schedule("FIRE EXITS"));
+            StandardForm schedule = Schedule("FIRE EXITS");
+            for (int i = 0; i < _inspections; i++)
+                CreateActive(schedule);
             StandardForm form = EditActive();
             object edit = Get(form, "EditControl");
             Tab(edit, "tabActiveInspectionControl", "tabCheckList");
@@ -237,7 +263,7 @@ namespace ElviTec.Tests
         [Fact]
         public void ActiveInspectionTabsSaveCheckListRecommendationPictureAndPDF()
         {
-            ActiveWithTabs();
+            ActiveWithTabs(1);
 
             Assert.Equal("EXIT BLOCKED", Rows("Select Notes From ActiveInspectionTable").Rows[0][0]);
             Assert.Equal(false, Rows("Select Passed From ActiveInspectionCheckListTable").Rows[0][0]);
@@ -246,22 +272,29 @@ namespace ElviTec.Tests
             Assert.Equal("/tmp/plan.pdf", Rows("Select PDFFileName From ActiveInspectionPDFTable").Rows[0][0]);
         }
 
+        /// <summary>Posting the first of two inspections stores it with the typed date, shows its rows on the posted tabs and leaves the second active.</summary>
         [Fact]
-        public void PostedInspectionShowsWhatWasPosted()
+        public void PostingStoresTheInspectionAndLeavesTheOther()
         {
-            Post(ActiveWithTabs(), new DateTime(2026, 3, 1, 10, 0, 0));
+            Post(ActiveWithTabs(2), new DateTime(2026, 3, 1, 10, 0, 0));
 
-            StandardForm posted = Open(FormNumbers.PostedInspectionForm);
-            Run(Get(Get(posted, "BrowseControl"), "searchControl1"), "ValidateCriteria");
-            Run(Get(posted, "BrowseControl"), "browseContextMenu_ViewMenuItemClickEvent");
-            Assert.Equal(new DateTime(2026, 3, 1, 10, 0, 0), ((FormDataProvider)Get(posted, "FormData")).CurrentRow["CompletedDate"]);
-            object view = Get(posted, "EditControl");
-            string[,] tabs = { { "tabCheckList", "CheckList" }, { "tabRecommendations", "Recommendation" }, { "tabPictures", "Picture" }, { "tabPDF_Files", "PDF" } };
+            DataTable posted = Rows("Select InspectionScheduleID, CompletedDate, Notes From PostedInspectionTable");
+            Assert.Equal(new DateTime(2026, 3, 1, 10, 0, 0), posted.Rows[0]["CompletedDate"]);
+            Assert.Equal("EXIT BLOCKED", posted.Rows[0]["Notes"]);
+            Assert.Equal(2, Rows("Select ActiveInspectionID From ActiveInspectionTable").Rows.Cast<DataRow>().Single()[0]);
+            Assert.Equal(2, Rows("Select ActiveInspectionID From ActiveInspectionCheckListTable").Rows.Cast<DataRow>().Single()[0]);
+
+            StandardForm form = Open(FormNumbers.PostedInspectionForm);
+            Run(Get(Get(form, "BrowseControl"), "searchControl1"), "ValidateCriteria");
+            Run(Get(form, "BrowseControl"), "browseContextMenu_ViewMenuItemClickEvent");
+            object view = Get(form, "EditControl");
+            string[,] tabs = { { "tabCheckList", "CheckList", "Passed", "False" }, { "tabRecommendations", "Recommendation", "PostedInspectionRecommendation", "UNBLOCK EXIT" },
+                { "tabPictures", "Picture", "PictureFileName", "/tmp/exit.jpg" }, { "tabPDF_Files", "PDF", "PDFFileName", "/tmp/plan.pdf" } };
             for (int i = 0; i < tabs.GetLength(0); i++)
             {
                 Tab(view, "tabPostedInspectionControl", tabs[i, 0]);
-                Assert.Equal(1, ((FormDataProvider)Get(Get(view, tabs[i, 1] + "Control"), "FormData")).RowCount);
-                Assert.Equal(0, Rows("Select * From ActiveInspection" + tabs[i, 1] + "Table").Rows.Count);
+                DataRowView row = ((FormDataProvider)Get(Get(view, tabs[i, 1] + "Control"), "FormData")).CurrentRow;
+                Assert.Equal(tabs[i, 3], row[tabs[i, 2]].ToString());
             }
         }
 
@@ -270,39 +303,43 @@ namespace ElviTec.Tests
         {
             CreateActive(Schedule("FIRE EXITS"));
 
-            Assert.Equal(1, Preview(FormNumbers.InspectionScheduleListReport).Rows.Count);
-            Assert.Equal("EXITS CLEAR", Preview(FormNumbers.ActiveInspectionListReport).Rows[0]["ItemDescription"]);
+            Assert.Equal("FIRE EXITS", Preview(mdiForm, FormNumbers.InspectionScheduleListReport).Rows[0]["Notes"]);
+            Assert.Equal("EXITS CLEAR", Preview(mdiForm, FormNumbers.ActiveInspectionListReport).Rows[0]["ItemDescription"]);
             Post(ListActive(), DateTime.Now);
-            Assert.Equal("FIRE EXITS", Preview(FormNumbers.PostedInspectionListReport).Rows[0]["Notes"]);
+            Assert.Equal("FIRE EXITS", Preview(mdiForm, FormNumbers.PostedInspectionListReport).Rows[0]["Notes"]);
         }
 
-        /// <summary>Opens a report from the main window's menu, presses Preview and reads the viewer's rows.</summary>
-        DataTable Preview(FormNumbers _number)
+        /// <summary>The active inspection list's range runs on active inspection numbers, which pass the schedules' numbers.</summary>
+        [Fact]
+        public void ActiveInspectionReportRangeReachesAnInspectionNumberedAboveTheSchedules()
+        {
+            StandardForm schedule = Schedule("FIRE EXITS");
+            CreateActive(schedule);
+            CreateActive(schedule);
+            MainWindowTests.WithoutDialogs(delegate { mdiForm.CreateNewReportForm(FormNumbers.ActiveInspectionListReport); });
+            // Both boxes typed as the user types them; leaving them validates the code.
+            Form report = mdiForm.MdiChildren.Last();
+            foreach (string box in new[] { "listBoxFirst", "listBoxLast" })
+                ((TextBox)Get(Get(report, box), "textListBox")).Text = "2";
+            MainWindowTests.WithoutDialogs(delegate { report.ValidateChildren(); });
+            Assert.Equal("2", ((Control)Get(report, "listBoxLast")).Text);
+
+            Assert.Equal(2, Preview(mdiForm, null).Rows.Cast<DataRow>().Single()["ActiveInspectionID"]);
+        }
+
+        /// <summary>Opens a report from the main window's menu (or takes the open one), presses Preview and reads the viewer's rows.</summary>
+        public static DataTable Preview(PririRixMdiForm _mdiForm, FormNumbers? _number)
         {
             MainWindowTests.WithoutDialogs(delegate
             {
-                mdiForm.CreateNewReportForm(_number);
-                ((ToolStripButton)Get(mdiForm.MdiChildren.Last(), "toolStripPreviewButton")).PerformClick();
+                if (_number != null)
+                    _mdiForm.CreateNewReportForm(_number.Value);
+                ((ToolStripButton)Get(_mdiForm.MdiChildren.Last(), "toolStripPreviewButton")).PerformClick();
             });
             Form viewer = Application.OpenForms.OfType<ReportViewer>().Last();
             DataTable rows = (DataTable)All(viewer).OfType<DataGridView>().First().DataSource;
             viewer.Close();
             return rows;
-        }
-
-        [Fact]
-        public void PostingMovesOnlyThatInspectionsRows()
-        {
-            StandardForm schedule = Schedule("FIRE EXITS");
-            CreateActive(schedule);
-            CreateActive(schedule);
-
-            Post(ListActive(), DateTime.Now);
-
-            Assert.Equal(1, Rows("Select PostedInspectionID From PostedInspectionCheckListTable").Rows.Count);
-            Assert.Equal(2, Rows("Select ActiveInspectionID From ActiveInspectionTable").Rows[0][0]);
-            Assert.Equal(2, Rows("Select ActiveInspectionID From ActiveInspectionCheckListTable").Rows[0][0]);
-            Assert.Equal(1, Rows("Select * From ActiveInspectionCheckListTable").Rows.Count);
         }
     }
 }
