@@ -27,6 +27,15 @@ namespace ElviTec.Tests
         /// </summary>
         public static void WithoutDialogs(Action _action)
         {
+            Assert.Empty(Answering(_action, dialog => dialog.Close()));
+        }
+
+        /// <summary>
+        /// Runs the action while a timer gives each dialog the program opens the answer; returns
+        /// each dialog's type and texts, in the order they came.
+        /// </summary>
+        public static List<string> Answering(Action _action, Action<Form> _answer)
+        {
             List<string> dialogs = new List<string>();
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             Timer timer = new Timer();
@@ -37,13 +46,13 @@ namespace ElviTec.Tests
                     if (form.Modal && !before.Contains(form))
                     {
                         dialogs.Add(form.GetType().Name + ": " + string.Join(" | ", AllTexts(form)));
-                        form.Close();
+                        _answer(form);
                     }
             };
             timer.Start();
             try { _action(); }
             finally { timer.Stop(); timer.Dispose(); }
-            Assert.Empty(dialogs);
+            return dialogs;
         }
 
         static IEnumerable<Control> Controls(Control _control)
@@ -63,8 +72,18 @@ namespace ElviTec.Tests
         public static PririRixMdiForm MainWindow(StandInFixture _standIn, out ConnectionObject _connection)
         {
             _connection = _standIn.NewDatabase();
+            return LogIn(_connection, 0);
+        }
+
+        /// <summary>
+        /// The start's checks on the database, then the main window shown to a user of the group
+        /// (0: no login), as after the start's login.
+        /// </summary>
+        public static PririRixMdiForm LogIn(ConnectionObject _connection, int _groupID)
+        {
             Assert.Null(Program.ValidateStart(_connection));
             _connection.LoadSystemControlTable();
+            _connection.GroupID = _groupID;
             PririRixMdiForm mdiForm = new PririRixMdiForm();
             mdiForm.MDIFormTitle = "ElviTec";
             mdiForm.PririRixConnection = _connection;
@@ -72,15 +91,12 @@ namespace ElviTec.Tests
             return mdiForm;
         }
 
-        /// <summary>The main window shown to a user of the group, as after the start's login.</summary>
-        public static PririRixMdiForm LogIn(ConnectionObject _connection, int _groupID)
+        /// <summary>Opens a form as its menu item does, and returns it.</summary>
+        public static StandardForm Open(PririRixMdiForm _mdiForm, FormNumbers _number)
         {
-            _connection.GroupID = _groupID;
-            PririRixMdiForm mdiForm = new PririRixMdiForm();
-            mdiForm.MDIFormTitle = "ElviTec";
-            mdiForm.PririRixConnection = _connection;
-            mdiForm.Show();
-            return mdiForm;
+            _mdiForm.CreateNewForm(_number);
+            Application.DoEvents();
+            return (StandardForm)_mdiForm.MdiChildren.Last();
         }
 
         /// <summary>A menu item or tool button of the main window, by its name.</summary>
@@ -104,8 +120,6 @@ namespace ElviTec.Tests
         public void AGroupsFirstLoginRecordsItsPermissionsAllowedAndEnablesTheirMenus()
         {
             ConnectionObject connection = standIn.NewDatabase();
-            Assert.Null(Program.ValidateStart(connection));
-            connection.LoadSystemControlTable();
             PririRixMdiForm mdiForm = LogIn(connection, UtilityTests.AddGroup(connection, "FIRSTLOGIN"));
             try
             {

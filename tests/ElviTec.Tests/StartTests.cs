@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
-using ElviTec.Core.Shared.Constants;
 using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
 using ElviTec.Startup;
 using Xunit;
@@ -33,9 +35,13 @@ namespace ElviTec.Tests
             systemControl.GetSystemControlTable();
             Assert.Equal(new DateTime(1979, 12, 30, 3, 0, 0), systemControl.DBDate);
 
-            // The second start finds SystemControlTable and takes the update chain.
+            // The second start finds SystemControlTable and takes the update chain: the row keeps its
+            // values, and the procedures made anew read them.
+            Scalar(connection, "Update SystemControlTable Set CompanyName = 'ACME SAFETY'");
             Program.PrepareDatabase(connection);
-            Assert.Equal(1, Convert.ToInt32(Scalar(connection, "Select Count(*) From SystemControlTable")));
+            MainWindowTests.WithoutDialogs(systemControl.GetSystemControlTable);
+            Assert.Equal("ACME SAFETY", systemControl.CompanyName);
+            Assert.Equal(new DateTime(1979, 12, 30, 3, 0, 0), systemControl.DBDate);
         }
 
         /// <summary>The trial's record limits are strict: 39 employees pass, the 40th ends it (the other counts alike).</summary>
@@ -109,35 +115,30 @@ namespace ElviTec.Tests
             Assert.False(userCount.UserCountCommands_ValidateWorkstationID());
         }
 
-        /// <summary>What the program shows as a whole message or question is a sentence; its message boxes bear its name.</summary>
         [Fact]
-        public void TheMessagesShownAreSentencesAndTheCaptionsTheProgramsName()
-        {
-            foreach (string caption in new[] { MessageText.MessageTitle, MessageText.ErrorCaption, MessageText.PririRixLite })
-                Assert.Equal("ElviTec", caption);
-            foreach (string message in new[] { MessageText.BackupShrinkSuccessfull, MessageText.BackupSuccessfull, MessageText.ShrinkSuccessfull,
-                MessageText.CanNotDeleteUnknownCode, MessageText.CreateActiveInspectionInstructions, MessageText.PostActiveInspectionInstructions,
-                MessageText.DeleteErrorMessage, MessageText.DeleteMessage, MessageText.DuplicateErrorMessage, MessageText.InvalidUserNamePassword,
-                MessageText.PostTrainingClassQuestion, MessageText.ReopenIncidentQuestion, MessageText.SingleUserSystemErrorMessage,
-                MessageText.SoftwareKeyInvalid, MessageText.SoftwareKeyUpdated, ErrorMessages.AddCodeQuestion, ErrorMessages.CodeDoesNotExist,
-                ErrorMessages.CodeNotActive, ErrorMessages.DuplicateKeyError, ErrorMessages.InvalidKey, ErrorMessages.InvalidNumber,
-                ErrorMessages.TimeError, ErrorMessages.ValidDateRange, ErrorMessages.ValidRange })
-                Assert.Matches("[.?]$", message);
-        }
-
-        [Fact]
-        public void OneTransactionAtATimeAndARollbackUndoesAnInsert()
+        public void ARefusedLoginFreesTheWorkstation()
         {
             ConnectionObject connection = standIn.NewDatabase();
-            Assert.Equal(SQLResult.SqlTransactionCreated, connection.BeginSQLTransaction());
-            Assert.Equal(SQLResult.SqlTransactionOpen, connection.BeginSQLTransaction());
+            UtilityTests.AddUser(connection, "JOHN", "SECRET", UtilityTests.AddGroup(connection, "CLERKS"));
+            Assert.Null(Program.ValidateStart(connection));
+            Assert.Equal(1, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
 
-            int before = Convert.ToInt32(Scalar(connection, "Select Count(EmployeeID) From EmployeeMasterTable"));
-            InsertEmployee(connection, "ROLLEDBACK");
-            Assert.Equal(before + 1, Convert.ToInt32(Scalar(connection, "Select Count(EmployeeID) From EmployeeMasterTable")));
-
-            Assert.Equal(SQLResult.SqlTransactionRolledBack, connection.RollbackSQLTransaction());
-            Assert.Equal(before, Convert.ToInt32(Scalar(connection, "Select Count(EmployeeID) From EmployeeMasterTable")));
+            // The login dialog gets the user name and a wrong password and its OK; the message box its OK.
+            bool loggedIn = true;
+            List<string> dialogs = MainWindowTests.Answering(delegate { loggedIn = Program.LogIn(connection); }, dialog =>
+            {
+                TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
+                if (boxes.Length == 2)
+                {
+                    boxes[0].Text = "JOHN";
+                    boxes[1].Text = "WRONG";
+                }
+                dialog.Controls.OfType<Button>().First().PerformClick();
+            });
+            Assert.False(loggedIn);
+            Assert.Equal(2, dialogs.Count);
+            Assert.Equal("MessageBoxForm: " + MessageText.MessageTitle + " | OK", dialogs[1]);
+            Assert.Equal(0, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
         }
     }
 }

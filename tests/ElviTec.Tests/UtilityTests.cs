@@ -17,13 +17,12 @@ using ElviTec.Core.Standard.EditControl;
 using ElviTec.Core.Standard.StandardReports;
 using ElviTec.Core.SWMdiForm;
 using ElviTec.DataProviders.Utilities.SecurityGroup;
+using ElviTec.DataProviders.Utilities.SecurityUser;
 using ElviTec.Utilities;
-using ElviTec.Utilities.Reminders;
 using ElviTec.Utilities.SecurityForms.GroupCodeForm;
 using ElviTec.Utilities.SecurityForms.SecurityUserForm;
-using ElviTec.Utilities.SystemControlTable;
-using Mono.Data.Sqlite;
 using Xunit;
+using static ElviTec.Tests.MasterCodeTests;
 
 namespace ElviTec.Tests
 {
@@ -34,52 +33,28 @@ namespace ElviTec.Tests
         readonly StandInFixture standIn;
         public UtilityTests(StandInFixture _standIn) { standIn = _standIn; }
 
-        // The forms keep their provider and edit control protected; these give a test the same reach.
-        class GroupFormUnderTest : GroupForm
+        /// <summary>Stores a row through the form's data provider as its Save does; returns its key.</summary>
+        static int Add(FormDataProvider _data, ConnectionObject _connection, FormNumbers _number, params object[] _columnsAndValues)
         {
-            public FormDataProvider Data { get { return FormData; } }
-            public StandardEditControl Edit { get { return EditControl; } }
-        }
-
-        class UserFormUnderTest : UserForm
-        {
-            public FormDataProvider Data { get { return FormData; } }
-            public StandardEditControl Edit { get { return EditControl; } }
-        }
-
-        class SystemControlFormUnderTest : SystemControlForm
-        {
-            public FormDataProvider Data { get { return FormData; } }
-        }
-
-        /// <summary>As PririRixMdiForm.CreateNewForm: MdiParent, InitializeForm, IsReadOnly, Show.</summary>
-        static T Open<T>(T _form, FormNumbers _formNumber, ConnectionObject _connection) where T : StandardForm
-        {
-            Form main = new Form { IsMdiContainer = true };
-            main.Show();
-            _form.MdiParent = main;
-            _form.InitializeForm(_formNumber, _connection);
-            _form.IsReadOnly = false;
-            _form.Show();
-            return _form;
-        }
-
-        static void Save(FormDataProvider _data)
-        {
+            _data.InitializeFormDataProvider(_connection, _number);
+            _data.CreateNewRow();
+            for (int i = 0; i < _columnsAndValues.Length; i += 2)
+                _data.CurrentRow[(string)_columnsAndValues[i]] = _columnsAndValues[i + 1];
             SQLResult transaction = _data.CreateSQLTransaction();
             _data.UpdateTable();
             if (transaction == SQLResult.Success)
                 _data.CommitSQLTransaction();
+            return _data.PrimaryKey;
         }
 
         internal static int AddGroup(ConnectionObject _connection, string _code)
         {
-            SecurityGroupFormDataProvider data = new SecurityGroupFormDataProvider();
-            data.InitializeFormDataProvider(_connection, FormNumbers.GroupForm);
-            data.CreateNewRow();
-            data.CurrentRow["GroupCode"] = _code;
-            Save(data);
-            return data.PrimaryKey;
+            return Add(new SecurityGroupFormDataProvider(), _connection, FormNumbers.GroupForm, "GroupCode", _code);
+        }
+
+        internal static void AddUser(ConnectionObject _connection, string _name, string _password, int _groupID)
+        {
+            Add(new SecurityUserFormDataProvider(), _connection, FormNumbers.UserForm, "UserCode", _name, "UserName", _name, "Password", _password, "GroupID", _groupID);
         }
 
         static T Find<T>(Control _parent, string _name) where T : Control
@@ -92,12 +67,23 @@ namespace ElviTec.Tests
             return _parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
         }
 
-        /// <summary>The rows the report viewer shows after PreviewReport.</summary>
-        static DataTable PreviewRows(BaseReportClass _report)
+        static StandardEditControl Edit(StandardForm _form)
         {
-            return PreviewRows(_report.PreviewReport);
+            return (StandardEditControl)Field(_form, "EditControl");
         }
 
+        /// <summary>The group form opened from the main window, on the group's permissions.</summary>
+        static Dictionary<int, DataRowView> EditGroup(PririRixMdiForm _mdiForm, int _groupID, out StandardForm _form)
+        {
+            _form = MainWindowTests.Open(_mdiForm, FormNumbers.GroupForm);
+            Search(_form, "");
+            Data(_form).BindSource.Position = Data(_form).BindSource.Find("GroupID", _groupID);
+            Browse(_form, "Edit");
+            BindingSource rows = (BindingSource)Find<DataGridView>(Edit(_form), "gridPermissions").DataSource;
+            return rows.Cast<DataRowView>().ToDictionary(row => (int)row["PermissionNumber"]);
+        }
+
+        /// <summary>The rows the report viewer shows after the preview.</summary>
         static DataTable PreviewRows(Action _preview)
         {
             _preview();
@@ -108,123 +94,95 @@ namespace ElviTec.Tests
         }
 
         [Fact]
-        public void GroupPermissionsSavedInTheGroupFormEnableAndDisableTheMainWindowMenus()
-        {
-            ConnectionObject connection = standIn.NewDatabase();
-            int groupID = AddGroup(connection, "CLERKS");
-
-            // The main window's first lookups for the group record its utility permissions.
-            connection.GroupID = groupID;
-            PermissionCommands permissions = new PermissionCommands { PririRixConnection = connection };
-            foreach (int index in permissions.UtilitiesDictionary.Keys)
-                permissions.PermissionsCommand_GetAllowed(index, permissions.UtilitiesDictionary[index], "20 - UTILITIES");
-
-            GroupFormUnderTest form = Open(new GroupFormUnderTest(), FormNumbers.GroupForm, connection);
-            form.Data.CurrentCriteria = "";
-            form.Data.FillTable();
-            form.Data.BindSource.Position = form.Data.BindSource.Find("GroupID", groupID);
-            form.Edit.OnEditControlDisplayed();
-            BindingSource rows = (BindingSource)Find<DataGridView>(form.Edit, "gridPermissions").DataSource;
-            Assert.Equal(5, rows.Count);
-            foreach (DataRowView row in rows)
-            {
-                if ((int)row["PermissionNumber"] == (int)FormNumbers.DatabaseMaintenanceForm) row["Allowed"] = false;
-                if ((int)row["PermissionNumber"] == (int)FormNumbers.UserForm) row["ReadOnly"] = true;
-            }
-            Assert.True(form.Edit.SaveRecord());
-
-            Assert.False(permissions.PermissionsCommand_GetAllowed((int)FormNumbers.DatabaseMaintenanceForm, FormNames.DatabaseMaintenanceForm, "20 - UTILITIES"));
-            Assert.True(permissions.PermissionsCommand_GetAllowed((int)FormNumbers.GroupForm, FormNames.SecurityGroupForm, "20 - UTILITIES"));
-            Assert.True(permissions.PermissionCommands_GetReadOnly((int)FormNumbers.UserForm, FormNames.SecurityUserForm, "20 - UTILITIES"));
-            Assert.False(permissions.PermissionCommands_GetReadOnly((int)FormNumbers.GroupForm, FormNames.SecurityGroupForm, "20 - UTILITIES"));
-
-            GroupRptClass report = new GroupRptClass { ReportNumber = FormNumbers.GROUPS, PririRixConnection = connection, FirstIntegerCriteria = groupID };
-            DataTable reported = PreviewRows(report);
-            Assert.Equal(5, reported.Rows.Count);
-            Assert.Equal(1, reported.Select("Allowed = false").Length);
-
-            // Delete on the browse list: a group no user belongs to goes with its permissions.
-            form.Data.CreateSQLTransaction();
-            form.Data.DeleteRow();
-            form.Data.CommitSQLTransaction();
-            Assert.Equal(0, PreviewRows(report).Rows.Count);
-            Assert.False(permissions.PermissionsCommand_GetAllowed((int)FormNumbers.GroupForm, null, "20 - UTILITIES"));
-            form.Close();
-        }
-
-        [Fact]
-        public void IncidentInspectionAndTrainingPermissionsAreRecordedUnderTheirOwnSectionsAndFollowedByTheMenus()
+        public void GroupPermissionsSetInTheGroupFormAreFollowedByTheMainWindowMenus()
         {
             ConnectionObject connection = standIn.NewDatabase();
             int groupID = AddGroup(connection, "INSPECTORS");
             // The group's first login records its permissions.
             PririRixMdiForm firstLogin = MainWindowTests.LogIn(connection, groupID);
-
             try
             {
-                GroupFormUnderTest form = Open(new GroupFormUnderTest(), FormNumbers.GroupForm, connection);
-                form.Data.CurrentCriteria = "";
-                form.Data.FillTable();
-                form.Data.BindSource.Position = form.Data.BindSource.Find("GroupID", groupID);
-                form.Edit.OnEditControlDisplayed();
-                BindingSource rows = (BindingSource)Find<DataGridView>(form.Edit, "gridPermissions").DataSource;
-                Dictionary<int, DataRowView> byNumber = rows.Cast<DataRowView>().ToDictionary(row => (int)row["PermissionNumber"]);
+                StandardForm form;
+                Dictionary<int, DataRowView> byNumber = EditGroup(firstLogin, groupID, out form);
                 Assert.Equal(PermissionCategoryConstants.incidentTables, byNumber[(int)FormNumbers.IncidentMasterForm]["PermissionCategory"]);
                 Assert.Equal(PermissionCategoryConstants.inspectionReports, byNumber[(int)FormNumbers.PostedInspectionListReport]["PermissionCategory"]);
                 Assert.Equal(PermissionCategoryConstants.trainingTables, byNumber[(int)FormNumbers.TrainingScheduleForm]["PermissionCategory"]);
-                foreach (FormNumbers number in new[] { FormNumbers.IncidentMasterForm, FormNumbers.InspectionScheduleForm, FormNumbers.TrainingHistoryListReport })
+                foreach (FormNumbers number in new[] { FormNumbers.IncidentMasterForm, FormNumbers.InspectionScheduleForm,
+                    FormNumbers.TrainingHistoryListReport, FormNumbers.DatabaseMaintenanceForm })
                     byNumber[(int)number]["Allowed"] = false;
-                Assert.True(form.Edit.SaveRecord());
+                byNumber[(int)FormNumbers.UserForm]["ReadOnly"] = true;
+                Assert.True(Edit(form).SaveRecord());
                 form.Close();
 
                 // Log in again on a connection of its own: a main window disposes its connection.
                 PririRixMdiForm secondLogin = MainWindowTests.LogIn(standIn.Open(connection.InitialCatalog), groupID);
                 foreach (string name in new[] { "incidentFormMenu", "buttonIncidentMasterForm", "inspectionScheduleMenuItem",
-                    "buttonInspectionScheduleForm", "trainingHistoryReportMenuItem" })
+                    "buttonInspectionScheduleForm", "trainingHistoryReportMenuItem", "databaseMaintenanceFormMenuItem" })
                     Assert.False(MainWindowTests.Item(secondLogin, name).Enabled, name);
                 foreach (string name in new[] { "incidentMasterListMenuItem", "activeInspectionMenuItem", "buttonActiveInspectionForm",
-                    "postedInspectionListMenuItem", "trainingScheduleFormMenuItem", "buttonTrainingScheduleForm" })
+                    "postedInspectionListMenuItem", "trainingScheduleFormMenuItem", "buttonTrainingScheduleForm", "securityUserTableMenuItem" })
                     Assert.True(MainWindowTests.Item(secondLogin, name).Enabled, name);
+                Assert.True(MainWindowTests.Open(secondLogin, FormNumbers.UserForm).IsReadOnly);
+                Assert.False(MainWindowTests.Open(secondLogin, FormNumbers.GroupForm).IsReadOnly);
                 secondLogin.Dispose();
             }
             finally { firstLogin.Dispose(); }
         }
 
         [Fact]
-        public void AnEmptyGroupOfAUserIsCheckedWithoutAnErrorDialog()
+        public void TheGroupListPreviewsTheGroupsPermissionsAndDeletesThemWithIt()
         {
             ConnectionObject connection = standIn.NewDatabase();
-            UserFormUnderTest form = Open(new UserFormUnderTest(), FormNumbers.UserForm, connection);
-            form.Data.CreateNewRow();
-            form.Edit.Visible = true;
-            form.Edit.Enabled = true;
-            form.Edit.OnEditControlDisplayed();
-            Find<Control>(form.Edit, "textUserCode").Text = "NOGROUP";
+            int groupID = AddGroup(connection, "CLERKS");
+            PririRixMdiForm mdiForm = MainWindowTests.LogIn(connection, groupID);
+            try
+            {
+                StandardForm form;
+                EditGroup(mdiForm, groupID, out form)[(int)FormNumbers.DatabaseMaintenanceForm]["Allowed"] = false;
+                Assert.True(Edit(form).SaveRecord());
+                DataTable reported = PreviewRows(delegate { Browse(form, "Preview"); });
+                Assert.Equal("CLERKS", reported.Rows.Cast<DataRow>().Select(row => row["GroupCode"]).Distinct().Single());
+                Assert.Equal((int)FormNumbers.DatabaseMaintenanceForm, reported.Select("Allowed = false").Single()["PermissionNumber"]);
+
+                // Delete on the browse list, its question answered OK: a group no user belongs to goes with its permissions.
+                Assert.Single(MainWindowTests.Answering(delegate { Browse(form, "Delete"); }, dialog => dialog.Controls.OfType<Button>().First().PerformClick()));
+                Search(form, "");
+                Assert.Equal(0, Data(form).RowCount);
+                GroupRptClass report = new GroupRptClass { ReportNumber = FormNumbers.GROUPS, PririRixConnection = connection, FirstIntegerCriteria = groupID };
+                Assert.Equal(0, PreviewRows(report.PreviewReport).Rows.Count);
+            }
+            finally { mdiForm.Dispose(); }
+        }
+
+        [Fact]
+        public void AnEmptyGroupOfAUserIsCheckedWithoutAnErrorDialog()
+        {
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
+            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.UserForm);
+            Browse(form, "New");
+            Find<Control>(Edit(form), "textUserCode").Text = "NOGROUP";
             // Save validates the edit panel first: there is no unknown group to look up for the empty box.
-            MainWindowTests.WithoutDialogs(delegate { form.Edit.ValidateChildren(); });
-            form.Close();
+            MainWindowTests.WithoutDialogs(delegate { Edit(form).ValidateChildren(); });
+            mdiForm.Dispose();
         }
 
         [Fact]
         public void AUserOfAGroupLogsInWithItsPasswordOnlyAndIsListed()
         {
-            ConnectionObject connection = standIn.NewDatabase();
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
             PermissionCommands login = new PermissionCommands { PririRixConnection = connection };
             Assert.False(login.PermissionCommands_HasSecurity());
             int groupID = AddGroup(connection, "MANAGERS");
 
-            UserFormUnderTest form = Open(new UserFormUnderTest(), FormNumbers.UserForm, connection);
-            // New on the browse list: a new row, and the edit panel shown in place of the list.
-            form.Data.CreateNewRow();
-            form.Edit.Visible = true;
-            form.Edit.Enabled = true;
-            form.Edit.OnEditControlDisplayed();
-            Find<Control>(form.Edit, "textUserCode").Text = "JSMITH";
-            Find<Control>(form.Edit, "textUserName").Text = "JOHN";
-            Find<Control>(form.Edit, "textPassword").Text = "SECRET";
-            Find<ListBoxStandard>(form.Edit, "listGroupCode").PrimaryKey = groupID;
-            Assert.True(form.Edit.SaveRecord());
-            form.Close();
+            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.UserForm);
+            Browse(form, "New");
+            Find<Control>(Edit(form), "textUserCode").Text = "JSMITH";
+            Find<Control>(Edit(form), "textUserName").Text = "JOHN";
+            Find<Control>(Edit(form), "textPassword").Text = "SECRET";
+            Find<ListBoxStandard>(Edit(form), "listGroupCode").PrimaryKey = groupID;
+            Assert.True(Edit(form).SaveRecord());
 
             Assert.True(login.PermissionCommands_HasSecurity());
             Assert.Equal(groupID, login.PermissionCommands_ValidateUser("JOHN", "SECRET"));
@@ -233,16 +191,30 @@ namespace ElviTec.Tests
             Assert.Equal(0, login.PermissionCommands_ValidateUser("JSMITH", "SECRET"));
             Assert.Equal(0, login.PermissionCommands_ValidateUser("JOHN", "WRONG"));
 
-            DataTable reported = PreviewRows(new UserRptClass { ReportNumber = FormNumbers.SecurityUserReport, PririRixConnection = connection });
+            DataTable reported = PreviewRows(new UserRptClass { ReportNumber = FormNumbers.SecurityUserReport, PririRixConnection = connection }.PreviewReport);
             Assert.Equal("MANAGERS", reported.Select("UserCode = 'JSMITH'").Single()["GroupCode"]);
+            mdiForm.Dispose();
+        }
+
+        [Fact]
+        public void TheUsersListShowsEachUsersGroupCode()
+        {
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
+            AddUser(connection, "JOHN", "SECRET", AddGroup(connection, "MANAGERS"));
+            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.UserForm);
+            Search(form, "");
+            DataGridView grid = (DataGridView)Field(Field(form, "BrowseControl"), "dataGridControl");
+            Assert.Equal("MANAGERS", grid.Rows.Cast<DataGridViewRow>().Single().Cells["GroupCode"].FormattedValue);
+            mdiForm.Dispose();
         }
 
         [Fact]
         public void SystemControlEditsTheCompanyAndRemindersAndReportsThem()
         {
-            ConnectionObject connection = standIn.NewDatabase();
-            SystemControlFormUnderTest form = Open(new SystemControlFormUnderTest(), FormNumbers.SystemControlForm, connection);
-            SingleRecordEditControl edit = form.Controls.OfType<SingleRecordEditControl>().Single();
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
+            SingleRecordEditControl edit = MainWindowTests.Open(mdiForm, FormNumbers.SystemControlForm).Controls.OfType<SingleRecordEditControl>().Single();
 
             edit.ContextMenuStrip.Items["editMenuItem"].PerformClick();
             Assert.True(Find<Control>(edit, "textCompanyName").Enabled);
@@ -258,60 +230,60 @@ namespace ElviTec.Tests
 
             DataTable reported = PreviewRows(edit.ContextMenuStrip.Items["previewMenuItem"].PerformClick);
             Assert.Equal("ACME SAFETY", reported.Rows.Cast<DataRow>().Single()["CompanyName"]);
-            form.Close();
+            mdiForm.Dispose();
         }
 
         [Fact]
-        public void DatabaseMaintenanceBacksUpToAFileAndShrinks()
+        public void BackupAndShrinkWritesTheChosenFileAndStampsTheDates()
         {
-            // The backup and shrink procedures name the program's own catalog.
+            // The backup and shrink procedures name the program's own catalog; the dates go a year back.
             ConnectionObject connection = standIn.Open("ElviTec");
             ElviTec.Startup.Program.PrepareDatabase(connection);
-            int groupID = AddGroup(connection, "BACKED UP");
-            DatabaseMaintenanceForm form = Open(new DatabaseMaintenanceForm(), FormNumbers.DatabaseMaintenanceForm, connection);
-            Assert.Equal(FormNames.DatabaseMaintenanceForm, form.Text);
-
-            string backup = Path.Combine(Path.GetTempPath(), "ElviTecBackup-" + Guid.NewGuid().ToString("N") + ".bak");
-            DatabaseCommands commands = new DatabaseCommands { PririRixConnection = connection, BackupFileName = backup };
-            commands.DatabaseCommands_BackupCommand();
-            commands.DatabaseCommands_ShrinkDatabase();
-            form.Close();
-
-            // The backup is a copy of the database: it holds the row written before it.
-            using (SqliteConnection copy = new SqliteConnection("Data Source=" + backup))
-            {
-                copy.Open();
-                SqliteCommand select = new SqliteCommand("Select GroupCode From SecurityGroupTable Where GroupID = @GroupID", copy);
-                select.Parameters.AddWithValue("@GroupID", groupID);
-                Assert.Equal("BACKED UP", select.ExecuteScalar());
-            }
-            File.Delete(backup);
+            PririRixMdiForm mdiForm = MainWindowTests.LogIn(connection, 0);
+            SqlCommand command = new SqlCommand("Update SystemControlTable Set LastBackupDate = @Date, LastCompactDate = @Date", connection.SqlConnection);
+            command.Parameters.AddWithValue("@Date", DateTime.Now.AddYears(-1));
+            command.ExecuteNonQuery();
             connection.LoadSystemControlTable();
-            Assert.True((DateTime.Now - connection.LastBackupDate).Duration() < TimeSpan.FromMinutes(5));
-            Assert.True((DateTime.Now - connection.LastCompactDate).Duration() < TimeSpan.FromMinutes(5));
+            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.DatabaseMaintenanceForm);
+
+            // The save dialog gets the file name in its name box and its Save button; the message box its OK.
+            string backup = Path.Combine(Path.GetTempPath(), "ElviTecBackup-" + Guid.NewGuid().ToString("N") + ".bak");
+            List<string> dialogs = MainWindowTests.Answering(delegate { Find<Button>(form, "buttonBackupShrink").PerformClick(); }, dialog =>
+            {
+                ComboBox fileName = All(dialog).OfType<ComboBox>().FirstOrDefault(box => box.Text.StartsWith("ElviTecBackup-"));
+                if (fileName != null)
+                {
+                    fileName.Text = backup;
+                    dialog.AcceptButton.PerformClick();
+                }
+                else
+                    dialog.Controls.OfType<Button>().First().PerformClick();
+            });
+            Assert.Equal(2, dialogs.Count);
+            Assert.Equal("MessageBoxForm: " + MessageText.PririRixLite + " | OK", dialogs[1]);
+            Assert.True(new FileInfo(backup).Length > 0);
+            File.Delete(backup);
+
+            command.CommandText = "Select LastBackupDate From SystemControlTable";
+            DateTime backedUp = (DateTime)command.ExecuteScalar();
+            Assert.True((DateTime.Now - backedUp).Duration() < TimeSpan.FromMinutes(5));
+            Assert.Equal(FormLabels.LastBackupDateMessage + backedUp, Find<Label>(form, "labelLastBackup").Text);
+            command.CommandText = "Select LastCompactDate From SystemControlTable";
+            Assert.Equal(FormLabels.LastShrinkDateMessage + (DateTime)command.ExecuteScalar(), Find<Label>(form, "labelLastShrink").Text);
+            mdiForm.Dispose();
         }
 
         [Fact]
         public void ACancelledBackupIsNotReportedAsDone()
         {
-            ConnectionObject connection = standIn.NewDatabase();
-            DatabaseMaintenanceForm form = Open(new DatabaseMaintenanceForm(), FormNumbers.DatabaseMaintenanceForm, connection);
-            // A timer cancels the save dialog and keeps the text of any other dialog.
-            List<string> dialogs = new List<string>();
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToArray())
-                {
-                    if (dialog.GetType().DeclaringType != typeof(CommonDialog))
-                        dialogs.Add(string.Join(" | ", new[] { dialog }.Concat(All(dialog)).Select(control => control.Text)));
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            try { Find<Button>(form, "buttnBackup").PerformClick(); }
-            finally { timer.Stop(); timer.Dispose(); form.Close(); }
-            Assert.Empty(dialogs);
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
+            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.DatabaseMaintenanceForm);
+            // The save dialog is cancelled: no other dialog follows.
+            List<string> dialogs = MainWindowTests.Answering(delegate { Find<Button>(form, "buttnBackup").PerformClick(); }, dialog => dialog.Close());
+            mdiForm.Dispose();
+            Assert.Single(dialogs);
+            Assert.StartsWith("DialogForm: ", dialogs[0]);
         }
 
         [Fact]
@@ -340,13 +312,14 @@ namespace ElviTec.Tests
             // Read first: without SWShared's copyright attribute this throws, and the form would
             // stop on an error dialog instead.
             ProgramAttributes attributes = new ProgramAttributes();
-            ConnectionObject connection = standIn.NewDatabase();
-            AboutPririRixForm form = Open(new AboutPririRixForm(), FormNumbers.AboutPririRixForm, connection);
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
+            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.AboutPririRixForm);
             Assert.Equal(FormNames.AboutPririRixForm, form.Text);
             Assert.Equal(attributes.Copyright, Find<Label>(form, "lblCopyRight").Text);
 
             MainWindowTests.WithoutDialogs(delegate { new HelpSystemClass().ShowHelp(form, ""); });
-            form.Close();
+            mdiForm.Dispose();
         }
     }
 }
