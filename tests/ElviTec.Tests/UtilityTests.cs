@@ -234,7 +234,7 @@ namespace ElviTec.Tests
         }
 
         [Fact]
-        public void BackupAndShrinkWritesTheChosenFileAndStampsTheDates()
+        public void BackupWritesTheChosenFileAndBackupAndShrinkStampTheirDates()
         {
             // The backup and shrink procedures name the program's own catalog; the dates go a year back.
             ConnectionObject connection = standIn.Open("ElviTec");
@@ -248,7 +248,7 @@ namespace ElviTec.Tests
 
             // The save dialog gets the file name in its name box and its Save button; the message box its OK.
             string backup = Path.Combine(Path.GetTempPath(), "ElviTecBackup-" + Guid.NewGuid().ToString("N") + ".bak");
-            List<string> dialogs = MainWindowTests.Answering(delegate { Find<Button>(form, "buttonBackupShrink").PerformClick(); }, dialog =>
+            List<string> dialogs = MainWindowTests.Answering(delegate { Find<Button>(form, "buttnBackup").PerformClick(); }, dialog =>
             {
                 ComboBox fileName = All(dialog).OfType<ComboBox>().FirstOrDefault(box => box.Text.StartsWith("ElviTecBackup-"));
                 if (fileName != null)
@@ -268,8 +268,13 @@ namespace ElviTec.Tests
             DateTime backedUp = (DateTime)command.ExecuteScalar();
             Assert.True((DateTime.Now - backedUp).Duration() < TimeSpan.FromMinutes(5));
             Assert.Equal(FormLabels.LastBackupDateMessage + backedUp, Find<Label>(form, "labelLastBackup").Text);
+
+            // The Shrink button stamps the shrink date; its message box gets its OK.
+            MainWindowTests.Answering(delegate { Find<Button>(form, "buttonShrink").PerformClick(); }, dialog => dialog.Controls.OfType<Button>().First().PerformClick());
             command.CommandText = "Select LastCompactDate From SystemControlTable";
-            Assert.Equal(FormLabels.LastShrinkDateMessage + (DateTime)command.ExecuteScalar(), Find<Label>(form, "labelLastShrink").Text);
+            DateTime shrunk = (DateTime)command.ExecuteScalar();
+            Assert.True((DateTime.Now - shrunk).Duration() < TimeSpan.FromMinutes(5));
+            Assert.Equal(FormLabels.LastShrinkDateMessage + shrunk, Find<Label>(form, "labelLastShrink").Text);
             mdiForm.Dispose();
         }
 
