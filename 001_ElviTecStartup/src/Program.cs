@@ -48,7 +48,7 @@ namespace ElviTec.Startup
             }
 
             pririRixConnection.LoadSystemControlTable();
-            if (!LogIn(pririRixConnection))
+            if (!ValidateLogin(pririRixConnection))
                 return;
 
             PririRixMdiForm mdiForm = new PririRixMdiForm();
@@ -64,7 +64,7 @@ namespace ElviTec.Startup
         /// cancelled login frees this workstation, as closing the main window does; only a refusal
         /// says so. Returns whether the start goes on.
         /// </summary>
-        internal static bool LogIn(ConnectionObject _pririRixConnection)
+        internal static bool ValidateLogin(ConnectionObject _pririRixConnection)
         {
             PermissionCommands permissionCommands = new PermissionCommands();
             permissionCommands.PririRixConnection = _pririRixConnection;

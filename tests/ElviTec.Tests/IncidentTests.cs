@@ -49,15 +49,21 @@ namespace ElviTec.Tests
             _type.GetMethod(_method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_owner, new object[] { _owner, EventArgs.Empty });
         }
 
-        /// <summary>Opens the incident form from the main window and starts a new incident from its list, typed into its boxes.</summary>
-        IncidentMasterForm OpenWithIncident()
+        /// <summary>Opens the incident form from the main window and starts a new incident from its list, its description typed; no location yet.</summary>
+        IncidentMasterForm OpenWithNewIncident()
         {
             MainWindowTests.WithoutDialogs(delegate { mdiForm.CreateNewForm(Constants.FormNumbers.IncidentMasterForm); });
             IncidentMasterForm form = (IncidentMasterForm)mdiForm.MdiChildren.Last();
             Call(Get<object>(form, "BrowseControl"), typeof(IntermediateBrowseControl), "browseContextMenu_NewMenuItemClickEvent");
-            StandardEditControl edit = Get<StandardEditControl>(form, "EditControl");
-            Describe(edit, "SLIPPED ON WET FLOOR");
-            Type(edit, "listLocationCode", 1);
+            Describe(Get<StandardEditControl>(form, "EditControl"), "SLIPPED ON WET FLOOR");
+            return form;
+        }
+
+        /// <summary>A new incident with its description and location typed into its boxes.</summary>
+        IncidentMasterForm OpenWithIncident()
+        {
+            IncidentMasterForm form = OpenWithNewIncident();
+            Type(Get<StandardEditControl>(form, "EditControl"), "listLocationCode", 1);
             return form;
         }
 
@@ -77,16 +83,18 @@ namespace ElviTec.Tests
             typeof(SearchControl).GetMethod("ValidateCriteria", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, null);
         }
 
-        /// <summary>Shows a sub-tab as the user does, adds a row on it, typed into its boxes, and returns its refilled provider.</summary>
+        /// <summary>Shows a sub-tab as the user does (its handler fills the tab's list), adds a row on it, typed into its boxes, and returns its provider.</summary>
         static FormDataProvider AddOnTab(IncidentMasterForm _form, string _tab, string _control, Action<StandardEditControl> _fill)
         {
             StandardEditControl edit = Get<StandardEditControl>(_form, "EditControl");
             Tab(edit, "tabIncident", _tab);
             FormSubControl sub = Get<FormSubControl>(edit, _control);
-            Call(Get<object>(sub, "browseControl"), typeof(IntermediateBrowseControl), "browseContextMenu_NewMenuItemClickEvent");
-            _fill(Get<StandardEditControl>(sub, "editControl"));
-            Assert.True(sub.SaveCurrentInfo());
-            sub.GetType().GetMethod("FillTable").Invoke(sub, new object[] { Get<FormDataProvider>(_form, "FormData").PrimaryKey });
+            MainWindowTests.WithoutDialogs(delegate
+            {
+                Call(Get<object>(sub, "browseControl"), typeof(IntermediateBrowseControl), "browseContextMenu_NewMenuItemClickEvent");
+                _fill(Get<StandardEditControl>(sub, "editControl"));
+                Assert.True(sub.SaveCurrentInfo());
+            });
             return Get<FormDataProvider>(sub, "FormData");
         }
 
@@ -110,23 +118,6 @@ namespace ElviTec.Tests
             Assert.True(edit.SaveRecord());
             Search(form, "1");
             Assert.Equal("SLIPPED ON ICE", Get<FormDataProvider>(form, "FormData").CurrentRow["IncidentDescription"]);
-        }
-
-        [Fact]
-        public void APicture()
-        {
-            IncidentMasterForm form = OpenWithIncident();
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "floor" + Guid.NewGuid().ToString("N") + ".bmp");
-            new System.Drawing.Bitmap(4, 4).Save(file);
-            // The pick button's dialog cannot run here: its text box gets the path the dialog gives.
-            FormDataProvider data = AddOnTab(form, "tabPictures", "incidentPictureControl", edit => Type(edit, "textPictureFileName", file));
-            Assert.Equal(1, data.RowCount);
-
-            // Viewing the row shows the picture from the stored path.
-            FormSubControl pictures = Get<FormSubControl>(Get<StandardEditControl>(form, "EditControl"), "incidentPictureControl");
-            Call(Get<object>(pictures, "browseControl"), typeof(IntermediateBrowseControl), "browseContextMenu_ViewMenuItemClickEvent");
-            Assert.NotNull(Get<PictureBox>(Get<StandardEditControl>(pictures, "editControl"), "pictureBox1").Image);
-            System.IO.File.Delete(file);
         }
 
         /// <summary>
@@ -165,11 +156,16 @@ namespace ElviTec.Tests
             Assert.Equal("CLOSED", stored()[0]);
         }
 
-        /// <summary>The seven incident reports, opened from the main window's menu and previewed, each show what its tab stored.</summary>
+        /// <summary>
+        /// The seven incident reports, opened from the main window's menu and previewed, each show what
+        /// its tab stored; viewing the picture row shows the picture from the stored path.
+        /// </summary>
         [Fact]
         public void TheSevenReportsShowTheIncidentsRows()
         {
             IncidentMasterForm form = OpenWithIncident();
+            string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "floor" + Guid.NewGuid().ToString("N") + ".bmp");
+            new System.Drawing.Bitmap(4, 4).Save(picture);
             AddOnTab(form, "tabInjuredEmployees", "injuredEmployeesControl", edit =>
             {
                 Type(edit, "listEmployeeCode", 1, "listJobTitle", 1);
@@ -179,7 +175,11 @@ namespace ElviTec.Tests
             AddOnTab(form, "tabWitnessStatements", "witnessStatementControl", Employee("textStatement", "SAW HIM FALL"));
             AddOnTab(form, "tabInvestigationTeam", "investigationTeamControl", Employee("textStatement", "FLOOR WAS WET"));
             AddOnTab(form, "tabRecommendations", "incidentRecommendationControl", Employee("textRecommendation", "MOP FLOORS DRY"));
-            AddOnTab(form, "tabPictures", "incidentPictureControl", edit => Type(edit, "textPictureFileName", "/tmp/a.jpg"));
+            // The pick button's dialog cannot run here: its text box gets the path the dialog gives.
+            AddOnTab(form, "tabPictures", "incidentPictureControl", edit => Type(edit, "textPictureFileName", picture));
+            FormSubControl pictures = Get<FormSubControl>(Get<StandardEditControl>(form, "EditControl"), "incidentPictureControl");
+            Call(Get<object>(pictures, "browseControl"), typeof(IntermediateBrowseControl), "browseContextMenu_ViewMenuItemClickEvent");
+            Assert.NotNull(Get<PictureBox>(Get<StandardEditControl>(pictures, "editControl"), "pictureBox1").Image);
             AddOnTab(form, "tabPDF_Files", "incidentPDFControl", edit => { Get<ComboBox>(edit, "comboPDFType").SelectedIndex = 1; Type(edit, "textPDFFileName", "/tmp/a.pdf"); });
             Assert.True(Get<StandardEditControl>(form, "EditControl").SaveRecord());
 
@@ -192,19 +192,19 @@ namespace ElviTec.Tests
                 { Constants.FormNumbers.IncidentRecommendationList, "IncidentRecommendation", "MOP FLOORS DRY" },
                 { Constants.FormNumbers.IncidentPDFList, "PDFType", "PHYSICIAN STATEMENT" },
                 { Constants.FormNumbers.IncidentPDFList, "PDFFileName", "/tmp/a.pdf" },
-                { Constants.FormNumbers.IncidentPictureList, "PictureFileName", "/tmp/a.jpg" }
+                { Constants.FormNumbers.IncidentPictureList, "PictureFileName", picture }
             };
             for (int i = 0; i < reports.GetLength(0); i++)
                 Assert.Equal(reports[i, 2], Preview(mdiForm, (Constants.FormNumbers)reports[i, 0]).Rows.Cast<DataRow>().Single()[(string)reports[i, 1]]);
+            System.IO.File.Delete(picture);
         }
 
         [Fact]
         public void TypingALocationCodeCopiesTheLocationIntoTheIncident()
         {
-            IncidentMasterForm form = OpenWithIncident();
+            IncidentMasterForm form = OpenWithNewIncident();
             StandardEditControl edit = Get<StandardEditControl>(form, "EditControl");
             FormDataProvider data = Get<FormDataProvider>(form, "FormData");
-            data.CurrentRow["LocationID"] = 0;
             ListBoxStandard location = Get<ListBoxStandard>(edit, "listLocationCode");
             location.Focus();
             typeof(ListBoxStandard).GetMethod("ProcessKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(location, new object[] { 'U' });
@@ -218,10 +218,9 @@ namespace ElviTec.Tests
         [Fact]
         public void ALocationPickedWithTheBrowseButtonIsKeptWhenATabSwitchSaves()
         {
-            IncidentMasterForm form = OpenWithIncident();
+            IncidentMasterForm form = OpenWithNewIncident();
             StandardEditControl edit = Get<StandardEditControl>(form, "EditControl");
             FormDataProvider data = Get<FormDataProvider>(form, "FormData");
-            data.CurrentRow["LocationID"] = 0;
             // The browse list opens on its first location, UNKNOWN, and the user closes it there.
             Timer pick = new Timer { Interval = 200 };
             pick.Tick += delegate { foreach (ListBrowseForm browse in Application.OpenForms.OfType<ListBrowseForm>().ToArray()) browse.Close(); };

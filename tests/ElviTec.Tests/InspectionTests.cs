@@ -134,7 +134,7 @@ namespace ElviTec.Tests
         }
 
         /// <summary>New or Edit on a tab's list, then its fields, then Save.</summary>
-        static void SubSave(object _edit, string _subControl, string _action, params object[] _fieldsAndValues)
+        internal static void SubSave(object _edit, string _subControl, string _action, params object[] _fieldsAndValues)
         {
             object sub = Get(_edit, _subControl);
             Run(Get(sub, "browseControl"), _action);

@@ -119,8 +119,12 @@ namespace ElviTec.Tests
         [Fact]
         public void AGroupsFirstLoginRecordsItsPermissionsAllowedAndEnablesTheirMenus()
         {
-            ConnectionObject connection = standIn.NewDatabase();
-            PririRixMdiForm mdiForm = LogIn(connection, UtilityTests.AddGroup(connection, "FIRSTLOGIN"));
+            ConnectionObject connection;
+            PririRixMdiForm mainWindow = MainWindow(standIn, out connection);
+            string catalog = connection.InitialCatalog;
+            int groupID = UtilityTests.AddGroup(mainWindow, "FIRSTLOGIN");
+            mainWindow.Dispose();
+            PririRixMdiForm mdiForm = LogIn(standIn.Open(catalog), groupID);
             try
             {
                 foreach (string name in new[] { "incidentFormMenu", "buttonIncidentMasterForm", "trainingHistoryReportMenuItem",
@@ -128,26 +132,6 @@ namespace ElviTec.Tests
                     Assert.True(Item(mdiForm, name).Enabled, name);
             }
             finally { mdiForm.Dispose(); }
-        }
-
-        [Fact]
-        public void TheMaintenanceReminderFollowsTheGroupsDatabaseMaintenancePermission()
-        {
-            ConnectionObject connection = standIn.NewDatabase();
-            Assert.Null(Program.ValidateStart(connection));
-            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(
-                "Update SystemControlTable Set LastBackupDate = @Date", connection.SqlConnection);
-            command.Parameters.AddWithValue("@Date", DateTime.Now.AddDays(-400));
-            command.ExecuteNonQuery();
-            connection.LoadSystemControlTable();
-            connection.GroupID = UtilityTests.AddGroup(connection, "NOMAINTENANCE");
-            Assert.True(Program.MaintenanceDue(connection));
-
-            command.CommandText = "Update SecurityPermissionTable Set Allowed = 0 Where GroupID = @GroupID And PermissionNumber = @Number";
-            command.Parameters.AddWithValue("@GroupID", connection.GroupID);
-            command.Parameters.AddWithValue("@Number", (int)FormNumbers.DatabaseMaintenanceForm);
-            command.ExecuteNonQuery();
-            Assert.False(Program.MaintenanceDue(connection));
         }
 
         [Fact]
@@ -206,8 +190,8 @@ namespace ElviTec.Tests
                 Assert.Equal(reports, children.Select(child => child.FormNumber).ToArray());
 
                 // A new database holds only the UNKNOWN master codes: each of their lists (the eighth to
-                // thirteenth and the last two) previews that row.
-                foreach (StandardForm child in children.Skip(7).Take(6).Concat(children.Skip(18)))
+                // thirteenth; MasterCodeTests previews the department and job title lists) previews that row.
+                foreach (StandardForm child in children.Skip(7).Take(6))
                 {
                     WithoutDialogs(delegate { child.Controls.OfType<ToolStrip>().Single().Items["toolStripPreviewButton"].PerformClick(); });
                     ReportViewer viewer = Application.OpenForms.OfType<ReportViewer>().Last();
@@ -219,26 +203,44 @@ namespace ElviTec.Tests
             finally { mdiForm.Dispose(); }
         }
 
+        /// <summary>
+        /// Maintenance is due with reminders on once the backup days have passed, and for a group
+        /// only while it may open the database maintenance form.
+        /// </summary>
         [Fact]
-        public void MaintenanceIsDueOnlyWithRemindersOnAndDaysPassed()
+        public void MaintenanceIsDueOnlyWithRemindersOnDaysPassedAndTheGroupsPermission()
         {
-            ConnectionObject connection = standIn.NewDatabase();
-            Assert.Null(Program.ValidateStart(connection));
-            connection.LoadSystemControlTable();
-            // The trial stamps the backup and compact dates on the first start.
-            Assert.False(Program.MaintenanceDue(connection));
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindow(standIn, out connection);
+            try
+            {
+                int groupID = UtilityTests.AddGroup(mdiForm, "NOMAINTENANCE");
+                // The trial stamps the backup and compact dates on the first start.
+                Assert.False(Program.MaintenanceDue(connection));
 
-            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(
-                "Update SystemControlTable Set LastBackupDate = @Date", connection.SqlConnection);
-            command.Parameters.AddWithValue("@Date", DateTime.Now.AddDays(-connection.BackupDays - 1));
-            command.ExecuteNonQuery();
-            connection.LoadSystemControlTable();
-            Assert.True(Program.MaintenanceDue(connection));
+                System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(
+                    "Update SystemControlTable Set LastBackupDate = @Date", connection.SqlConnection);
+                command.Parameters.AddWithValue("@Date", DateTime.Now.AddDays(-connection.BackupDays - 1));
+                command.ExecuteNonQuery();
+                connection.LoadSystemControlTable();
+                Assert.True(Program.MaintenanceDue(connection));
 
-            command.CommandText = "Update SystemControlTable Set ShowReminders = 0";
-            command.ExecuteNonQuery();
-            connection.LoadSystemControlTable();
-            Assert.False(Program.MaintenanceDue(connection));
+                // The group's first lookup records the permission allowed; once refused, nothing is due.
+                connection.GroupID = groupID;
+                Assert.True(Program.MaintenanceDue(connection));
+                command.CommandText = "Update SecurityPermissionTable Set Allowed = 0 Where GroupID = @GroupID And PermissionNumber = @Number";
+                command.Parameters.AddWithValue("@GroupID", groupID);
+                command.Parameters.AddWithValue("@Number", (int)FormNumbers.DatabaseMaintenanceForm);
+                command.ExecuteNonQuery();
+                Assert.False(Program.MaintenanceDue(connection));
+
+                connection.GroupID = 0;
+                command.CommandText = "Update SystemControlTable Set ShowReminders = 0";
+                command.ExecuteNonQuery();
+                connection.LoadSystemControlTable();
+                Assert.False(Program.MaintenanceDue(connection));
+            }
+            finally { mdiForm.Dispose(); }
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Shared.SQLCommands.UtilityCommands;
+using ElviTec.Core.SWMdiForm;
 using ElviTec.Startup;
 using Xunit;
 
@@ -44,34 +45,23 @@ namespace ElviTec.Tests
             Assert.Equal(new DateTime(1979, 12, 30, 3, 0, 0), systemControl.DBDate);
         }
 
-        /// <summary>The trial's record limits are strict: 39 employees pass, the 40th ends it (the other counts alike).</summary>
+        /// <summary>
+        /// The trial stamps its start on the first start; its record limits are strict: 39 employees
+        /// pass, the 40th ends it (the other counts alike), and the ended trial frees the workstation.
+        /// </summary>
         [Fact]
-        public void TrialPassesOnANewDatabaseAndFailsAtFortyEmployees()
+        public void TrialPassesUpToThirtyNineEmployeesAndTheFortiethEndsItAndFreesTheWorkstation()
         {
             ConnectionObject connection = standIn.NewDatabase();
-            ValidateDemo validateDemo = new ValidateDemo();
-            validateDemo.PririRixConnection = connection;
-
-            Assert.True(validateDemo.IsDemoValid());
+            Assert.Null(Program.ValidateStart(connection));
             DateTime stamped = Convert.ToDateTime(Scalar(connection, "Select Top 1 DBDate From SystemControlTable"));
             Assert.True((DateTime.Now - stamped).Duration() < TimeSpan.FromMinutes(5));
 
             int employees = Convert.ToInt32(Scalar(connection, "Select Count(EmployeeID) From EmployeeMasterTable"));
             for (int i = employees; i < 39; i++)
                 InsertEmployee(connection, "EMP" + i);
-            Assert.True(validateDemo.IsDemoValid());
-            InsertEmployee(connection, "EMP39");
-            Assert.False(validateDemo.IsDemoValid());
-        }
-
-        [Fact]
-        public void AnEndedTrialIsRefusedAndFreesTheWorkstation()
-        {
-            ConnectionObject connection = standIn.NewDatabase();
             Assert.Null(Program.ValidateStart(connection));
-            for (int i = 0; i < 40; i++)
-                InsertEmployee(connection, "TRIAL" + i);
-
+            InsertEmployee(connection, "EMP39");
             Assert.Equal(MessageText.TrialPeriodEnded, Program.ValidateStart(connection));
             Assert.Equal(0, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
         }
@@ -115,30 +105,49 @@ namespace ElviTec.Tests
             Assert.False(userCount.UserCountCommands_ValidateWorkstationID());
         }
 
+        /// <summary>
+        /// Once a security user exists the start asks for a login: a cancelled one ends the start with
+        /// no message, a refused one says why; both free the workstation.
+        /// </summary>
         [Fact]
-        public void ARefusedLoginFreesTheWorkstation()
+        public void ACancelledOrRefusedLoginFreesTheWorkstation()
         {
-            ConnectionObject connection = standIn.NewDatabase();
-            UtilityTests.AddUser(connection, "JOHN", "SECRET", UtilityTests.AddGroup(connection, "CLERKS"));
-            Assert.Null(Program.ValidateStart(connection));
-            Assert.Equal(1, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
+            string catalog = connection.InitialCatalog;
+            UtilityTests.AddGroup(mdiForm, "CLERKS");
+            UtilityTests.AddUser(mdiForm, "JOHN", "JOHN", "SECRET", "CLERKS");
+            mdiForm.Dispose();
 
-            // The login dialog gets the user name and a wrong password and its OK; the message box its OK.
-            bool loggedIn = true;
-            List<string> dialogs = MainWindowTests.Answering(delegate { loggedIn = Program.LogIn(connection); }, dialog =>
+            // The login dialog gets the user name and a password typed and its OK, or its Cancel; a
+            // message box its OK. Returns the message's caption and text, or null for none.
+            connection = standIn.Open(catalog);
+            Func<string, string> logIn = password =>
             {
-                TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
-                if (boxes.Length == 2)
+                Assert.Null(Program.ValidateStart(connection));
+                Assert.Equal(1, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
+                bool loggedIn = true;
+                string message = null;
+                List<string> dialogs = MainWindowTests.Answering(delegate { loggedIn = Program.ValidateLogin(connection); }, dialog =>
                 {
-                    boxes[0].Text = "JOHN";
-                    boxes[1].Text = "WRONG";
-                }
-                dialog.Controls.OfType<Button>().First().PerformClick();
-            });
-            Assert.False(loggedIn);
-            Assert.Equal(2, dialogs.Count);
-            Assert.Equal("MessageBoxForm: " + MessageText.MessageTitle + " | OK", dialogs[1]);
-            Assert.Equal(0, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
+                    TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
+                    if (boxes.Length == 2)
+                    {
+                        boxes[0].Text = "JOHN";
+                        boxes[1].Text = password ?? "";
+                        (password == null ? dialog.CancelButton : dialog.AcceptButton).PerformClick();
+                        return;
+                    }
+                    message = dialog.Text + ": " + MasterCodeTests.Field(dialog, "msgbox_text");
+                    dialog.Controls.OfType<Button>().First().PerformClick();
+                });
+                Assert.False(loggedIn);
+                Assert.Equal(message == null ? 1 : 2, dialogs.Count);
+                Assert.Equal(0, Convert.ToInt32(Scalar(connection, "Select Count(*) From UserTable")));
+                return message;
+            };
+            Assert.Null(logIn(null));
+            Assert.Equal(MessageText.MessageTitle + ": " + MessageText.InvalidUserNamePassword, logIn("WRONG"));
         }
     }
 }

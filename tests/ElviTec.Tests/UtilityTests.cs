@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ElviTec.Core.Controls;
-using ElviTec.Core.DataProvider;
 using ElviTec.Core.HelpSystem;
 using ElviTec.Core.ResourceFiles;
 using ElviTec.Core.Shared;
@@ -16,8 +15,6 @@ using ElviTec.Core.Standard;
 using ElviTec.Core.Standard.EditControl;
 using ElviTec.Core.Standard.StandardReports;
 using ElviTec.Core.SWMdiForm;
-using ElviTec.DataProviders.Utilities.SecurityGroup;
-using ElviTec.DataProviders.Utilities.SecurityUser;
 using ElviTec.Utilities;
 using ElviTec.Utilities.SecurityForms.GroupCodeForm;
 using ElviTec.Utilities.SecurityForms.SecurityUserForm;
@@ -33,28 +30,26 @@ namespace ElviTec.Tests
         readonly StandInFixture standIn;
         public UtilityTests(StandInFixture _standIn) { standIn = _standIn; }
 
-        /// <summary>Stores a row through the form's data provider as its Save does; returns its key.</summary>
-        static int Add(FormDataProvider _data, ConnectionObject _connection, FormNumbers _number, params object[] _columnsAndValues)
+        /// <summary>A group added on the group form opened from the main window: New, its code typed, Save. Returns its key.</summary>
+        internal static int AddGroup(PririRixMdiForm _mdiForm, string _code)
         {
-            _data.InitializeFormDataProvider(_connection, _number);
-            _data.CreateNewRow();
-            for (int i = 0; i < _columnsAndValues.Length; i += 2)
-                _data.CurrentRow[(string)_columnsAndValues[i]] = _columnsAndValues[i + 1];
-            SQLResult transaction = _data.CreateSQLTransaction();
-            _data.UpdateTable();
-            if (transaction == SQLResult.Success)
-                _data.CommitSQLTransaction();
-            return _data.PrimaryKey;
+            StandardForm form = MainWindowTests.Open(_mdiForm, FormNumbers.GroupForm);
+            MainWindowTests.WithoutDialogs(delegate { Browse(form, "New"); Save(form, "textGroupCode", _code); });
+            int groupID = Data(form).PrimaryKey;
+            form.Close();
+            return groupID;
         }
 
-        internal static int AddGroup(ConnectionObject _connection, string _code)
+        /// <summary>A user added on the user form opened from the main window, its group code typed into the group box; the form stays open.</summary>
+        internal static StandardForm AddUser(PririRixMdiForm _mdiForm, string _code, string _name, string _password, string _groupCode)
         {
-            return Add(new SecurityGroupFormDataProvider(), _connection, FormNumbers.GroupForm, "GroupCode", _code);
-        }
-
-        internal static void AddUser(ConnectionObject _connection, string _name, string _password, int _groupID)
-        {
-            Add(new SecurityUserFormDataProvider(), _connection, FormNumbers.UserForm, "UserCode", _name, "UserName", _name, "Password", _password, "GroupID", _groupID);
+            StandardForm form = MainWindowTests.Open(_mdiForm, FormNumbers.UserForm);
+            MainWindowTests.WithoutDialogs(delegate
+            {
+                Browse(form, "New");
+                Save(form, "textUserCode", _code, "textUserName", _name, "textPassword", _password, "listGroupCode", _groupCode);
+            });
+            return form;
         }
 
         static T Find<T>(Control _parent, string _name) where T : Control
@@ -93,13 +88,21 @@ namespace ElviTec.Tests
             return rows;
         }
 
+        /// <summary>
+        /// Permissions set in the group form are previewed from its list and followed by the main
+        /// window's menus at the group's next login; Delete then takes the group with its permissions.
+        /// </summary>
         [Fact]
-        public void GroupPermissionsSetInTheGroupFormAreFollowedByTheMainWindowMenus()
+        public void GroupPermissionsSetInTheGroupFormArePreviewedAndFollowedByTheMainWindowMenus()
         {
-            ConnectionObject connection = standIn.NewDatabase();
-            int groupID = AddGroup(connection, "INSPECTORS");
-            // The group's first login records its permissions.
-            PririRixMdiForm firstLogin = MainWindowTests.LogIn(connection, groupID);
+            ConnectionObject connection;
+            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
+            string catalog = connection.InitialCatalog;
+            int groupID = AddGroup(mdiForm, "INSPECTORS");
+            mdiForm.Dispose();
+            // The group's first login records its permissions; a main window disposes its
+            // connection, so each login opens one of its own.
+            PririRixMdiForm firstLogin = MainWindowTests.LogIn(standIn.Open(catalog), groupID);
             try
             {
                 StandardForm form;
@@ -107,15 +110,20 @@ namespace ElviTec.Tests
                 Assert.Equal(PermissionCategoryConstants.incidentTables, byNumber[(int)FormNumbers.IncidentMasterForm]["PermissionCategory"]);
                 Assert.Equal(PermissionCategoryConstants.inspectionReports, byNumber[(int)FormNumbers.PostedInspectionListReport]["PermissionCategory"]);
                 Assert.Equal(PermissionCategoryConstants.trainingTables, byNumber[(int)FormNumbers.TrainingScheduleForm]["PermissionCategory"]);
-                foreach (FormNumbers number in new[] { FormNumbers.IncidentMasterForm, FormNumbers.InspectionScheduleForm,
-                    FormNumbers.TrainingHistoryListReport, FormNumbers.DatabaseMaintenanceForm })
-                    byNumber[(int)number]["Allowed"] = false;
+                int[] refused = { (int)FormNumbers.IncidentMasterForm, (int)FormNumbers.InspectionScheduleForm,
+                    (int)FormNumbers.TrainingHistoryListReport, (int)FormNumbers.DatabaseMaintenanceForm };
+                foreach (int number in refused)
+                    byNumber[number]["Allowed"] = false;
                 byNumber[(int)FormNumbers.UserForm]["ReadOnly"] = true;
                 Assert.True(Edit(form).SaveRecord());
+
+                DataTable reported = PreviewRows(delegate { Browse(form, "Preview"); });
+                Assert.Equal("INSPECTORS", reported.Rows.Cast<DataRow>().Select(row => row["GroupCode"]).Distinct().Single());
+                Assert.Equal(refused.OrderBy(number => number), reported.Select("Allowed = false", "PermissionNumber").Select(row => (int)row["PermissionNumber"]).ToArray());
                 form.Close();
 
-                // Log in again on a connection of its own: a main window disposes its connection.
-                PririRixMdiForm secondLogin = MainWindowTests.LogIn(standIn.Open(connection.InitialCatalog), groupID);
+                connection = standIn.Open(catalog);
+                PririRixMdiForm secondLogin = MainWindowTests.LogIn(connection, groupID);
                 foreach (string name in new[] { "incidentFormMenu", "buttonIncidentMasterForm", "inspectionScheduleMenuItem",
                     "buttonInspectionScheduleForm", "trainingHistoryReportMenuItem", "databaseMaintenanceFormMenuItem" })
                     Assert.False(MainWindowTests.Item(secondLogin, name).Enabled, name);
@@ -123,35 +131,20 @@ namespace ElviTec.Tests
                     "postedInspectionListMenuItem", "trainingScheduleFormMenuItem", "buttonTrainingScheduleForm", "securityUserTableMenuItem" })
                     Assert.True(MainWindowTests.Item(secondLogin, name).Enabled, name);
                 Assert.True(MainWindowTests.Open(secondLogin, FormNumbers.UserForm).IsReadOnly);
-                Assert.False(MainWindowTests.Open(secondLogin, FormNumbers.GroupForm).IsReadOnly);
-                secondLogin.Dispose();
-            }
-            finally { firstLogin.Dispose(); }
-        }
-
-        [Fact]
-        public void TheGroupListPreviewsTheGroupsPermissionsAndDeletesThemWithIt()
-        {
-            ConnectionObject connection = standIn.NewDatabase();
-            int groupID = AddGroup(connection, "CLERKS");
-            PririRixMdiForm mdiForm = MainWindowTests.LogIn(connection, groupID);
-            try
-            {
-                StandardForm form;
-                EditGroup(mdiForm, groupID, out form)[(int)FormNumbers.DatabaseMaintenanceForm]["Allowed"] = false;
-                Assert.True(Edit(form).SaveRecord());
-                DataTable reported = PreviewRows(delegate { Browse(form, "Preview"); });
-                Assert.Equal("CLERKS", reported.Rows.Cast<DataRow>().Select(row => row["GroupCode"]).Distinct().Single());
-                Assert.Equal((int)FormNumbers.DatabaseMaintenanceForm, reported.Select("Allowed = false").Single()["PermissionNumber"]);
+                form = MainWindowTests.Open(secondLogin, FormNumbers.GroupForm);
+                Assert.False(form.IsReadOnly);
 
                 // Delete on the browse list, its question answered OK: a group no user belongs to goes with its permissions.
+                Search(form, "");
+                Data(form).BindSource.Position = Data(form).BindSource.Find("GroupID", groupID);
                 Assert.Single(MainWindowTests.Answering(delegate { Browse(form, "Delete"); }, dialog => dialog.Controls.OfType<Button>().First().PerformClick()));
                 Search(form, "");
                 Assert.Equal(0, Data(form).RowCount);
                 GroupRptClass report = new GroupRptClass { ReportNumber = FormNumbers.GROUPS, PririRixConnection = connection, FirstIntegerCriteria = groupID };
                 Assert.Equal(0, PreviewRows(report.PreviewReport).Rows.Count);
+                secondLogin.Dispose();
             }
-            finally { mdiForm.Dispose(); }
+            finally { firstLogin.Dispose(); }
         }
 
         [Fact]
@@ -167,22 +160,16 @@ namespace ElviTec.Tests
             mdiForm.Dispose();
         }
 
+        /// <summary>A user added on the user form logs in with its user name and password only, and its group's code shows on the list and the report.</summary>
         [Fact]
-        public void AUserOfAGroupLogsInWithItsPasswordOnlyAndIsListed()
+        public void AUserOfAGroupLogsInWithItsPasswordOnlyAndIsListedWithItsGroupCode()
         {
             ConnectionObject connection;
             PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
             PermissionCommands login = new PermissionCommands { PririRixConnection = connection };
             Assert.False(login.PermissionCommands_HasSecurity());
-            int groupID = AddGroup(connection, "MANAGERS");
-
-            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.UserForm);
-            Browse(form, "New");
-            Find<Control>(Edit(form), "textUserCode").Text = "JSMITH";
-            Find<Control>(Edit(form), "textUserName").Text = "JOHN";
-            Find<Control>(Edit(form), "textPassword").Text = "SECRET";
-            Find<ListBoxStandard>(Edit(form), "listGroupCode").PrimaryKey = groupID;
-            Assert.True(Edit(form).SaveRecord());
+            int groupID = AddGroup(mdiForm, "MANAGERS");
+            StandardForm form = AddUser(mdiForm, "JSMITH", "JOHN", "SECRET", "managers");
 
             Assert.True(login.PermissionCommands_HasSecurity());
             Assert.Equal(groupID, login.PermissionCommands_ValidateUser("JOHN", "SECRET"));
@@ -191,21 +178,11 @@ namespace ElviTec.Tests
             Assert.Equal(0, login.PermissionCommands_ValidateUser("JSMITH", "SECRET"));
             Assert.Equal(0, login.PermissionCommands_ValidateUser("JOHN", "WRONG"));
 
-            DataTable reported = PreviewRows(new UserRptClass { ReportNumber = FormNumbers.SecurityUserReport, PririRixConnection = connection }.PreviewReport);
-            Assert.Equal("MANAGERS", reported.Select("UserCode = 'JSMITH'").Single()["GroupCode"]);
-            mdiForm.Dispose();
-        }
-
-        [Fact]
-        public void TheUsersListShowsEachUsersGroupCode()
-        {
-            ConnectionObject connection;
-            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
-            AddUser(connection, "JOHN", "SECRET", AddGroup(connection, "MANAGERS"));
-            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.UserForm);
             Search(form, "");
             DataGridView grid = (DataGridView)Field(Field(form, "BrowseControl"), "dataGridControl");
             Assert.Equal("MANAGERS", grid.Rows.Cast<DataGridViewRow>().Single().Cells["GroupCode"].FormattedValue);
+            DataTable reported = PreviewRows(new UserRptClass { ReportNumber = FormNumbers.SecurityUserReport, PririRixConnection = connection }.PreviewReport);
+            Assert.Equal("MANAGERS", reported.Select("UserCode = 'JSMITH'").Single()["GroupCode"]);
             mdiForm.Dispose();
         }
 
@@ -233,6 +210,10 @@ namespace ElviTec.Tests
             mdiForm.Dispose();
         }
 
+        /// <summary>
+        /// The Backup button writes the file named in its save dialog and stamps the backup date, a
+        /// cancelled dialog neither; the Shrink button stamps the shrink date.
+        /// </summary>
         [Fact]
         public void BackupWritesTheChosenFileAndBackupAndShrinkStampTheirDates()
         {
@@ -240,31 +221,38 @@ namespace ElviTec.Tests
             ConnectionObject connection = standIn.Open("ElviTec");
             ElviTec.Startup.Program.PrepareDatabase(connection);
             PririRixMdiForm mdiForm = MainWindowTests.LogIn(connection, 0);
+            DateTime yearAgo = DateTime.Now.Date.AddYears(-1);
             SqlCommand command = new SqlCommand("Update SystemControlTable Set LastBackupDate = @Date, LastCompactDate = @Date", connection.SqlConnection);
-            command.Parameters.AddWithValue("@Date", DateTime.Now.AddYears(-1));
+            command.Parameters.AddWithValue("@Date", yearAgo);
             command.ExecuteNonQuery();
             connection.LoadSystemControlTable();
             StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.DatabaseMaintenanceForm);
+            command.CommandText = "Select LastBackupDate From SystemControlTable";
 
-            // The save dialog gets the file name in its name box and its Save button; the message box its OK.
+            // The save dialog gets the file name in its name box, then its Save button (or its
+            // Cancel button); the message box its OK.
             string backup = Path.Combine(Path.GetTempPath(), "ElviTecBackup-" + Guid.NewGuid().ToString("N") + ".bak");
-            List<string> dialogs = MainWindowTests.Answering(delegate { Find<Button>(form, "buttnBackup").PerformClick(); }, dialog =>
+            Func<bool, List<string>> backUp = save => MainWindowTests.Answering(delegate { Find<Button>(form, "buttnBackup").PerformClick(); }, dialog =>
             {
                 ComboBox fileName = All(dialog).OfType<ComboBox>().FirstOrDefault(box => box.Text.StartsWith("ElviTecBackup-"));
                 if (fileName != null)
                 {
                     fileName.Text = backup;
-                    dialog.AcceptButton.PerformClick();
+                    (save ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
                 }
                 else
                     dialog.Controls.OfType<Button>().First().PerformClick();
             });
+            Assert.Single(backUp(false));
+            Assert.False(File.Exists(backup));
+            Assert.Equal(yearAgo, (DateTime)command.ExecuteScalar());
+
+            List<string> dialogs = backUp(true);
             Assert.Equal(2, dialogs.Count);
             Assert.Equal("MessageBoxForm: " + MessageText.PririRixLite + " | OK", dialogs[1]);
             Assert.True(new FileInfo(backup).Length > 0);
             File.Delete(backup);
 
-            command.CommandText = "Select LastBackupDate From SystemControlTable";
             DateTime backedUp = (DateTime)command.ExecuteScalar();
             Assert.True((DateTime.Now - backedUp).Duration() < TimeSpan.FromMinutes(5));
             Assert.Equal(FormLabels.LastBackupDateMessage + backedUp, Find<Label>(form, "labelLastBackup").Text);
@@ -276,19 +264,6 @@ namespace ElviTec.Tests
             Assert.True((DateTime.Now - shrunk).Duration() < TimeSpan.FromMinutes(5));
             Assert.Equal(FormLabels.LastShrinkDateMessage + shrunk, Find<Label>(form, "labelLastShrink").Text);
             mdiForm.Dispose();
-        }
-
-        [Fact]
-        public void ACancelledBackupIsNotReportedAsDone()
-        {
-            ConnectionObject connection;
-            PririRixMdiForm mdiForm = MainWindowTests.MainWindow(standIn, out connection);
-            StandardForm form = MainWindowTests.Open(mdiForm, FormNumbers.DatabaseMaintenanceForm);
-            // The save dialog is cancelled: no other dialog follows.
-            List<string> dialogs = MainWindowTests.Answering(delegate { Find<Button>(form, "buttnBackup").PerformClick(); }, dialog => dialog.Close());
-            mdiForm.Dispose();
-            Assert.Single(dialogs);
-            Assert.StartsWith("DialogForm: ", dialogs[0]);
         }
 
         [Fact]

@@ -7,8 +7,8 @@ using ElviTec.Core.ResourceFiles;
 namespace ElviTec.InspectionReports.ActiveInspectionReport
 {
     /// <summary>
-    /// Report criteria form: the user picks Summary or Detail and a first/last inspection schedule
-    /// code, which are handed to ActiveInspectionRptClass.
+    /// Report criteria form: the user picks Summary or Detail and a first/last active inspection
+    /// number, which are handed to ActiveInspectionRptClass.
     /// </summary>
     public class ActiveInspectionRpt : ReportForm
     {
