@@ -123,7 +123,20 @@ namespace ElviTec.InspectionModule.InspectionScheduleForm
 
         void CalculateNextDate(object sender, EventArgs e)
         {
-            dateNextDate.DateValue = Convert.ToDateTime(dateLastDate.DateValue).AddDays(numberScheduleDays.NumberValue);
+            if (dateLastDate.DateValue == null)
+            {
+                dateNextDate.DateValue = null;
+                return;
+            }
+
+            try
+            {
+                dateNextDate.DateValue = Convert.ToDateTime(dateLastDate.DateValue).AddDays(numberScheduleDays.NumberValue);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                dateNextDate.DateValue = null;
+            }
         }
         
         void InspectionCheckListControl_EnableParentForm(object sender, EventArgs e)
