@@ -263,6 +263,7 @@ namespace ElviTec.InspectionModule.PostedInspectionForm
             bool enableControls = this.EnableControls;
             this.numberPostedInspectionID.Enabled = false;
             this.dateScheduledDate.Enabled = enableControls;
+            this.dateTimeCompleted.Enabled = enableControls;
             this.listEmployeeCode.Enabled = enableControls;
             this.listLocationCode.Enabled = enableControls;
             this.textLocationDescription.Enabled = enableControls;
