@@ -412,8 +412,8 @@ namespace ElviTec.Core.Controls
                         }
                         else
                         {
-                            dateValue = originalValue;
-                            Text = originalValue.ToShortDateString();
+                            dateValue = originalValue == nullDateValue ? null : (object)originalValue;
+                            Text = originalValue == nullDateValue ? "" : originalValue.ToShortDateString();
                             errorProvider1.SetError(this, errorDateRange);
                             System.Console.Beep();
                             return true;
