@@ -165,8 +165,8 @@ namespace ElviTec.Core.Controls
                 else
                 {
                     // Unparseable: same revert, but false makes Validating cancel so focus stays.
-                    timeValue = originalValue.ToShortTimeString();
-                    Text = originalValue.ToShortTimeString();
+                    timeValue = originalValue == nullTimeValue ? null : originalValue.ToShortTimeString();
+                    Text = originalValue == nullTimeValue ? "" : originalValue.ToShortTimeString();
                     errorProvider1.SetError(this, Resources.TimeError);
                     System.Console.Beep();
                     return false;
