@@ -251,6 +251,13 @@ namespace ElviTec.Core.Controls
                             validNumber = false;
                         }
                     }
+                    else
+                    {
+                        numberValue = originalValue;
+                        errorProvider1.SetError(this, ErrorMessages.InvalidNumber);
+                        System.Console.Beep();
+                        validNumber = false;
+                    }
                 }
                 return validNumber;
             }
