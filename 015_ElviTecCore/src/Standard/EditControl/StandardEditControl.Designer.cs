@@ -243,7 +243,11 @@ namespace ElviTec.Core.Standard.EditControl
                     this.BeforeSaveRecordEvent(this, cancelEvent);
 
                     if (cancelEvent.Cancel)
+                    {
+                        if (sqlResult == ElviTec.Core.Shared.Constants.SQLResult.NewTransactionStarted)
+                            FormData.RollBackSQLTransaction();
                         return false;
+                    }
                 }
 
                 // Make the change
