@@ -234,9 +234,9 @@ namespace ElviTec.Core.Standard
             else if (FormData.FormControlMode == Constants.ControlModeEnum.NoData)
                 {
                 OneLevelBrowse.BrowseControlMode = Constants.ControlModeEnum.NoData;
-                TwoLevelEdit.EditControlMode = Constants.ControlModeEnum.NoData;
+                TwoLevelEdit.EditControlMode = Constants.ControlModeEnum.BrowseNoData;
                 TwoLevelBrowse.BrowseControlMode = Constants.ControlModeEnum.BrowseNoData;
-                OneLevelEdit.EditControlMode = Constants.ControlModeEnum.BrowseNoData;
+                OneLevelEdit.EditControlMode = Constants.ControlModeEnum.NoData;
                 }
             else
                 {
@@ -308,6 +308,10 @@ namespace ElviTec.Core.Standard
                 // Both level-two controls pass parent-update requests up through this form's
                 // UpdateParentRecord event.
                 TwoLevelBrowse.UpdateParentRecord += TwoLevelBrowse_UpdateParentRecord;
+
+                // Set the visibility and enabled properties
+                TwoLevelBrowse.Visible = false;
+                TwoLevelBrowse.Enabled = false;
 
                 // Add it to the control set and push it toward the back
                 Controls.Add(TwoLevelBrowse);
