@@ -118,7 +118,7 @@ namespace ElviTec.MasterTables.ClassForm
             this.textNotes.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textNotes.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.textNotes.Location = new System.Drawing.Point(172, 148);
-            this.textNotes.MaxLength = 30;
+            this.textNotes.MaxLength = 999999;
             this.textNotes.Multiline = true;
             this.textNotes.Name = "textNotes";
             this.textNotes.Size = new System.Drawing.Size(513, 197);
