@@ -113,6 +113,7 @@ namespace ElviTec.InspectionModule.PostedInspectionForm
             checkCompleted.Enabled = sts;
 
             labelCompletedDate.Enabled = sts;
+            dateCompletedDate.Enabled = sts;
 
             listEmployeeCode.Enabled = sts;
             textFirstName.Enabled = false;
