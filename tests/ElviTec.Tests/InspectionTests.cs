@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ElviTec.Core.Controls;
 using ElviTec.Core.DataProvider;
 using ElviTec.Core.Shared;
 using ElviTec.Core.Standard;
@@ -211,13 +212,23 @@ namespace ElviTec.Tests
             Assert.Equal("EXITS CLEAR", item.Rows[0]["ItemDescription"]);
         }
 
-        /// <summary>Edit, typing and Save on a schedule this form has already saved: the typed notes are stored.</summary>
+        /// <summary>
+        /// Edit, typing and Save on a schedule this form has already saved: the typed notes are
+        /// stored. Leaving the days box shows the next date, or none for days past the calendar.
+        /// </summary>
         [Fact]
         public void EditOfASavedScheduleStoresTheTypedNotes()
         {
             StandardForm form = Schedule("FIRE EXITS");
-            object edit = Get(form, "EditControl");
+            ContainerControl edit = (ContainerControl)Get(form, "EditControl");
             Run(Get(form, "BrowseControl"), "browseContextMenu_EditMenuItemClickEvent");
+            DateStandard nextDate = (DateStandard)Get(edit, "dateNextDate");
+            Type(edit, "numberScheduleDays", 9999999.0);
+            MainWindowTests.WithoutDialogs(delegate { edit.ValidateChildren(); });
+            Assert.Null(nextDate.DateValue);
+            Type(edit, "numberScheduleDays", 60.0);
+            MainWindowTests.WithoutDialogs(delegate { edit.ValidateChildren(); });
+            Assert.Equal(((DateTime)((DateStandard)Get(edit, "dateLastDate")).DateValue).AddDays(60), nextDate.DateValue);
             ((Control)Get(edit, "textNotes")).Text = "EXITS BLOCKED";
             Run(edit, "editContextMenuControl1_SaveMenuItemClickEvent");
 
