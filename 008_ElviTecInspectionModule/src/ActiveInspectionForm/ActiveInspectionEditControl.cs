@@ -21,13 +21,13 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm {
             EditControlDisplayedEvent += ActiveInspectionEditControl_EditControlDisplayedEvent;
             InitializeControls += ActiveInspectionEditControl_InitializeControls;
             SizeChanged += ActiveInspectionEditControl_SizeChanged;
-            tabActiveInspectionControl.SelectedIndexChanged += tabIncident_SelectedIndexChanged;
-            tabActiveInspectionControl.Selecting += tabIncident_Selecting;
+            tabActiveInspectionControl.SelectedIndexChanged += tabActiveInspectionControl_SelectedIndexChanged;
+            tabActiveInspectionControl.Selecting += tabActiveInspectionControl_Selecting;
             SelectFirstTabEvent += ActiveInspectionEditControl_SelectFirstTabEvent;
 
         }
 
-        private void tabIncident_SelectedIndexChanged(object sender, EventArgs e) {
+        private void tabActiveInspectionControl_SelectedIndexChanged(object sender, EventArgs e) {
             // Moving focus to the tab control first makes the control being edited validate, so
             // its OnValidation binding writes its value into the row before the row is saved or
             // read below.
@@ -77,7 +77,7 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm {
         /// Selecting fires before the tab changes. Cancelling it keeps the user on the current tab
         /// while any child control holds unsaved changes that fail to save.
         /// </summary>
-        private void tabIncident_Selecting(object sender, TabControlCancelEventArgs e) {
+        private void tabActiveInspectionControl_Selecting(object sender, TabControlCancelEventArgs e) {
             // Focus is moved for the same reason as on a tab change: pending bound edits are
             // validated first.
             tabActiveInspectionControl.Focus();

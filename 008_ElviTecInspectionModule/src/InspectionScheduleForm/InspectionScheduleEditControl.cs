@@ -68,8 +68,8 @@ namespace ElviTec.InspectionModule.InspectionScheduleForm
             EditControlDisplayedEvent += InspectionScheduleEditControl_EditControlDisplayedEvent;
             InitializeControls += InspectionScheduleEditControl_InitializeControls;
             SizeChanged += InspectionScheduleEditControl_SizeChanged;
-            tabInspectionScheduleControl.SelectedIndexChanged += tabIncident_SelectedIndexChanged;
-            tabInspectionScheduleControl.Selecting += tabIncident_Selecting;
+            tabInspectionScheduleControl.SelectedIndexChanged += tabInspectionScheduleControl_SelectedIndexChanged;
+            tabInspectionScheduleControl.Selecting += tabInspectionScheduleControl_Selecting;
             SelectFirstTabEvent += InspectionScheduleEditControl_SelectFirstTabEvent;
             
             // Validated fires only after the user leaves the field. By then the OnValidation
@@ -84,7 +84,7 @@ namespace ElviTec.InspectionModule.InspectionScheduleForm
 
         #region event handlers
 
-        private void tabIncident_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabInspectionScheduleControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             tabInspectionScheduleControl.Focus();
 
@@ -112,7 +112,7 @@ namespace ElviTec.InspectionModule.InspectionScheduleForm
         /// into the row, and cancelling keeps the user on the current tab while the checklist
         /// cannot be saved.
         /// </summary>
-        private void tabIncident_Selecting(object sender, TabControlCancelEventArgs e)
+        private void tabInspectionScheduleControl_Selecting(object sender, TabControlCancelEventArgs e)
         {
             tabInspectionScheduleControl.Focus();
             if (!ValidateChildren() || !InspectionCheckListControl.SaveCurrentInfo())

@@ -42,9 +42,9 @@ namespace ElviTec.InspectionModule.PostedInspectionForm
                 this.PostedInspectionEditControl_InitializeControls);
             this.SizeChanged += new System.EventHandler(this.PostedInspectionEditControl_SizeChanged);
             this.tabPostedInspectionControl.SelectedIndexChanged += new System.EventHandler(
-                this.tabIncident_SelectedIndexChanged);
+                this.tabPostedInspectionControl_SelectedIndexChanged);
             this.tabPostedInspectionControl.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(
-            this.tabIncident_Selecting);
+            this.tabPostedInspectionControl_Selecting);
             this.SelectFirstTabEvent += new System.EventHandler(
                 this.PostedInspectionEditControl_SelectFirstTabEvent);
             
@@ -55,7 +55,7 @@ namespace ElviTec.InspectionModule.PostedInspectionForm
         /// every time it is shown.
         /// </summary>
         private void
-        tabIncident_SelectedIndexChanged(object sender, EventArgs e)
+        tabPostedInspectionControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             tabPostedInspectionControl.Focus();
             if (tabPostedInspectionControl.SelectedTab == tabPostedInspection)
@@ -114,7 +114,7 @@ namespace ElviTec.InspectionModule.PostedInspectionForm
         /// children after it are not tried.
         /// </summary>
         private void
-        tabIncident_Selecting(object sender, TabControlCancelEventArgs e)
+        tabPostedInspectionControl_Selecting(object sender, TabControlCancelEventArgs e)
         {
             bool
             success;

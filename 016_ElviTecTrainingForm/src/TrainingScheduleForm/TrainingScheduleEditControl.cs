@@ -70,8 +70,8 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm
          EditControlDisplayedEvent += TrainingScheduleEditControl_EditControlDisplayedEvent;
          InitializeControls += TrainingScheduleEditControl_InitializeControls;
          SizeChanged += TrainingScheduleEditControl_SizeChanged;
-         tabTrainingClass.SelectedIndexChanged += tabIncident_SelectedIndexChanged;
-         tabTrainingClass.Selecting += tabIncident_Selecting;
+         tabTrainingClass.SelectedIndexChanged += tabTrainingClass_SelectedIndexChanged;
+         tabTrainingClass.Selecting += tabTrainingClass_Selecting;
          listEmployeeCode.SelectedCodeChanged += listEmployeeCode_SelectedCodeChanged;
          SelectFirstTabEvent += TrainingScheduleEditControl_SelectFirstTabEvent;
       }
@@ -93,7 +93,7 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm
             phoneLeaderWork.Text = employeeTableCommands.WorkPhone;
          }        
       }
-      private void tabIncident_SelectedIndexChanged(object sender, EventArgs e)
+      private void tabTrainingClass_SelectedIndexChanged(object sender, EventArgs e)
       {
          // Moving focus to the tab strip makes the control being left validate. With OnValidation
          // bindings, that is what pushes its last edit into the row before anything is saved.
@@ -134,7 +134,7 @@ namespace ElviTec.TrainingForm.TrainingScheduleForm
       /// Raised before the tab changes. Whichever tab is being left, both child grids must save
       /// their current row, or the switch is cancelled and the user stays put.
       /// </summary>
-      private void tabIncident_Selecting(object sender,
+      private void tabTrainingClass_Selecting(object sender,
           System.Windows.Forms.TabControlCancelEventArgs e)
       {
          tabTrainingClass.Focus();
