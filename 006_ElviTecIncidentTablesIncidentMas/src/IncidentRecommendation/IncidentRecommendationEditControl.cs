@@ -22,14 +22,14 @@ namespace ElviTec.IncidentTables.IncidentMasterForm.IncidentRecommendation
             InitializeControls += IncidentRecommendationEditControl_InitializeControls;
             Resize += IncidentRecommendationEditControl_Resize;
             listEmployeeCode.SelectedCodeChanged += listEmployeeCode_SelectedCodeChanged;
-            checkCompleted.CheckedChanged += checkEmployeeStatement_CheckedChanged;
+            checkCompleted.CheckedChanged += checkCompleted_CheckedChanged;
         }
 
         /// <summary>
         /// Stamps the completion date with the current time only when the box is enabled and
         /// becomes checked. Unchecking leaves the stored date unchanged.
         /// </summary>
-        private void checkEmployeeStatement_CheckedChanged(object sender, EventArgs e)
+        private void checkCompleted_CheckedChanged(object sender, EventArgs e)
         {
             if (checkCompleted.Enabled)
             {

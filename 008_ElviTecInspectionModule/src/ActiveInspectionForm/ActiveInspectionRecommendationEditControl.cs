@@ -27,7 +27,7 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm
             SizeChanged += ActiveInspectionRecommendationEditControl_SizeChanged;
 
             listEmployeeCode.SelectedCodeChanged += listEmployeeCode_SelectedCodeChanged;
-            checkCompleted.CheckedChanged += checkEmployeeStatement_CheckedChanged;
+            checkCompleted.CheckedChanged += checkCompleted_CheckedChanged;
         }
 
         EmployeeTableCommands employeeTableCommands;
@@ -36,7 +36,7 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm
         /// Ticking Completed stamps the completed date with the current local date and time.
         /// Unticking leaves the date as it was.
         /// </summary>
-        private void checkEmployeeStatement_CheckedChanged(object sender, EventArgs e)
+        private void checkCompleted_CheckedChanged(object sender, EventArgs e)
         {
             // Enabled follows EnableControls, so view mode never stamps a date.
             if (checkCompleted.Enabled == true) // user change, not program change
