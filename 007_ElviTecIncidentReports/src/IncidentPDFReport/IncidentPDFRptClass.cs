@@ -63,7 +63,7 @@ namespace ElviTec.IncidentReports.IncidentPDFReport
         {
             this.crystalReportDocument = new IncidentPDFRpt01();
             this.rptDataProvider = new IncidentPDFReportDataProvider();
-            this.rptDataProvider.InitializeReportCommands(this.PririRixConnection, (Core.Shared.Constants.FormNumbers)19005);
+            this.rptDataProvider.InitializeReportCommands(this.PririRixConnection, Core.Shared.Constants.FormNumbers.IncidentPDFList);
             this.ReportTitle = Core.ResourceFiles.ReportNames.IncidentPDFList;
         }
     }

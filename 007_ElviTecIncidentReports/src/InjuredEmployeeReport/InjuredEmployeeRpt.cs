@@ -51,12 +51,12 @@ namespace ElviTec.IncidentReports.InjuredEmployeeReport
             // Summary is preselected, so SelectedItem is not null when criteria are read.
             this.comboReportLevel.SelectedIndex = 0;
 
-            this.listBoxFirst.InitializeControl(this.PririRixConnection, (Core.Shared.Constants.FormNumbers)18000);
+            this.listBoxFirst.InitializeControl(this.PririRixConnection, Core.Shared.Constants.FormNumbers.IncidentMaster);
             // The first box starts on the first record and the last box on the last, so an
             // untouched form covers the whole range.
             this.listBoxFirst.MoveFirstRecord();
 
-            this.listBoxLast.InitializeControl(this.PririRixConnection, (Core.Shared.Constants.FormNumbers)18000);
+            this.listBoxLast.InitializeControl(this.PririRixConnection, Core.Shared.Constants.FormNumbers.IncidentMaster);
             this.listBoxLast.MoveLastRecord();
 
             // This overrides the true value set in the designer code.
@@ -65,9 +65,9 @@ namespace ElviTec.IncidentReports.InjuredEmployeeReport
 
             this.ReportClass = new InjuredEmployeeRptClass();
             this.ReportClass.PririRixConnection = this.PririRixConnection;
-            // This is the same form number, 19001, that InjuredEmployeeRptClass passes to its data
+            // This is the same form number that InjuredEmployeeRptClass passes to its data
             // provider.
-            this.ReportClass.ReportNumber = (Core.Shared.Constants.FormNumbers)19001;
+            this.ReportClass.ReportNumber = Core.Shared.Constants.FormNumbers.InjuredEmployeeList;
 
             this.labelReportLevel.Text = Core.ResourceFiles.FormLabels.ReportLevel;
             this.labelFirstCode.Text = Core.ResourceFiles.FormLabels.FirstCode;

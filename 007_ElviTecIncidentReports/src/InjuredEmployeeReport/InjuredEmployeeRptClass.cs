@@ -84,7 +84,7 @@ namespace ElviTec.IncidentReports.InjuredEmployeeReport
             this.crystalReportDocument = new InjuredEmployeeRpt01();
             this.rptDataProvider = new InjuredEmployeeReportDataProvider();
             // This form number, 19001, matches the ReportNumber that InjuredEmployeeRpt assigns.
-            this.rptDataProvider.InitializeReportCommands(this.PririRixConnection, (Core.Shared.Constants.FormNumbers)19001);
+            this.rptDataProvider.InitializeReportCommands(this.PririRixConnection, Core.Shared.Constants.FormNumbers.InjuredEmployeeList);
             this.ReportTitle = ReportNames.InjuredEmployeeList;
         }
     }
