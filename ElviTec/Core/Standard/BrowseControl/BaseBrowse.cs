@@ -146,12 +146,12 @@ namespace ElviTec.Core.Standard.BrowseControl
         public void SetFormData(FormDataProvider value)
         {
             this.FormData = value;
-            this.FormNumber = this.FormData.FormNumber;
-            // The binding source is attached before the grid settings are reapplied, so the row
-            // auto-sizing below works on the bound rows.
-            this.SetDataSource(this.FormData.BindSource);
             if (value != null)
             {
+                this.FormNumber = this.FormData.FormNumber;
+                // The binding source is attached before the grid settings are reapplied, so the row
+                // auto-sizing below works on the bound rows.
+                this.SetDataSource(this.FormData.BindSource);
                 // Reapplied here because the constructor's call ran against a grid with no data.
                 this.SetupDataGrid();
                 // The provider gets the grid before InitializeBrowseControls fires, so handlers
