@@ -110,7 +110,7 @@ namespace ElviTec.TrainingReports.TrainingHistoryReport
             /// Find Report Specific Set of Data
             rptDataProvider = new TrainingHistoryReportDataProvider();
 
-            rptDataProvider.InitializeReportCommands(PririRixConnection, FormNumbers.TrainingScheduleReport);
+            rptDataProvider.InitializeReportCommands(PririRixConnection, FormNumbers.TrainingHistoryReport);
 
             ReportTitle = ReportNames.TrainingHistoryList;
         }
