@@ -90,9 +90,10 @@ namespace ElviTec.Tests
 
         /// <summary>
         /// Presses a browse list's first special button on its tool strip and answers the dialog it
-        /// opens (named by its type) through the dialog's own controls; any other dialog fails the test.
+        /// opens (named by its type) through the dialog's own controls, then closes the error dialog
+        /// named, when one is expected; any other dialog fails the test.
         /// </summary>
-        public static void Special(object _browse, string _dialog, Action<Form> _answer)
+        public static void Special(object _browse, string _dialog, Action<Form> _answer, string _error = null)
         {
             ToolStripButton button = (ToolStripButton)Get(Get(_browse, "browseToolStripControl"), "toolStripSpecialButton1");
             Assert.True(button.Enabled);
@@ -105,7 +106,7 @@ namespace ElviTec.Tests
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && !shown.Contains(f)).ToArray())
                 {
                     shown.Add(dialog);
-                    try { if (dialog.GetType().Name == _dialog) _answer(dialog); else throw new Exception(string.Join(" | ", All(dialog).Select(c => c.Text))); }
+                    try { if (dialog.GetType().Name == _dialog) _answer(dialog); else if (dialog.GetType().Name == _error) dialog.Close(); else throw new Exception(string.Join(" | ", All(dialog).Select(c => c.Text))); }
                     catch (Exception e) { wrong.Add(dialog.GetType().Name + ": " + e.Message); dialog.Close(); }
                 }
             };
@@ -113,7 +114,7 @@ namespace ElviTec.Tests
             try { button.PerformClick(); Application.DoEvents(); }
             finally { timer.Stop(); timer.Dispose(); }
             Assert.Empty(wrong);
-            Assert.Equal(new[] { _dialog }, shown.Select(f => f.GetType().Name).ToArray());
+            Assert.Equal(new[] { _dialog, _error }.Where(name => name != null), shown.Select(f => f.GetType().Name).ToArray());
         }
 
         /// <summary>Clicks a dialog's button: a form's by its field name, a message box's by its text.</summary>
@@ -167,9 +168,9 @@ namespace ElviTec.Tests
         }
 
         /// <summary>The schedule list's Create Active Inspection button, answered with the dialog's Create button.</summary>
-        static void CreateActive(StandardForm _scheduleForm)
+        static void CreateActive(StandardForm _scheduleForm, string _error = null)
         {
-            Special(Get(_scheduleForm, "BrowseControl"), "CreateActiveInspectionForm", dialog => Click(dialog, "buttonCreateActiveInspection"));
+            Special(Get(_scheduleForm, "BrowseControl"), "CreateActiveInspectionForm", dialog => Click(dialog, "buttonCreateActiveInspection"), _error);
         }
 
         /// <summary>The active inspection form with its list filled (a search with empty criteria).</summary>
@@ -188,13 +189,13 @@ namespace ElviTec.Tests
         }
 
         /// <summary>The active list's Post Active Inspection button, answered with the completion date and the dialog's Post button.</summary>
-        static void Post(StandardForm _activeForm, DateTime _completed)
+        static void Post(StandardForm _activeForm, DateTime _completed, string _error = null)
         {
             Special(Get(_activeForm, "BrowseControl"), "PostActiveInspectionForm", dialog =>
             {
                 ((ElviTec.Core.Controls.DateTimeStandard)Get(dialog, "dateTimeCompleted")).DateValue = _completed;
                 Click(dialog, "buttonPostActiveInspection");
-            });
+            }, _error);
         }
 
         [Fact]
@@ -307,6 +308,27 @@ namespace ElviTec.Tests
                 DataRowView row = ((FormDataProvider)Get(Get(view, tabs[i, 1] + "Control"), "FormData")).CurrentRow;
                 Assert.Equal(tabs[i, 3], row[tabs[i, 2]].ToString());
             }
+        }
+
+        /// <summary>
+        /// A post or create that fails once its transaction began (the listed row was changed since)
+        /// shows the error and rolls all of its work back, leaving no transaction open for later work.
+        /// </summary>
+        [Fact]
+        public void AFailedPostOrCreateIsRolledBackWhole()
+        {
+            StandardForm schedule = Schedule("FIRE EXITS");
+            CreateActive(schedule);
+            StandardForm active = ListActive();
+            new SqlCommand("Update ActiveInspectionTable Set InspectionStatus = 'CLOSED'; Update InspectionScheduleTable Set ScheduleDays = 60", connection.SqlConnection).ExecuteNonQuery();
+
+            Post(active, DateTime.Now, "ErrorMessageForm");
+            Assert.Null(connection.SqlTransaction);
+            Assert.Equal(0, Rows("Select * From PostedInspectionTable").Rows.Count);
+
+            CreateActive(schedule, "ErrorMessageForm");
+            Assert.Null(connection.SqlTransaction);
+            Assert.Equal(1, Rows("Select * From ActiveInspectionTable").Rows.Count);
         }
 
         [Fact]

@@ -64,7 +64,7 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm
 
 		/// <summary>
 		/// Posts the current inspection after the user confirms a completion date. SQL errors and
-		/// other errors are each shown in an error dialog.
+		/// other errors each roll the posting back and are shown in an error dialog.
 		/// </summary>
 		void ActiveInspectionBrowseControl_SpecialButtonOneClickEvent(object sender, EventArgs e)
 		{
@@ -81,7 +81,7 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm
 					if (MyPostActiveInspectionForm.DialogResult == DialogResult.Yes)
 					{
 						// The transaction opens before posting and is committed only after
-						// DeleteRow. If either call throws, the commit is skipped. DeleteRow
+						// DeleteRow. If either call throws, the catch blocks roll it back. DeleteRow
 						// removes the posted inspection from the active list.
 						this.FormData.CreateSQLTransaction();
 						ActiveInspectionCommands clActiveInspectionCommands = new ActiveInspectionCommands();
@@ -96,12 +96,14 @@ namespace ElviTec.InspectionModule.ActiveInspectionForm
 				}
 				catch (SqlException ex)
 				{
+					this.FormData.RollBackSQLTransaction();
 					MyErrorMessageForm = new ErrorMessageForm();
 					MyErrorMessageForm.SQLException(ex);
 					MyErrorMessageForm.ShowDialog();
 				}
 				catch (Exception ex)
 				{
+					this.FormData.RollBackSQLTransaction();
 					MyErrorMessageForm = new ErrorMessageForm();
 					MyErrorMessageForm.GenericError("Line #:  134", "ElviTec.ActiveInspectionTables.ActiveInspectionMasterForm.ActiveInspectionPicture.ActiveInspectionPictureEditControl - LoadPicture", ex);
 					MyErrorMessageForm.ShowDialog();

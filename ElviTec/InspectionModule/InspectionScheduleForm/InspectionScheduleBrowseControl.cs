@@ -85,12 +85,14 @@ namespace ElviTec.InspectionModule.InspectionScheduleForm
             }
             catch (SqlException SQLExcept)
             {
+                FormData.RollBackSQLTransaction();
                 ErrorMessageForm errorMessage = new ErrorMessageForm();
                 errorMessage.SQLException(SQLExcept);
                 errorMessage.ShowDialog();
             }
             catch (Exception except)
             {
+                FormData.RollBackSQLTransaction();
                 ErrorMessageForm errorMessage = new ErrorMessageForm();
                 errorMessage.GenericError("Line #:  134", "ElviTec.ActiveInspectionTables.ActiveInspectionMasterForm.ActiveInspectionPicture.ActiveInspectionPictureEditControl - LoadPicture",
                     except);
