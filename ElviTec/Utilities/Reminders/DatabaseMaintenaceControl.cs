@@ -79,7 +79,8 @@ namespace ElviTec.Utilities.Reminders
             {
                 if (!BackupDatabase())
                     return;
-                ShrinkDatabase();
+                if (!ShrinkDatabase())
+                    return;
                 PririRixConnection.LoadSystemControlTable();
                 SetDateLabels();
 
@@ -99,7 +100,8 @@ namespace ElviTec.Utilities.Reminders
         {
             try
             {
-                ShrinkDatabase();
+                if (!ShrinkDatabase())
+                    return;
                 PririRixConnection.LoadSystemControlTable();
 				SetDateLabels();
 
@@ -165,7 +167,10 @@ namespace ElviTec.Utilities.Reminders
             labelLastShrink.Text = FormLabels.LastShrinkDateMessage + PririRixConnection.LastCompactDate;
         }
 
-        private void ShrinkDatabase()
+        /// <summary>
+        /// True when the shrink ran; false when it failed.
+        /// </summary>
+        private bool ShrinkDatabase()
         {
 
             try
@@ -174,6 +179,7 @@ namespace ElviTec.Utilities.Reminders
 				_databaseCommands.PririRixConnection = PririRixConnection;
 
 				_databaseCommands.DatabaseCommands_ShrinkDatabase();
+				return true;
 			}
 			catch (Exception error)
 			{
@@ -183,6 +189,7 @@ namespace ElviTec.Utilities.Reminders
 				errorForm.GenericError("Line #:  212", "DatabaseMaintenanceControl - ShrinkDatabase", error);
 				errorForm.ShowDialog();		
 			}
+			return false;
         }
         #endregion
         #region Windows Form Designer generated code
