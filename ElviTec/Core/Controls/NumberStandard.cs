@@ -347,10 +347,10 @@ namespace ElviTec.Core.Controls
             }
         }
 
-        private int minValue = 0;
+        private int minValue = -999999999;
         /// <summary>
-        /// Compared inclusively against the parsed number before rounding. The field defaults 0 and
-        /// 99,999,999 apply until NumberType is assigned.
+        /// Compared inclusively against the parsed number before rounding. The field defaults are
+        /// the range of the default decimalValue type, which applies until NumberType is assigned.
         /// </summary>
         public int MinValue
         {
@@ -358,7 +358,7 @@ namespace ElviTec.Core.Controls
             set { minValue = value; }
         }
 
-        private int maxValue = 99999999;
+        private int maxValue = 999999999;
         public int MaxValue
         {
             get { return maxValue; }
