@@ -79,6 +79,13 @@ namespace ElviTec.Tests
             Assert.Equal(new TimeSpan(9, 0, 0), ((DateTime)data.CurrentRow["StartDateTime"]).TimeOfDay);
             Assert.Equal(FormLabels.TrainingScheduleID, ((System.Windows.Forms.Label)Field(Field(form, "EditControl"), "labelTrainingScheduleID")).Text);
 
+            // The participants list has no report, so its empty list offers no Preview either.
+            object edit = Field(form, "EditControl");
+            Tab(edit, "tabTrainingClass", "tabTrainingEmployee");
+            object participants = Field(Field(edit, "EmployeeControl"), "browseControl");
+            Assert.False(((System.Windows.Forms.ToolStripItem)Field(Field(participants, "browseToolStripControl"), "toolStripPreviewButton")).Available);
+            Assert.False(((System.Windows.Forms.ToolStripItem)Field(Field(participants, "browseContextMenu"), "toolStripPreviewMenuItem")).Available);
+
             FormDataProvider employees = AddOnTab(form, "tabTrainingEmployee", "EmployeeControl", "listEmployeeCode", 1);
             Assert.Equal(data.PrimaryKey, (int)employees.SqlDataTable.Rows.Cast<DataRow>().Single()["TrainingScheduleID"]);
 

@@ -1005,17 +1005,17 @@ namespace ElviTec.Core.Standard.BrowseControl
                 }
 
 
-                // Unlike read-only mode, this keeps Preview visible and only disables it when
-                // PreviewIfHasRecordsOnly is set.
+                // Unlike read-only mode, this keeps Preview visible when the menu has one, and only
+                // disables it when PreviewIfHasRecordsOnly is set.
                 if (previewIfHasRecordsOnly)
                 {
                     toolStripPreviewMenuItem.Enabled = false;
-                    toolStripPreviewMenuItem.Visible = true;
+                    toolStripPreviewMenuItem.Visible = hasPreviewMenuItem;
                 }
                 else
                 {
-                    toolStripPreviewMenuItem.Enabled = true;
-                    toolStripPreviewMenuItem.Visible = true;
+                    toolStripPreviewMenuItem.Enabled = hasPreviewMenuItem;
+                    toolStripPreviewMenuItem.Visible = hasPreviewMenuItem;
                 }
 
                 if (hasSpecialMenuItem1)
@@ -1098,8 +1098,8 @@ namespace ElviTec.Core.Standard.BrowseControl
                     toolStripDeleteMenuItem.Visible = false;
                 }
             }
-            toolStripNewMenuItem.Enabled = true;
-            toolStripNewMenuItem.Visible = true;
+            toolStripNewMenuItem.Enabled = hasNewMenuItem;
+            toolStripNewMenuItem.Visible = hasNewMenuItem;
 
             toolStripViewMenuItem.Enabled = false;
             toolStripViewMenuItem.Visible = false;

@@ -280,7 +280,7 @@ namespace ElviTec.Core.Standard.BrowseControl
                 case ControlModeEnum.NormalSecondLevel:
                     SetButton(toolStripEditButton, hasRecords, true);
                     SetButton(toolStripDeleteButton, hasRecords && hasDeleteButton, hasDeleteButton);
-                    SetButton(toolStripNewButton, true, true);
+                    SetButton(toolStripNewButton, hasNewButton, hasNewButton);
                     SetButton(toolStripViewButton, false, false);
                     SetButton(toolStripPreviewButton, hasPreviewButton, hasPreviewButton);
                     SetButton(toolStripSpecialButton1, false, false);
@@ -315,7 +315,7 @@ namespace ElviTec.Core.Standard.BrowseControl
                 // toolbar does not change.
                 SetButton(toolStripEditButton, false, true);
                 SetButton(toolStripDeleteButton, false, hasDeleteButton);
-                SetButton(toolStripPreviewButton, !previewIfHasRecordsOnly, true);
+                SetButton(toolStripPreviewButton, hasPreviewButton && !previewIfHasRecordsOnly, hasPreviewButton);
                 SetButton(toolStripSpecialButton1, false, hasSpecialButton1);
                 SetButton(toolStripSpecialButton2, false, hasSpecialButton2);
             }
